@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Builds every part (RenroVik.sln) and runs the tests under Mono, or starts the program.
+#   ./build.sh test    build, then run the xunit tests under Mono (Xvfb when there is no display)
+#   ./build.sh start   build, then start RenroVik.exe under Mono
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build RenroVik.sln -c Debug -nologo -v q
+display() { if [ -n "${DISPLAY:-}" ]; then "$@"; else xvfb-run -a -s "-screen 0 1600x1000x24" "$@"; fi; }
+case "${1:-test}" in
+  test)
+    runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+    out=$(mktemp)
+    set +e
+    display mono "$runner" tests/bin/Debug/net48/RenroVik.Tests.dll -noshadow -parallel none | tee "$out"
+    rc=${PIPESTATUS[0]}
+    set -e
+    total=$(grep -o 'Total: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0)
+    failed=$(( $(grep -o 'Failed: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0) + $(grep -o 'Errors: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0) ))
+    skipped=$(grep -o 'Skipped: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0)
+    echo "$(( total - failed - skipped )) passed, $failed failed, $skipped skipped"
+    [ "$total" -gt 0 ] && exit $rc || exit 1
+    ;;
+  start)
+    echo "003_RenroVik does not compile yet: there is no program to start (see README)." >&2
+    exit 1
+    ;;
+  *) echo "usage: $0 test|start" >&2; exit 2 ;;
+esac
