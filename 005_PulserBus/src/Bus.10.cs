@@ -12,6 +12,23 @@ namespace PulserBus
         /// or stored elsewhere; renumbering would change how those are read.
         /// </summary>
         public enum FlowState : int {On = 1, Off = 0, Undefined = 2}
+        // Stored values of the EnabledDisabled and Boolean EEPROM types (DataToString reads 1 as Enabled/True).
+        public enum Enable : int {Disabled = 0, Enabled = 1}
+        public enum Bool : int {False = 0, True = 1}
+        // FlowUseAxes code: 0 selects no single axis, so all three are used (FlowSwitchAxesToString shows "xyz").
+        public enum Axes : int {NONE = 0}
+        // The code gives no value: 252000 is the first hardware family (0252) whose temperature and vibration factors differ from the metal 0238 family.
+        public static class HardwareRevision { public const float PLASTICHARDWARE = 252000f; }
+        // The code gives no values: firmware revisions from which each command form exists (...PULSE before ...FLOW).
+        public static class MinimumFWVersionREVG
+        {
+            public const float HALLERRORFLAGGETSET = 5.500f;
+            public const float PULSETIMEGET = 5.500f;
+            public const float PULSEMODECONTROL = 5.600f;
+            public const float PULSELINENORMALVOLTAGEPULSE = 5.700f;
+            public const float PULSELINENORMALVOLTAGEFLOW = 5.750f;
+            public const float SCALESDEVICE8 = 5.800f;
+        }
         /// <summary>
         /// Vendor codes are grouped by tens, with one block per vendor family. Unknown is -1 so
         /// that it cannot collide with any real code. A new variant should take the next free
@@ -330,6 +347,8 @@ namespace PulserBus
             public DateTime ConnectionTime;
             public DateTime? UploadTime;
             public int EraseId;
+            // Position of the record in the log bytes parsed so far (set by ParseRealTimeLog), to keep memory order.
+            public UInt32 memoryaddress;
         }
         /// <summary>
         /// The flag fields are separate bools rather than a bit mask; each one maps to a condition

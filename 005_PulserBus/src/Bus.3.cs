@@ -734,7 +734,7 @@ namespace PulserBus
             // Device type values not listed here leave the table as InitPulserEEProm set it.
             switch (devicetype)
             {
-                case (uint)DeviceTypes.BallScrew:
+                case (uint)DeviceTypes.UniversalDriver:
                     InitBallScrewEEProm();
                     break;
                 case (uint)DeviceTypes.Direct:

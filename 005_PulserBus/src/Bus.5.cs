@@ -1051,15 +1051,15 @@ namespace PulserBus
                 }
 
                 if (foo == 48)
-                    return (int)FlowState.OFF;
+                    return (int)FlowState.Off;
                 else if (foo == 49)
-                    return (int)FlowState.ON;
+                    return (int)FlowState.On;
                 else
-                    return (int)FlowState.ERROR;
+                    return (int)FlowState.Undefined;
 
             }
             else
-                return (int)FlowState.ERROR;
+                return (int)FlowState.Undefined;
 
         }
 
@@ -1090,7 +1090,7 @@ namespace PulserBus
             // Every slot starts as ERROR, so any value not parsed from the reply still reports
             // ERROR.
             ushort[] retVal = new ushort[4];
-            for (int i = 0; i < 4; i++) retVal[i] = (ushort)FlowState.ERROR;
+            for (int i = 0; i < 4; i++) retVal[i] = (ushort)FlowState.Undefined;
 
             if (PulserConnectionState == ConnectionState.CONNECTED || PulserConnectionState == ConnectionState.SENSEI)
             {

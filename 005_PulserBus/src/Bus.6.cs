@@ -1028,5 +1028,256 @@ namespace PulserBus
             }
 
         }
+
+        // Same download as PopulateStatisticsHardwareFamily0221andHardwareFamily0238, for this family's
+        // 1024-byte pages: statistics pages 0 to 8, each packet followed by its checksum byte (sum % 256).
+        public void PopulateStatisticsHardwareFamily0252000Obsolete(DateTime connectiontime, Int32 eraseid)
+        {
+            if (Pulser_EEProm[EEPROM.FirmwareRev].Data.asfloat <= 4.99f)
+            {
+                return;
+            }
+
+            const int pagesize = FLASH.Addresses.HardwareFamily0252000Obsolete.Properties.NumberOfBytesPerPage;
+            const int firstpage = FLASH.Addresses.HardwareFamily0252000Obsolete.Start.statistics;
+            const int lastpage = FLASH.Addresses.HardwareFamily0252000Obsolete.End.statistics;
+            byte[] longcommandbuff = new byte[pagesize + 5];
+            byte[] longdata = new byte[pagesize * (lastpage - firstpage + 1)];
+            try
+            {
+                int defaulttimeout = Port.ReadTimeout;
+
+                if (PulserConnectionState == ConnectionState.CONNECTED)
+                {
+                    try
+                    {
+                        Port.Close();
+                        Port.ReadBufferSize = pagesize + 8;
+                        Port.Open();
+                        Port.ReadTimeout = 10000;
+                        Port.ReadExisting();
+                        Port.Write(GlobalCommands.LONGREAD + firstpage.ToString("X4") + lastpage.ToString("X4") + "\r");
+                        Port.ReadByte();
+
+                        int errorcount = 0;
+                        for (int packetnumber = 0; packetnumber <= lastpage - firstpage; packetnumber++)
+                        {
+                            int i = 0;
+                            int j = 0;
+                            int checksum = 1;
+                            while (Port.BytesToRead < pagesize + 1 && i <= 200)
+                            {
+                                i++;
+                                System.Threading.Thread.Sleep(10);
+                            }
+                            if (i <= 200)
+                            {
+                                Port.Read(longcommandbuff, 0, pagesize + 1);
+                                j = longcommandbuff[pagesize];
+                                checksum = 0;
+                                for (int k = 0; k < pagesize; k++)
+                                {
+                                    checksum += longcommandbuff[k];
+                                }
+                                checksum %= 0x100;
+                            }
+
+                            if (checksum != j)
+                            {
+                                errorcount++;
+                                if (errorcount < 2)
+                                {
+                                    packetnumber--;
+                                    Port.Write(GlobalSubCommands.LongRead.RepeatLastPacket);
+                                }
+                                else
+                                {
+                                    packetnumber = 8192;
+                                    Port.Write(GlobalSubCommands.LongRead.Stop);
+                                }
+                            }
+                            else
+                            {
+                                errorcount = 0;
+                                Port.Write(GlobalSubCommands.LongRead.Continue);
+                                Array.Copy(longcommandbuff, 0, longdata, packetnumber * pagesize, pagesize);
+                            }
+                        }
+                        ParseStatistics(longdata, connectiontime, eraseid);
+                    }
+                    catch (Exception e)
+                    {
+                    }
+                    Port.ReadTimeout = defaulttimeout;
+                }
+            }
+            catch (Exception e)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Reads 88-byte records, one per power cycle, up to the stored power-cycle count. A record
+        /// is used only if its first byte equals its index. Multi-byte fields are big-endian.
+        /// </summary>
+        public void ParseStatistics(byte[] input, DateTime connectiontime, int eraseid)
+        {
+            psindex = 0;
+            int filepos = 0;
+            for (int i = 0; i < Pulser_EEProm[EEPROM.PowerCycle].Data.asLong; i++)
+            {
+                BusBuffer copy = new BusBuffer();
+                copy.asLong = 0;
+                UInt32 temp = 0;
+                int templsr;
+                int temploadpoint;
+
+                if ((psindex) == input[filepos])
+                {
+                    MAXPOWERCYCLECOUNT = psindex + 1;
+                    Pulser_Statistics[psindex].powercycle = input[filepos];
+
+                    copy.Byte3 = input[filepos + 1];
+                    copy.Byte2 = input[filepos + 2];
+                    copy.Byte1 = input[filepos + 3];
+                    copy.Byte0 = input[filepos + 4];
+                    Pulser_Statistics[psindex].poweredontime = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 5];
+                    copy.Byte2 = input[filepos + 6];
+                    copy.Byte1 = input[filepos + 7];
+                    copy.Byte0 = input[filepos + 8];
+                    Pulser_Statistics[psindex].circulatingtime = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 9];
+                    copy.Byte2 = input[filepos + 10];
+                    copy.Byte1 = input[filepos + 11];
+                    copy.Byte0 = input[filepos + 12];
+                    Pulser_Statistics[psindex].numpulses = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 13];
+                    copy.Byte2 = input[filepos + 14];
+                    copy.Byte1 = input[filepos + 15];
+                    copy.Byte0 = input[filepos + 16];
+                    Pulser_Statistics[psindex].energyused = copy.asLong;
+
+                    Pulser_Statistics[psindex].closeerror = input[filepos + 17];
+                    Pulser_Statistics[psindex].openerror = input[filepos + 18];
+                    Pulser_Statistics[psindex].pulsewidtherror = input[filepos + 19];
+
+                    Pulser_Statistics[psindex].year = (input[filepos + 20] + FLASH.RealTimeLog.Time.StartingYear);
+                    Pulser_Statistics[psindex].month = input[filepos + 21];
+                    Pulser_Statistics[psindex].day = input[filepos + 22];
+                    Pulser_Statistics[psindex].hour = input[filepos + 23];
+                    Pulser_Statistics[psindex].minute = input[filepos + 24];
+                    Pulser_Statistics[psindex].second = input[filepos + 25];
+                    // A date not valid on the calendar falls back to the epoch.
+                    try
+                    {
+                        Pulser_Statistics[psindex].starttime = new DateTime(Pulser_Statistics[psindex].year,
+                        (int)Pulser_Statistics[psindex].month, (int)Pulser_Statistics[psindex].day,
+                        (int)Pulser_Statistics[psindex].hour, (int)Pulser_Statistics[psindex].minute,
+                        (int)Pulser_Statistics[psindex].second);
+                    }
+                    catch
+                    {
+                        Pulser_Statistics[psindex].starttime = FLASH.RealTimeLog.Time.Epoch;
+                    }
+                    // Three bytes pack a 15-bit 264-byte page number and a 9-bit offset; four such
+                    // pages make one 1056-byte page: high word = 1056-byte page, low word = byte in it.
+                    templsr = System.Convert.ToUInt16(((input[filepos + 26]) * 128) + ((input[filepos + 27]) >> 1));
+                    temploadpoint = System.Convert.ToUInt16((((input[filepos + 27]) & 0x1) * 256) + input[filepos + 28]);
+                    UInt32 templsrpacket = (UInt32)templsr / 4;
+                    UInt32 temploadpointinpacket = ((UInt32)templsr % 4) * 264 + (UInt32)temploadpoint;
+                    temp = (templsrpacket << 16) + temploadpointinpacket;
+                    Pulser_Statistics[psindex].startaddress = temp;
+
+                    templsr = System.Convert.ToUInt16(((input[filepos + 29]) * 128) + ((input[filepos + 30]) >> 1));
+                    temploadpoint = System.Convert.ToUInt16((((input[filepos + 30]) & 0x1) * 256) + input[filepos + 31]);
+                    templsrpacket = (UInt32)templsr / 4;
+                    temploadpointinpacket = ((UInt32)templsr % 4) * 264 + (UInt32)temploadpoint;
+                    temp = (templsrpacket << 16) + temploadpointinpacket;
+                    Pulser_Statistics[psindex].endaddress = temp;
+
+                    Pulser_Statistics[psindex].length = ((Pulser_Statistics[psindex].endaddress & 0xFFFF0000) - (Pulser_Statistics[psindex].startaddress & 0xFFFF0000)) >> 16;
+                    Pulser_Statistics[psindex].length *= 264;
+                    Pulser_Statistics[psindex].length += (Pulser_Statistics[psindex].endaddress & 0x0000FFFF) - (Pulser_Statistics[psindex].startaddress & 0x0000FFFF);
+
+                    // A byte position is page * 1056 plus the low word.
+                    Pulser_Statistics[psindex].endbyte = ((Pulser_Statistics[psindex].endaddress & 0xFFFF0000) >> 16) * 4 * 264 + (Pulser_Statistics[psindex].endaddress & 0x0000FFFF);
+                    Pulser_Statistics[psindex].startbyte = ((Pulser_Statistics[psindex].startaddress & 0xFFFF0000) >> 16) * 4 * 264 + (Pulser_Statistics[psindex].startaddress & 0x0000FFFF);
+                    Pulser_Statistics[psindex].bytelength = Pulser_Statistics[psindex].endbyte - Pulser_Statistics[psindex].startbyte;
+
+                    Pulser_Statistics[psindex].temperaturemax = input[filepos + 32] * 3.515625f + (-58.0f);
+                    Pulser_Statistics[psindex].temperaturemin = input[filepos + 33] * 3.515625f + (-58.0f);
+                    Pulser_Statistics[psindex].voltagemax = input[filepos + 34] * 0.1406259f;
+                    Pulser_Statistics[psindex].voltagemin = input[filepos + 35] * 0.1406259f;
+
+                    sbyte temp1 = (sbyte)input[filepos + 36];
+                    Pulser_Statistics[psindex].vibaxialmax = temp1 * 0.3551f;
+                    temp1 = (sbyte)input[filepos + 37];
+                    Pulser_Statistics[psindex].viblateralmax = temp1 * 0.3551f;
+
+                    // Seven 16-bit axial values start at byte 38 and seven lateral values at byte 52.
+                    for (int i2 = 0; i2 < 7; i2++)
+                    {
+                        Pulser_Statistics[psindex].VibAxial[i2] = (UInt16)((input[filepos + 38 + 2 * i2] << 8) + input[filepos + 39 + 2 * i2]);
+                        Pulser_Statistics[psindex].VibLateral[i2] = (UInt16)((input[filepos + 52 + 2 * i2] << 8) + input[filepos + 53 + 2 * i2]);
+                    }
+
+                    copy.Byte3 = input[filepos + 66];
+                    copy.Byte2 = input[filepos + 67];
+                    copy.Byte1 = input[filepos + 68];
+                    copy.Byte0 = input[filepos + 69];
+                    Pulser_Statistics[psindex].ShockAxial20Gcounts = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 70];
+                    copy.Byte2 = input[filepos + 71];
+                    copy.Byte1 = input[filepos + 72];
+                    copy.Byte0 = input[filepos + 73];
+                    Pulser_Statistics[psindex].ShockAxial10Gcounts = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 74];
+                    copy.Byte2 = input[filepos + 75];
+                    copy.Byte1 = input[filepos + 76];
+                    copy.Byte0 = input[filepos + 77];
+                    Pulser_Statistics[psindex].ShockLateral20Gcounts = copy.asLong;
+
+                    copy.Byte3 = input[filepos + 78];
+                    copy.Byte2 = input[filepos + 79];
+                    copy.Byte1 = input[filepos + 80];
+                    copy.Byte0 = input[filepos + 81];
+                    Pulser_Statistics[psindex].ShockLateral10Gcounts = copy.asLong;
+
+                    temp1 = (sbyte)input[filepos + 82];
+                    Pulser_Statistics[psindex].PeakPositiveAxial = temp1 * 0.3551f;
+                    temp1 = (sbyte)input[filepos + 83];
+                    Pulser_Statistics[psindex].PeakNegativeAxial = temp1 * 0.3551f;
+                    temp1 = (sbyte)input[filepos + 84];
+                    Pulser_Statistics[psindex].PeakPositiveLateral = temp1 * 0.3551f;
+                    temp1 = (sbyte)input[filepos + 85];
+                    Pulser_Statistics[psindex].PeakNegativeLateral = temp1 * 0.3551f;
+
+                    // Byte 87 is the checksum of bytes 0..86 (sum mod 256).
+                    Pulser_Statistics[psindex].checksum = input[filepos + 87];
+                    byte tempchecksum = 0;
+                    for (int i2 = 0; i2 < 87; i2++)
+                    {
+                        tempchecksum += input[i2 + filepos];
+                    }
+
+                    Pulser_Statistics[psindex].checksumcorrect = (tempchecksum == Pulser_Statistics[psindex].checksum);
+                    Pulser_Statistics[psindex].exists = true;
+                    Pulser_Statistics[psindex].downloaded = false;
+
+                    Pulser_Statistics[psindex].ConnectionTime = connectiontime;
+                    Pulser_Statistics[psindex].EraseId = eraseid;
+                    Pulser_Statistics[psindex].serialnumber = Pulser_EEProm[EEPROM.SerialNum].Data.asSignedLong;
+                }
+                // Records stay aligned at 88-byte steps even when one does not match.
+                psindex++;
+                filepos = filepos + FLASH.Addresses.HardwareFamily0238.Statistics.NumberOfBytesPerPacket;
+            }
+        }
     }
 }

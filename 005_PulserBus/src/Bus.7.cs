@@ -115,6 +115,9 @@ namespace PulserBus
 
             bb.asLong = 0;
             bb.asunsignedshort1 = 0;
+            // This buffer's records follow those of the buffers parsed before it.
+            UInt32 memoryaddressbase = logmemorybase;
+            logmemorybase += (UInt32)replylength;
 
             Sum = 0;
             // LastGoodTime starts at the current logtime field, so a bad first record falls back
@@ -135,6 +138,7 @@ namespace PulserBus
                     if ((tmpcleanedreply[j] == 0xA5) && (replylength - j) > 3)
                     {
                         bIndicator1 = tmpcleanedreply[j + 1];
+                        logmemoryaddress = memoryaddressbase + (UInt32)j;
 
                         // A caller-supplied time is applied only when a record starts at offset 0,
                         // meaning the start of a fresh log.
@@ -181,7 +185,7 @@ namespace PulserBus
                         Sum = bIndicator1 + bIndicator2;
                         switch (bIndicator2)
                         {
-                            case FLASH.RealTimeLog.Type.Memory:
+                            case FLASH.RealTimeLog.Memory.MainCode:
                                 if (j < (replylength - 4))
                                 {
                                     byte a0 = 0;
@@ -244,7 +248,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Powercycle:
+                            case FLASH.RealTimeLog.PowerCycle.MainCode:
                                 if (j < (replylength - 5))
                                 {
                                     byte a0 = 0;
@@ -302,7 +306,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Time:
+                            case FLASH.RealTimeLog.Time.MainCode:
 
                                 byte a1 = 0;
 
@@ -555,7 +559,7 @@ namespace PulserBus
                                     }
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Pulse:
+                            case FLASH.RealTimeLog.Pulse.MainCode:
                                 if (j < (replylength - 7))
                                 {
                                     short iEnergy;
@@ -619,7 +623,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.PulseLong:
+                            case FLASH.RealTimeLog.Pulse2.MainCode:
                                 if (j < (replylength - 7))
                                 {
                                     short iEnergy;
@@ -681,7 +685,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.PulseWidth:
+                            case FLASH.RealTimeLog.Pulse3.MainCode:
                                 if (j < (replylength - 5))
                                 {
                                     short ThePulseWidth=0;
@@ -731,7 +735,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Error:
+                            case FLASH.RealTimeLog.PulseProblem.MainCode:
                                 if (j < (replylength - 4))
                                 {
                                     byte a0 = 0;
@@ -822,7 +826,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Flow:
+                            case FLASH.RealTimeLog.Flow.MainCode:
                                 if (j < (replylength - 2))
                                 {
                                     byte a0 = 0;
@@ -870,7 +874,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Temperature:
+                            case FLASH.RealTimeLog.Temperature.MainCode:
                                 if (j < (replylength - 2))
                                 {
                                     sTemp = tmpcleanedreply[j + 3].ToString("X2");
@@ -912,7 +916,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.FlowValues:
+                            case FLASH.RealTimeLog.FlowValues.MainCode:
                                 if (j < (replylength - 7))
                                 {
                                     ushort FXValue;
@@ -989,7 +993,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Voltage:
+                            case FLASH.RealTimeLog.Voltage.MainCode:
                                 if (j < (replylength - 2))
                                 {
                                     sTemp = "";
@@ -1031,7 +1035,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.PMTVoltage:
+                            case FLASH.RealTimeLog.PMTVoltage.MainCode:
                                 if (j < (replylength - 3))
                                 {
                                     sTemp = "";
@@ -1077,7 +1081,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Vibration:
+                            case FLASH.RealTimeLog.Vibration.MainCode:
                                 if (j < (replylength - 3))
                                 {
                                     sTemp = "";
@@ -1157,7 +1161,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Vibration3Axis:
+                            case FLASH.RealTimeLog.Vibration3Axis.MainCode:
                                 if (j < (replylength - 4))
                                 {
                                     sTemp = "";
@@ -1219,7 +1223,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Shock:
+                            case FLASH.RealTimeLog.Shock.MainCode:
                                 if (j < (replylength - 13))
                                 {
                                     sTemp = "";
@@ -1303,7 +1307,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Shock3Axis:
+                            case FLASH.RealTimeLog.Shock3Axis.MainCode:
                                 if (j < (replylength - 19))
                                 {
                                     sTemp = "";
@@ -1408,7 +1412,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.Gamma:
+                            case FLASH.RealTimeLog.Gamma.MainCode:
                                 if (j < (replylength - 7))
                                 {
                                     byte[] tempArray = new byte[4];
@@ -1462,7 +1466,7 @@ namespace PulserBus
                                     return Leftover;
                                 }
                                 break;
-                            case FLASH.RealTimeLog.Type.GammaMinute:
+                            case FLASH.RealTimeLog.Gamma60.MainCode:
                                 // 3 header bytes plus 60 samples plus the checksum means more than
                                 // 63 bytes must remain after j.
                                 if (j < (replylength - 63))

@@ -426,6 +426,7 @@ namespace PulserBus
             newlog.UploadTime = null;
             newlog.ConnectionTime = ConnectTime;
             newlog.EraseId = Pulser_EEProm[(int)EEPROM.EraseID].Data.asSignedLong;
+            newlog.memoryaddress = logmemoryaddress;
             rtloglist.Add(newlog);
         }
         public void RealTimeLogCompleteList(int index, byte powercycle, DateTime timestamp, string type, string message, bool checksumcorrect)

@@ -15,7 +15,6 @@ namespace PulserBus
     public partial class Bus
     {
         public int BaudRate = 115200;
-        public bool scanfordevices = true;
         /// <summary>
         /// All fields overlay the same four bytes, so writing one view (for example asLong) changes
         /// every other view; Byte0 is the low byte of asLong on little-endian Windows.

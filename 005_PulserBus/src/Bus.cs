@@ -43,6 +43,9 @@ namespace PulserBus
         DateTime logtime = DateTime.Now;
         DateTime logtimedebug = DateTime.Now;
         bool newminuteflagset = false;
+        // Position of the log record being parsed, and where the next parsed buffer starts (RealTimeLog.memoryaddress).
+        UInt32 logmemoryaddress = 0;
+        UInt32 logmemorybase = 0;
 
         public RealTimeLog[] Pulser_RealTimeLog = new RealTimeLog[100];
 

@@ -896,23 +896,23 @@ namespace PulserBus
             v.code = 14;
             vendor.Add(v);
 
-            v.vn = VendorName.Bravinia_Standard;
+            v.vn = VendorName.Telemetrix_Standard;
             v.code = 20;
             vendor.Add(v);
 
-            v.vn = VendorName.Bravinia_Long;
+            v.vn = VendorName.Telemetrix_Long;
             v.code = 21;
             vendor.Add(v);
 
-            v.vn = VendorName.Bravinia_Roller;
+            v.vn = VendorName.Telemetrix_Roller;
             v.code = 22;
             vendor.Add(v);
 
-            v.vn = VendorName.Mivivan;
+            v.vn = VendorName.Benchtree;
             v.code = 30;
             vendor.Add(v);
 
-            v.vn = VendorName.SolroVia;
+            v.vn = VendorName.BlueStar;
             v.code = 40;
             vendor.Add(v);
 
@@ -920,15 +920,15 @@ namespace PulserBus
             v.code = 50;
             vendor.Add(v);
 
-            v.vn = VendorName.Selbenix;
+            v.vn = VendorName.Gordon;
             v.code = 60;
             vendor.Add(v);
 
-            v.vn = VendorName.Selbenix_V2;
+            v.vn = VendorName.Gordon_V2;
             v.code = 61;
             vendor.Add(v);
 
-            v.vn = VendorName.Jallerel;
+            v.vn = VendorName.Tolteq;
             v.code = 70;
             vendor.Add(v);
 

@@ -19,5 +19,8 @@ namespace PulserBus
                                     Gamma = 32,
                                     OilFillStation = 23,
                                     PipBox = 11,
-                                    MipBox = 12,};
+                                    MipBox = 12,
+                                    // The code gives no values for these two; they only need to differ from the others.
+                                    SlickV2 = 17,
+                                    PLASTIC_PULSER_2T22A = 33,};
 }

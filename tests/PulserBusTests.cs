@@ -1,0 +1,146 @@
+using System;
+using System.Linq;
+using Xunit;
+using PBus = PulserBus.Bus;
+using PEEPROM = PulserBus.EEPROM;
+
+namespace RenroVik.Tests
+{
+    // 005: the pulser bus as the server and the panels use it, without a serial port.
+    public class PulserBusTests
+    {
+        static PBus NewBus()
+        {
+            var bus = new PBus();
+            bus.Initialize();
+            return bus;
+        }
+
+        [Fact]
+        public void ParseRealTimeLogUnescapesChecksRecordsAndKeepsMemoryOrder()
+        {
+            var bus = NewBus();
+            var start = new DateTime(2020, 5, 1, 10, 0, 0);
+            byte[] cycle1 =
+            {
+                0xA5, 0x08, 0x05, 0x01, 0x0E,             // flow (pumps on) at 2 s
+                0xA5, 0x0C, 0x06, 0xA4, 0x01, 0xB7,       // temperature, payload A5 escaped as A4 01
+                0xA5, 0x10, 0x00, 0x94, 0xA4, 0x00,       // memory, checksum A4 escaped as A4 00
+                0xA5, 0x14, 0x05, 0x00, 0x00,             // flow with a wrong checksum (should be 0x19)
+            };
+            byte[] cycle2 = { 0xA5, 0x08, 0x05, 0x00, 0x0D };
+
+            Assert.Empty(bus.ParseRealTimeLog(cycle1, 1, cycle1.Length, false, start));
+            bus.ParseRealTimeLog(cycle2, 2, cycle2.Length, false, start.AddHours(1));
+
+            var log = bus.rtloglist;
+            Assert.Equal(new byte[] { 5, 6, 0, 5, 5 }, log.Select(l => l.memorytype).ToArray());
+            Assert.Equal(new[] { "01", "A5", "94", "00", "00" }, log.Select(l => l.message).ToArray());
+            Assert.Equal(new[] { true, true, true, false, true }, log.Select(l => l.checksumcorrect).ToArray());
+            Assert.Equal(new uint[] { 0, 5, 10, 15, 20 }, log.Select(l => l.memoryaddress).ToArray());
+            Assert.Equal(TimeSpan.FromSeconds(3), log[1].logtime - log[0].logtime);
+            Assert.Equal(new byte[] { 1, 1, 1, 1, 2 }, log.Select(l => l.powercycle).ToArray());
+            Assert.Equal(1, bus.rtflowlist[0].flowstate);
+
+            // Moving cycle 1 re-appends its records; memory order puts them back in front.
+            DateTime first = log[0].logtime;
+            bus.Pulser_Statistics[1].starttime = start;
+            bus.UpdateStartTime(1, start.AddDays(1));
+            Assert.Equal(new byte[] { 1, 1, 1, 1, 2 }, bus.rtloglist.Select(l => l.powercycle).ToArray());
+            Assert.Equal(first.AddDays(1), bus.rtloglist[0].logtime);
+        }
+
+        [Fact]
+        public void ParseStatisticsReadsBigEndianRecordsWithIndexAndChecksum()
+        {
+            var bus = NewBus();
+            bus.Pulser_EEProm[PEEPROM.PowerCycle].Data.asLong = 2;
+            byte[] input = new byte[88 * 2];
+            input[0] = 0;                                          // record 0 is power cycle 0
+            input[1] = 0x00; input[2] = 0x01; input[3] = 0x02; input[4] = 0x03;   // powered-on time
+            input[20] = 7; input[21] = 3; input[22] = 4; input[23] = 5; input[24] = 6; input[25] = 7;
+            input[26] = 0x00; input[27] = 0x0B; input[28] = 0x05;  // 264-byte page 5, offset 261
+            input[29] = 0x00; input[30] = 0x0C; input[31] = 0x00;  // page 6, offset 0
+            input[32] = 32;                                        // 32 * 3.515625 - 58
+            input[40] = 0x12; input[41] = 0x34;                    // VibAxial[1]
+            byte sum = 0;
+            for (int i = 0; i < 87; i++) sum += input[i];
+            input[87] = sum;
+            input[88] = 5;                                         // record 1 carries the wrong index
+
+            bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
+
+            var s = bus.Pulser_Statistics[0];
+            Assert.True(s.exists && s.checksumcorrect);
+            Assert.Equal(0x00010203u, s.poweredontime);
+            Assert.Equal(new DateTime(2020, 3, 4, 5, 6, 7), s.starttime);
+            Assert.Equal(0x0001020Du, s.startaddress);
+            Assert.Equal(1581u, s.startbyte);
+            Assert.Equal(3u, s.bytelength);
+            Assert.Equal(54.5f, s.temperaturemax, 3);
+            Assert.Equal(0x1234, s.VibAxial[1]);
+            Assert.Equal(9, s.EraseId);
+            Assert.False(bus.Pulser_Statistics[1].exists);
+
+            input[87]++;
+            bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
+            Assert.False(bus.Pulser_Statistics[0].checksumcorrect);
+        }
+
+        [Fact]
+        public void DataToStringShowsFlowAxesVendorsAndEnableDefaults()
+        {
+            var bus = NewBus();
+            var axes = bus.Pulser_EEProm[PEEPROM.FlowUseAxes];
+            Assert.Equal(0u, axes.Default.asLong);
+            axes.Data.asLong = 5;
+            Assert.Equal("xz", bus.DataToString(axes, 0));
+
+            var logging = bus.Pulser_EEProm[PEEPROM.EnableLogging];
+            logging.Data.asLong = UInt32.MaxValue;
+            Assert.Equal("Default (Enabled)", bus.DataToString(logging, 4));
+            var throat = bus.Pulser_EEProm[PEEPROM.ThroatClearEnable];
+            throat.Data.asLong = UInt32.MaxValue;
+            Assert.Equal("Default (Disabled)", bus.DataToString(throat, 4));
+            var full = bus.Pulser_EEProm[PEEPROM.MemoryFull];
+            full.Data.asLong = UInt32.MaxValue;
+            Assert.Equal("Default (False)", bus.DataToString(full, 4));
+
+            var vendorid = bus.Pulser_EEProm[PEEPROM.VendorId];
+            vendorid.Data.asLong = 0x3D;
+            Assert.Equal("Selbenix V2", bus.DataToString(vendorid, 0));
+            // The vendor list names each code by the enum member of the same value.
+            Assert.NotEmpty(bus.vendor);
+            Assert.All(bus.vendor, v => Assert.Equal((int)v.code, (int)v.vn));
+        }
+
+        [Fact]
+        public void FirmwareAndHardwareRevisionsChooseTheCommandForm()
+        {
+            var bus = NewBus();
+            bus.Pulser_EEProm[PEEPROM.PulseLineNormalVoltage].Data.asLong = 0;
+            var fw = PEEPROM.FirmwareRev;
+
+            // Old firmware: assumed high and hall mode; between the pulse-line thresholds: the stored
+            // value; from ...FLOW on: asked of the tool (no reply here).
+            bus.Pulser_EEProm[fw].Data.asfloat = PBus.MinimumFWVersionREVG.PULSEMODECONTROL - 0.01f;
+            Assert.True(bus.GetPulseLineNormalVoltage());
+            Assert.Equal(PBus.PulseMode.HallSensorMode, bus.GetPulseMode());
+            bus.Pulser_EEProm[fw].Data.asfloat = PBus.MinimumFWVersionREVG.PULSELINENORMALVOLTAGEPULSE;
+            Assert.False(bus.GetPulseLineNormalVoltage());
+            bus.Pulser_EEProm[fw].Data.asfloat = PBus.MinimumFWVersionREVG.PULSELINENORMALVOLTAGEFLOW;
+            Assert.True(bus.GetPulseLineNormalVoltage());
+            Assert.Equal(PBus.PulseMode.Undefined, bus.GetPulseMode());
+
+            float plastic = PBus.HardwareRevision.PLASTICHARDWARE, metal = 238000f;
+            Assert.Equal(250u, bus.FlowThresholdEEPROMToScreen(100, plastic));
+            Assert.Equal(100u, bus.FlowThresholdEEPROMToScreen(100, metal));
+            Assert.Equal(PBus.ShockAndVibeNumberOfAxes.ShockAndVibe3Axis,
+                bus.GetDeviceShockAndVibeAxesNumber(0, plastic, PBus.MinimumFWVersionREVG.SCALESDEVICE8));
+            Assert.Equal(PBus.ShockAndVibeNumberOfAxes.ShockAndVibe2Axis,
+                bus.GetDeviceShockAndVibeAxesNumber(0, metal, PBus.MinimumFWVersionREVG.SCALESDEVICE8));
+            Assert.Equal(PBus.ShockAndVibeNumberOfAxes.ShockAndVibe3Axis,
+                bus.GetDeviceShockAndVibeAxesNumber((int)PulserBus.DeviceTypes.PLASTIC_PULSER_2T22A, metal, 0f));
+        }
+    }
+}
