@@ -1,7 +1,6 @@
 using System;
 using System.Windows;
 using Directional;
-using DirectionalCalculations;
 
 namespace RenreTix
 {
@@ -102,6 +101,11 @@ namespace RenreTix
 			Metatron_EEProm[(int)EEPROM.JobDateReset].Name = "Job Date Reset";
 			Metatron_EEProm[(int)EEPROM.JobDateReset].Location = MemoryAddresses.JOB_DATE_RESET;
 			Metatron_EEProm[(int)EEPROM.JobDateReset].Type = EEPromType.Date;
+
+			// As in the pulser twin; without it the slot kept Location 0, the serial number's.
+			Metatron_EEProm[(int)EEPROM.JobHighestTemperature].Name = "Job Highest Temperature";
+			Metatron_EEProm[(int)EEPROM.JobHighestTemperature].Location = MemoryAddresses.JOB_HIGHEST_TEMPERATURE;
+			Metatron_EEProm[(int)EEPROM.JobHighestTemperature].Type = EEPromType.Float;
 			
 			//////////////////////////////////////////////////////////////////////
 			//  Page 0.25.4

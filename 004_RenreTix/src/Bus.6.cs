@@ -13,17 +13,8 @@ namespace RenreTix
   /// Receives the tool's real-time event log over the serial port. The log record handlers and
   /// BusBuffer are called from this class but defined elsewhere.
   /// </summary>
-  public class Bus
+  public partial class Bus
   {
-    //serial port defintions for com port
-    public SerialPort Port;
-
-
-    private DateTime logtime;
-
-    public int logindex;
-    private TimeSpan timeval;
-
     /// <summary>
     /// Unescapes the raw reply, then walks it decoding one event per 0xA5 start byte. Each event is
     /// recorded through the RealTimeLog handlers, the database and the complete list. The return
@@ -930,7 +921,7 @@ namespace RenreTix
                     checksumflag);
                   logindex++;
                   RealTimeLogCalculatedDirectionalValues(powercycle, logtime, checksumflag, totalvalues[0],
-                    totalvalues[1], totalvalues[2], 0, 0, 0, DirectionalCalculations.SensorData.GsOnly);
+                    totalvalues[1], totalvalues[2], 0, 0, 0, DirectionalCalculations.SensorData.GravityOnly);
                 }
               }
               else
@@ -993,7 +984,7 @@ namespace RenreTix
                     checksumflag);
                   logindex++;
                   RealTimeLogCalculatedDirectionalValues(powercycle, logtime, checksumflag, 0, 0, 0,
-                    totalvalues[0], totalvalues[1], totalvalues[2], DirectionalCalculations.SensorData.BsOnly);
+                    totalvalues[0], totalvalues[1], totalvalues[2], DirectionalCalculations.SensorData.MagneticsOnly);
                 }
               }
               else
@@ -1087,7 +1078,7 @@ namespace RenreTix
                   logindex++;
                   RealTimeLogCalculatedDirectionalValues(powercycle, logtime, checksumflag, totalGs[0],
                     totalGs[1], totalGs[2], totalBs[0], totalBs[1], totalBs[2],
-                    DirectionalCalculations.SensorData.GsAndBs);
+                    DirectionalCalculations.SensorData.GravityAndMagnetics);
                 }
               }
               else

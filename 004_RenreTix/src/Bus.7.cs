@@ -382,17 +382,17 @@ namespace RenreTix
             String message;
             switch (sensordataset)
             {
-                case Directional.DirectionalCalculations.SensorData.GValue:
+                case Directional.DirectionalCalculations.SensorData.GravityOnly:
                     message = Directional.DirectionalCalculations.CalculateGravityToolface(GX, GY, GZ).ToString();
                     RealTimeLogCompleteList(logindex, powercycle, logtime, "Gravity Toolface", message, checksumcorrect);
                     logindex++;
                     break;
-                case Directional.DirectionalCalculations.SensorData.HValue:
+                case Directional.DirectionalCalculations.SensorData.MagneticsOnly:
                     message = Directional.DirectionalCalculations.CalculateMagneticToolface(HX, HY, HZ).ToString();
                     RealTimeLogCompleteList(logindex, powercycle, logtime, "Magnetic Toolface", message, checksumcorrect);
                     logindex++;
                     break;
-                case Directional.DirectionalCalculations.SensorData.GandHValues:
+                case Directional.DirectionalCalculations.SensorData.GravityAndMagnetics:
                     message = Directional.DirectionalCalculations.CalculateInclination(GX, GY, GZ).ToString();
                     RealTimeLogCompleteList(logindex, powercycle, logtime, "Inclination", message, checksumcorrect);
                     logindex++;

@@ -19,7 +19,8 @@ namespace RenreTix
             CONNECTED,
             LOSTCONNECTION,
             BOOTLOADER,
-            MIPBOX
+            MIPBOX,
+            NOTPRESENT // no port yet: SendDirectBusCommand connects first
         }
 
         public enum DownloadedState
@@ -630,7 +631,7 @@ namespace RenreTix
                 uint fulladdress = ParsedHex[HFindex].address;
                 uint wordaddress = (ParsedHex[HFindex].address + addressadder) / 2;
                 uint wordaddress128 = wordaddress % 64;
-                uint linenumber = ParsedHex[HFindex].linenumber;
+                uint linenumber = (uint)ParsedHex[HFindex].linenumber;
                 // Eight consecutive full 16-byte data records aligned on a 64-word row go out
                 // together as one "W" block. Anything else falls through to a write of one record
                 // at a time.

@@ -5,7 +5,7 @@ namespace RenreTix
     /// <summary>
     /// Bus is only a container for nested data types and holds no state of its own.
     /// </summary>
-    public class Bus
+    public partial class Bus
     {
         /// <summary>
         /// This struct is used to hold the important Metatron Memory Summary statistics.

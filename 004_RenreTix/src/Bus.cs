@@ -79,7 +79,7 @@ namespace RenreTix
 
 
             //Preset Meta EEPROM 
-            Metatron_EEProm = new EEPromData[RenreTix.Bus.EEPROM.Length];
+            Metatron_EEProm = new EEPromData[RenreTix.EEPROM.Length];
             // Runs after the array is sized to EEPROM.Length, so there is one slot for each
             // configuration entry.
             InitMetatronEEProm();
