@@ -30,10 +30,10 @@ namespace BrameNex
                     switch (filetype)
                     {
                         case FileTypes.XXT:
-                        case FileTypes.Zenlara:
-                        case FileTypes.Mivivan:
+                        case FileTypes.Keydrill:
+                        case FileTypes.Benchtree:
                         case FileTypes.Tolteq:
-                        case FileTypes.Renrorio:
+                        case FileTypes.Noralis:
                             if (value) stringvalue = "\"Enabled\""; else stringvalue = "\"Disabled\"";
                             break;
                         case FileTypes.Pason:
@@ -89,12 +89,12 @@ namespace BrameNex
 
             switch (filetype)
             {
-                // The XXT, Zenlara, Mivivan and Renrorio formats share one layout: key, "=",
+                // The XXT, Keydrill, Benchtree and Noralis formats share one layout: key, "=",
                 // value and CRLF, with no space after the "=".
                 case FileTypes.XXT:
-                case FileTypes.Zenlara:
-                case FileTypes.Mivivan:
-                case FileTypes.Renrorio:
+                case FileTypes.Keydrill:
+                case FileTypes.Benchtree:
+                case FileTypes.Noralis:
                     if (outputtype == OutputType.String)
                         data = valuename + Parameters.Deliminator.XXT + "\"" + value + "\"" + Parameters.EndOfLine.XXT;
                     else
@@ -126,9 +126,9 @@ namespace BrameNex
         public struct Deliminator
         {
             public static string XXT { get { return "="; } }
-            public static string Mivivan { get { return "="; } }
-            public static string Zenlara { get { return "="; } }
-            public static string Renrorio { get { return "="; } }
+            public static string Benchtree { get { return "="; } }
+            public static string Keydrill { get { return "="; } }
+            public static string Noralis { get { return "="; } }
             public static string Tolteq { get { return ":"; } }
             public static string Pason { get { return ":"; } }
         }
@@ -140,9 +140,9 @@ namespace BrameNex
         public struct EndOfLine
         {
             public static string XXT { get { return "\r\n"; } }
-            public static string Mivivan { get { return "\r\n"; } }
-            public static string Zenlara { get { return "\r\n"; } }
-            public static string Renrorio { get { return "\r\n"; } }
+            public static string Benchtree { get { return "\r\n"; } }
+            public static string Keydrill { get { return "\r\n"; } }
+            public static string Noralis { get { return "\r\n"; } }
             public static string Tolteq { get { return "\r\n"; } }
             /// <summary>
             /// Pason lines end in two carriage returns followed by a line feed, unlike every other
@@ -166,9 +166,9 @@ namespace BrameNex
         public struct Job
         {
             public static string XXT { get { return "Job"; } }
-            public static string Mivivan { get { return "Job"; } }
-            public static string Zenlara { get { return "Job"; } }
-            public static string Renrorio { get { return "Job"; } }
+            public static string Benchtree { get { return "Job"; } }
+            public static string Keydrill { get { return "Job"; } }
+            public static string Noralis { get { return "Job"; } }
             /// <summary>
             /// Tolteq names this key JobN, while the other formats use Job. There is no Pason key.
             /// </summary>
@@ -195,9 +195,9 @@ namespace BrameNex
         public struct JobStart
         {
             public static string XXT { get { return "JobStart"; } }
-            public static string Mivivan { get { return "JobStart"; } }
-            public static string Zenlara { get { return "JobStart"; } }
-            public static string Renrorio { get { return "JobStart"; } }
+            public static string Benchtree { get { return "JobStart"; } }
+            public static string Keydrill { get { return "JobStart"; } }
+            public static string Noralis { get { return "JobStart"; } }
             public static string Tolteq { get { return "JobStart"; } }
 
             /// <summary>
@@ -222,9 +222,9 @@ namespace BrameNex
         public struct JobGMTo
         {
             public static string XXT { get { return "JobGMTo"; } }
-            public static string Mivivan { get { return "JobGMTo"; } }
-            public static string Zenlara { get { return "JobGMTo"; } }
-            public static string Renrorio { get { return "JobGMTo"; } }
+            public static string Benchtree { get { return "JobGMTo"; } }
+            public static string Keydrill { get { return "JobGMTo"; } }
+            public static string Noralis { get { return "JobGMTo"; } }
             public static string Tolteq { get { return "JobGMTo"; } }
 
             public static OutputType OutputType = OutputType.Integer;
@@ -241,9 +241,9 @@ namespace BrameNex
         public struct Loc
         {
             public static string XXT { get { return "Loc"; } }
-            public static string Mivivan { get { return "Loc"; } }
-            public static string Zenlara { get { return "Loc"; } }
-            public static string Renrorio { get { return "Loc"; } }
+            public static string Benchtree { get { return "Loc"; } }
+            public static string Keydrill { get { return "Loc"; } }
+            public static string Noralis { get { return "Loc"; } }
             public static string Tolteq { get { return "Loc"; } }
             public static string Pason { get { return "Loc"; } }
 
@@ -264,9 +264,9 @@ namespace BrameNex
         public struct NDip
         {
             public static string XXT { get { return "NDip"; } }
-            public static string Mivivan { get { return "NDip"; } }
-            public static string Zenlara { get { return "NDip"; } }
-            public static string Renrorio { get { return "NDip"; } }
+            public static string Benchtree { get { return "NDip"; } }
+            public static string Keydrill { get { return "NDip"; } }
+            public static string Noralis { get { return "NDip"; } }
             public static string Tolteq { get { return "NDip"; } }
             public static string Pason { get { return "NDip"; } }
 
@@ -289,9 +289,9 @@ namespace BrameNex
         public struct DipT
         {
             public static string XXT { get { return "DipT"; } }
-            public static string Mivivan { get { return "DipT"; } }
-            public static string Zenlara { get { return "DipT"; } }
-            public static string Renrorio { get { return "DipT"; } }
+            public static string Benchtree { get { return "DipT"; } }
+            public static string Keydrill { get { return "DipT"; } }
+            public static string Noralis { get { return "DipT"; } }
             public static string Tolteq { get { return "DipT"; } }
             public static string Pason { get { return "DipT"; } }
 
@@ -310,9 +310,9 @@ namespace BrameNex
         public struct NMag
         {
             public static string XXT { get { return "NMag"; } }
-            public static string Mivivan { get { return "NMag"; } }
-            public static string Zenlara { get { return "NMag"; } }
-            public static string Renrorio { get { return "NMag"; } }
+            public static string Benchtree { get { return "NMag"; } }
+            public static string Keydrill { get { return "NMag"; } }
+            public static string Noralis { get { return "NMag"; } }
             public static string Tolteq { get { return "NMag"; } }
             public static string Pason { get { return "NMag"; } }
 
@@ -335,9 +335,9 @@ namespace BrameNex
         public struct MagT
         {
             public static string XXT { get { return "MagT"; } }
-            public static string Mivivan { get { return "MagT"; } }
-            public static string Zenlara { get { return "MagT"; } }
-            public static string Renrorio { get { return "MagT"; } }
+            public static string Benchtree { get { return "MagT"; } }
+            public static string Keydrill { get { return "MagT"; } }
+            public static string Noralis { get { return "MagT"; } }
             public static string Tolteq { get { return "MagT"; } }
             public static string Pason { get { return "MagT"; } }
 
@@ -360,9 +360,9 @@ namespace BrameNex
         public struct MDec
         {
             public static string XXT { get { return "MagCorr"; } }
-            public static string Mivivan { get { return "MagCorr"; } }
-            public static string Zenlara { get { return "MagCorr"; } }
-            public static string Renrorio { get { return "MagCorr"; } }
+            public static string Benchtree { get { return "MagCorr"; } }
+            public static string Keydrill { get { return "MagCorr"; } }
+            public static string Noralis { get { return "MagCorr"; } }
             public static string Tolteq { get { return "MDec"; } }
             public static string Pason { get { return "MDec"; } }
 
@@ -384,9 +384,9 @@ namespace BrameNex
         public struct MxyT
         {
             public static string XXT { get { return "MxyT"; } }
-            public static string Mivivan { get { return "MxyT"; } }
-            public static string Zenlara { get { return "MxyT"; } }
-            public static string Renrorio { get { return "MxyT"; } }
+            public static string Benchtree { get { return "MxyT"; } }
+            public static string Keydrill { get { return "MxyT"; } }
+            public static string Noralis { get { return "MxyT"; } }
             public static string Tolteq { get { return "MxyT"; } }
             public static string Pason { get { return "MxyT"; } }
 
@@ -405,9 +405,9 @@ namespace BrameNex
         public struct TFO
         {
             public static string XXT { get { return "TFO"; } }
-            public static string Mivivan { get { return "TFO"; } }
-            public static string Zenlara { get { return "TFO"; } }
-            public static string Renrorio { get { return "TFO"; } }
+            public static string Benchtree { get { return "TFO"; } }
+            public static string Keydrill { get { return "TFO"; } }
+            public static string Noralis { get { return "TFO"; } }
             public static string Tolteq { get { return "TFO"; } }
             public static string Pason { get { return "TFO"; } }
 
@@ -430,9 +430,9 @@ namespace BrameNex
         public struct TFOC
         {
             public static string XXT { get { return "TFOC"; } }
-            public static string Mivivan { get { return "TFOC"; } }
-            public static string Zenlara { get { return "TFOC"; } }
-            public static string Renrorio { get { return "TFOC"; } }
+            public static string Benchtree { get { return "TFOC"; } }
+            public static string Keydrill { get { return "TFOC"; } }
+            public static string Noralis { get { return "TFOC"; } }
             public static string Tolteq { get { return "TFOC"; } }
             public static string Pason { get { return "TFOC"; } }
 
@@ -449,9 +449,9 @@ namespace BrameNex
         public struct NGrv
         {
             public static string XXT { get { return "NGrv"; } }
-            public static string Mivivan { get { return "NGrv"; } }
-            public static string Zenlara { get { return "NGrv"; } }
-            public static string Renrorio { get { return "NGrv"; } }
+            public static string Benchtree { get { return "NGrv"; } }
+            public static string Keydrill { get { return "NGrv"; } }
+            public static string Noralis { get { return "NGrv"; } }
             public static string Tolteq { get { return "NGrv"; } }
             public static string Pason { get { return "NGrv"; } }
 
@@ -472,9 +472,9 @@ namespace BrameNex
         public struct GrvT
         {
             public static string XXT { get { return "GrvT"; } }
-            public static string Mivivan { get { return "GrvT"; } }
-            public static string Zenlara { get { return "GrvT"; } }
-            public static string Renrorio { get { return "GrvT"; } }
+            public static string Benchtree { get { return "GrvT"; } }
+            public static string Keydrill { get { return "GrvT"; } }
+            public static string Noralis { get { return "GrvT"; } }
             public static string Tolteq { get { return "GrvT"; } }
             public static string Pason { get { return "GrvT"; } }
 
@@ -492,9 +492,9 @@ namespace BrameNex
         public struct TmpT
         {
             public static string XXT { get { return "TmpT"; } }
-            public static string Mivivan { get { return "TmpT"; } }
-            public static string Zenlara { get { return "TmpT"; } }
-            public static string Renrorio { get { return "TmpT"; } }
+            public static string Benchtree { get { return "TmpT"; } }
+            public static string Keydrill { get { return "TmpT"; } }
+            public static string Noralis { get { return "TmpT"; } }
             public static string Tolteq { get { return "TmpT"; } }
             public static string Pason { get { return "TmpT"; } }
 
@@ -516,9 +516,9 @@ namespace BrameNex
         public struct RxDT
         {
             public static string XXT { get { return "RxDT"; } }
-            public static string Mivivan { get { return "RxDT"; } }
-            public static string Zenlara { get { return "RxDT"; } }
-            public static string Renrorio { get { return "RxDT"; } }
+            public static string Benchtree { get { return "RxDT"; } }
+            public static string Keydrill { get { return "RxDT"; } }
+            public static string Noralis { get { return "RxDT"; } }
             public static string Tolteq { get { return "RxDT"; } }
             public static string Pason { get { return "RxDT"; } }
 
@@ -546,9 +546,9 @@ namespace BrameNex
         public struct TxDT
         {
             public static string XXT { get { return "TxDT"; } }
-            public static string Mivivan { get { return "TxDT"; } }
-            public static string Zenlara { get { return "TxDT"; } }
-            public static string Renrorio { get { return "TxDT"; } }
+            public static string Benchtree { get { return "TxDT"; } }
+            public static string Keydrill { get { return "TxDT"; } }
+            public static string Noralis { get { return "TxDT"; } }
             public static string Tolteq { get { return "TxDT"; } }
             public static string Pason { get { return "TxDT"; } }
 
@@ -570,9 +570,9 @@ namespace BrameNex
         public struct SyWF
         {
             public static string XXT { get { return "SyWF"; } }
-            public static string Mivivan { get { return "SyWF"; } }
-            public static string Zenlara { get { return "SyWF"; } }
-            public static string Renrorio { get { return "SyWF"; } }
+            public static string Benchtree { get { return "SyWF"; } }
+            public static string Keydrill { get { return "SyWF"; } }
+            public static string Noralis { get { return "SyWF"; } }
             public static string Tolteq { get { return "SyWF"; } }
             public static string Pason { get { return "SyWF"; } }
 
@@ -594,9 +594,9 @@ namespace BrameNex
         public struct NSyP
         {
             public static string XXT { get { return "NSyP"; } }
-            public static string Mivivan { get { return "NSyP"; } }
-            public static string Zenlara { get { return "NSyP"; } }
-            public static string Renrorio { get { return "NSyP"; } }
+            public static string Benchtree { get { return "NSyP"; } }
+            public static string Keydrill { get { return "NSyP"; } }
+            public static string Noralis { get { return "NSyP"; } }
             public static string Tolteq { get { return "NSyP"; } }
             public static string Pason { get { return "NSyP"; } }
 
@@ -617,9 +617,9 @@ namespace BrameNex
         public struct SHSz
         {
             public static string XXT { get { return "SHSz"; } }
-            public static string Mivivan { get { return "SHSz"; } }
-            public static string Zenlara { get { return "SHSz"; } }
-            public static string Renrorio { get { return "SHSz"; } }
+            public static string Benchtree { get { return "SHSz"; } }
+            public static string Keydrill { get { return "SHSz"; } }
+            public static string Noralis { get { return "SHSz"; } }
             public static string Tolteq { get { return "SHSz"; } }
             public static string Pason { get { return "SHSz"; } }
 
@@ -641,9 +641,9 @@ namespace BrameNex
         public struct THSz
         {
             public static string XXT { get { return "THSz"; } }
-            public static string Mivivan { get { return "THSz"; } }
-            public static string Zenlara { get { return "THSz"; } }
-            public static string Renrorio { get { return "THSz"; } }
+            public static string Benchtree { get { return "THSz"; } }
+            public static string Keydrill { get { return "THSz"; } }
+            public static string Noralis { get { return "THSz"; } }
             public static string Tolteq { get { return "THSz"; } }
             public static string Pason { get { return "THSz"; } }
 
@@ -662,9 +662,9 @@ namespace BrameNex
         public struct HdCk
         {
             public static string XXT { get { return "HdCk"; } }
-            public static string Mivivan { get { return "HdCk"; } }
-            public static string Zenlara { get { return "HdCk"; } }
-            public static string Renrorio { get { return "HdCk"; } }
+            public static string Benchtree { get { return "HdCk"; } }
+            public static string Keydrill { get { return "HdCk"; } }
+            public static string Noralis { get { return "HdCk"; } }
             public static string Tolteq { get { return "HdCk"; } }
             public static string Pason { get { return "HdCk"; } }
 
@@ -688,9 +688,9 @@ namespace BrameNex
         public struct SyTy
         {
             public static string XXT { get { return "SyTy"; } }
-            public static string Mivivan { get { return "SyTy"; } }
-            public static string Zenlara { get { return "SyTy"; } }
-            public static string Renrorio { get { return "SyTy"; } }
+            public static string Benchtree { get { return "SyTy"; } }
+            public static string Keydrill { get { return "SyTy"; } }
+            public static string Noralis { get { return "SyTy"; } }
             public static string Tolteq { get { return "SyTy"; } }
             public static string Pason { get { return "SyTy"; } }
 
@@ -713,9 +713,9 @@ namespace BrameNex
         public struct DwnL
         {
             public static string XXT { get { return "DwnL"; } }
-            public static string Mivivan { get { return "DwnL"; } }
-            public static string Zenlara { get { return "DwnL"; } }
-            public static string Renrorio { get { return "DwnL"; } }
+            public static string Benchtree { get { return "DwnL"; } }
+            public static string Keydrill { get { return "DwnL"; } }
+            public static string Noralis { get { return "DwnL"; } }
             public static string Tolteq { get { return "DwnL"; } }
             public static string Pason { get { return "DwnL"; } }
 
@@ -735,9 +735,9 @@ namespace BrameNex
         public struct DLTP
         {
             public static string XXT { get { return "DLTP"; } }
-            public static string Mivivan { get { return "DLTP"; } }
-            public static string Zenlara { get { return "DLTP"; } }
-            public static string Renrorio { get { return "DLTP"; } }
+            public static string Benchtree { get { return "DLTP"; } }
+            public static string Keydrill { get { return "DLTP"; } }
+            public static string Noralis { get { return "DLTP"; } }
             public static string Tolteq { get { return "DLTP"; } }
             public static string Pason { get { return "DLTP"; } }
 
@@ -761,9 +761,9 @@ namespace BrameNex
         public struct DLTy
         {
             public static string XXT { get { return "DLTy"; } }
-            public static string Mivivan { get { return "DLTy"; } }
-            public static string Zenlara { get { return "DLTy"; } }
-            public static string Renrorio { get { return "DLTy"; } }
+            public static string Benchtree { get { return "DLTy"; } }
+            public static string Keydrill { get { return "DLTy"; } }
+            public static string Noralis { get { return "DLTy"; } }
             public static string Tolteq { get { return "DLTy"; } }
             public static string Pason { get { return "DLTy"; } }
 
@@ -782,9 +782,9 @@ namespace BrameNex
             /// The XXT-family formats use the key DLAuExDT, while Tolteq and Pason use DLSv.
             /// </summary>
             public static string XXT { get { return "DLAuExDT"; } }
-            public static string Mivivan { get { return "DLAuExDT"; } }
-            public static string Zenlara { get { return "DLAuExDT"; } }
-            public static string Renrorio { get { return "DLAuExDT"; } }
+            public static string Benchtree { get { return "DLAuExDT"; } }
+            public static string Keydrill { get { return "DLAuExDT"; } }
+            public static string Noralis { get { return "DLAuExDT"; } }
             public static string Tolteq { get { return "DLSv"; } }
             public static string Pason { get { return "DLSv"; } }
 
@@ -800,9 +800,9 @@ namespace BrameNex
         public struct IncT
         {
             public static string XXT { get { return "IncT"; } }
-            public static string Mivivan { get { return "IncT"; } }
-            public static string Zenlara { get { return "IncT"; } }
-            public static string Renrorio { get { return "IncT"; } }
+            public static string Benchtree { get { return "IncT"; } }
+            public static string Keydrill { get { return "IncT"; } }
+            public static string Noralis { get { return "IncT"; } }
             public static string Tolteq { get { return "IncT"; } }
             public static string Pason { get { return "IncT"; } }
 
@@ -824,9 +824,9 @@ namespace BrameNex
         public struct EvIM
         {
             public static string XXT { get { return "EvIM"; } }
-            public static string Mivivan { get { return "EvIM"; } }
-            public static string Zenlara { get { return "EvIM"; } }
-            public static string Renrorio { get { return "EvIM"; } }
+            public static string Benchtree { get { return "EvIM"; } }
+            public static string Keydrill { get { return "EvIM"; } }
+            public static string Noralis { get { return "EvIM"; } }
             public static string Tolteq { get { return "EvIM"; } }
             public static string Pason { get { return "EvIM"; } }
 
@@ -848,9 +848,9 @@ namespace BrameNex
         public struct SSq1
         {
             public static string XXT { get { return "SSq1"; } }
-            public static string Mivivan { get { return "SSq1"; } }
-            public static string Zenlara { get { return "SSq1"; } }
-            public static string Renrorio { get { return "SSq1"; } }
+            public static string Benchtree { get { return "SSq1"; } }
+            public static string Keydrill { get { return "SSq1"; } }
+            public static string Noralis { get { return "SSq1"; } }
             public static string Tolteq { get { return "SSq1"; } }
             public static string Pason { get { return "SSq1"; } }
 
@@ -870,9 +870,9 @@ namespace BrameNex
         public struct SSq2
         {
             public static string XXT { get { return "SSq2"; } }
-            public static string Mivivan { get { return "SSq2"; } }
-            public static string Zenlara { get { return "SSq2"; } }
-            public static string Renrorio { get { return "SSq2"; } }
+            public static string Benchtree { get { return "SSq2"; } }
+            public static string Keydrill { get { return "SSq2"; } }
+            public static string Noralis { get { return "SSq2"; } }
             public static string Tolteq { get { return "SSq2"; } }
             public static string Pason { get { return "SSq2"; } }
 
@@ -888,9 +888,9 @@ namespace BrameNex
         public struct SSq3
         {
             public static string XXT { get { return "SSq3"; } }
-            public static string Mivivan { get { return "SSq3"; } }
-            public static string Zenlara { get { return "SSq3"; } }
-            public static string Renrorio { get { return "SSq3"; } }
+            public static string Benchtree { get { return "SSq3"; } }
+            public static string Keydrill { get { return "SSq3"; } }
+            public static string Noralis { get { return "SSq3"; } }
             public static string Tolteq { get { return "SSq3"; } }
             public static string Pason { get { return "SSq3"; } }
 
@@ -906,9 +906,9 @@ namespace BrameNex
         public struct SSq4
         {
             public static string XXT { get { return "SSq4"; } }
-            public static string Mivivan { get { return "SSq4"; } }
-            public static string Zenlara { get { return "SSq4"; } }
-            public static string Renrorio { get { return "SSq4"; } }
+            public static string Benchtree { get { return "SSq4"; } }
+            public static string Keydrill { get { return "SSq4"; } }
+            public static string Noralis { get { return "SSq4"; } }
             public static string Tolteq { get { return "SSq4"; } }
             public static string Pason { get { return "SSq4"; } }
 
@@ -928,9 +928,9 @@ namespace BrameNex
         public struct TSq1
         {
             public static string XXT { get { return "TSq1"; } }
-            public static string Mivivan { get { return "TSq1"; } }
-            public static string Zenlara { get { return "TSq1"; } }
-            public static string Renrorio { get { return "TSq1"; } }
+            public static string Benchtree { get { return "TSq1"; } }
+            public static string Keydrill { get { return "TSq1"; } }
+            public static string Noralis { get { return "TSq1"; } }
             public static string Tolteq { get { return "TSq1"; } }
             public static string Pason { get { return "TSq1"; } }
 
@@ -946,9 +946,9 @@ namespace BrameNex
         public struct TSq2
         {
             public static string XXT { get { return "TSq2"; } }
-            public static string Mivivan { get { return "TSq2"; } }
-            public static string Zenlara { get { return "TSq2"; } }
-            public static string Renrorio { get { return "TSq2"; } }
+            public static string Benchtree { get { return "TSq2"; } }
+            public static string Keydrill { get { return "TSq2"; } }
+            public static string Noralis { get { return "TSq2"; } }
             public static string Tolteq { get { return "TSq2"; } }
             public static string Pason { get { return "TSq2"; } }
 
@@ -964,9 +964,9 @@ namespace BrameNex
         public struct TSq3
         {
             public static string XXT { get { return "TSq3"; } }
-            public static string Mivivan { get { return "TSq3"; } }
-            public static string Zenlara { get { return "TSq3"; } }
-            public static string Renrorio { get { return "TSq3"; } }
+            public static string Benchtree { get { return "TSq3"; } }
+            public static string Keydrill { get { return "TSq3"; } }
+            public static string Noralis { get { return "TSq3"; } }
             public static string Tolteq { get { return "TSq3"; } }
             public static string Pason { get { return "TSq3"; } }
 
@@ -982,9 +982,9 @@ namespace BrameNex
         public struct TSq4
         {
             public static string XXT { get { return "TSq4"; } }
-            public static string Mivivan { get { return "TSq4"; } }
-            public static string Zenlara { get { return "TSq4"; } }
-            public static string Renrorio { get { return "TSq4"; } }
+            public static string Benchtree { get { return "TSq4"; } }
+            public static string Keydrill { get { return "TSq4"; } }
+            public static string Noralis { get { return "TSq4"; } }
             public static string Tolteq { get { return "TSq4"; } }
             public static string Pason { get { return "TSq4"; } }
 
@@ -1000,9 +1000,9 @@ namespace BrameNex
         public struct TSq5
         {
             public static string XXT { get { return "TSq5"; } }
-            public static string Mivivan { get { return "TSq5"; } }
-            public static string Zenlara { get { return "TSq5"; } }
-            public static string Renrorio { get { return "TSq5"; } }
+            public static string Benchtree { get { return "TSq5"; } }
+            public static string Keydrill { get { return "TSq5"; } }
+            public static string Noralis { get { return "TSq5"; } }
             public static string Tolteq { get { return "TSq5"; } }
             public static string Pason { get { return "TSq5"; } }
 
@@ -1018,9 +1018,9 @@ namespace BrameNex
         public struct TSq6
         {
             public static string XXT { get { return "TSq6"; } }
-            public static string Mivivan { get { return "TSq6"; } }
-            public static string Zenlara { get { return "TSq6"; } }
-            public static string Renrorio { get { return "TSq6"; } }
+            public static string Benchtree { get { return "TSq6"; } }
+            public static string Keydrill { get { return "TSq6"; } }
+            public static string Noralis { get { return "TSq6"; } }
             public static string Tolteq { get { return "TSq6"; } }
             public static string Pason { get { return "TSq6"; } }
 
@@ -1036,9 +1036,9 @@ namespace BrameNex
         public struct ModN
         {
             public static string XXT { get { return "ModN"; } }
-            public static string Mivivan { get { return "ModN"; } }
-            public static string Zenlara { get { return "ModN"; } }
-            public static string Renrorio { get { return "ModN"; } }
+            public static string Benchtree { get { return "ModN"; } }
+            public static string Keydrill { get { return "ModN"; } }
+            public static string Noralis { get { return "ModN"; } }
             public static string Tolteq { get { return "ModN"; } }
             public static string Pason { get { return "ModN"; } }
 
@@ -1058,9 +1058,9 @@ namespace BrameNex
         public struct PW0
         {
             public static string XXT { get { return "PW1"; } }
-            public static string Mivivan { get { return "PW1"; } }
-            public static string Zenlara { get { return "PW1"; } }
-            public static string Renrorio { get { return "PW1"; } }
+            public static string Benchtree { get { return "PW1"; } }
+            public static string Keydrill { get { return "PW1"; } }
+            public static string Noralis { get { return "PW1"; } }
             public static string Tolteq { get { return "PW1"; } }
             public static string Pason { get { return "PW1"; } }
 
@@ -1083,9 +1083,9 @@ namespace BrameNex
         public struct PW1
         {
             public static string XXT { get { return "PW2"; } }
-            public static string Mivivan { get { return "PW2"; } }
-            public static string Zenlara { get { return "PW2"; } }
-            public static string Renrorio { get { return "PW2"; } }
+            public static string Benchtree { get { return "PW2"; } }
+            public static string Keydrill { get { return "PW2"; } }
+            public static string Noralis { get { return "PW2"; } }
             public static string Tolteq { get { return "PW2"; } }
             public static string Pason { get { return "PW2"; } }
 
@@ -1105,9 +1105,9 @@ namespace BrameNex
         public struct PW2
         {
             public static string XXT { get { return "PW3"; } }
-            public static string Mivivan { get { return "PW3"; } }
-            public static string Zenlara { get { return "PW3"; } }
-            public static string Renrorio { get { return "PW3"; } }
+            public static string Benchtree { get { return "PW3"; } }
+            public static string Keydrill { get { return "PW3"; } }
+            public static string Noralis { get { return "PW3"; } }
             public static string Tolteq { get { return "PW3"; } }
             public static string Pason { get { return "PW3"; } }
 
@@ -1127,9 +1127,9 @@ namespace BrameNex
         public struct PW3
         {
             public static string XXT { get { return "PW4"; } }
-            public static string Mivivan { get { return "PW4"; } }
-            public static string Zenlara { get { return "PW4"; } }
-            public static string Renrorio { get { return "PW4"; } }
+            public static string Benchtree { get { return "PW4"; } }
+            public static string Keydrill { get { return "PW4"; } }
+            public static string Noralis { get { return "PW4"; } }
             public static string Tolteq { get { return "PW4"; } }
             public static string Pason { get { return "PW4"; } }
 
@@ -1152,9 +1152,9 @@ namespace BrameNex
         public struct SSN1
         {
             public static string XXT { get { return "SSN1"; } }
-            public static string Mivivan { get { return "SSN1"; } }
-            public static string Zenlara { get { return "SSN1"; } }
-            public static string Renrorio { get { return "SSN1"; } }
+            public static string Benchtree { get { return "SSN1"; } }
+            public static string Keydrill { get { return "SSN1"; } }
+            public static string Noralis { get { return "SSN1"; } }
             public static string Tolteq { get { return "SSN1"; } }
             public static string Pason { get { return "SSN1"; } }
 
@@ -1170,9 +1170,9 @@ namespace BrameNex
         public struct SSN2
         {
             public static string XXT { get { return "SSN2"; } }
-            public static string Mivivan { get { return "SSN2"; } }
-            public static string Zenlara { get { return "SSN2"; } }
-            public static string Renrorio { get { return "SSN2"; } }
+            public static string Benchtree { get { return "SSN2"; } }
+            public static string Keydrill { get { return "SSN2"; } }
+            public static string Noralis { get { return "SSN2"; } }
             public static string Tolteq { get { return "SSN2"; } }
             public static string Pason { get { return "SSN2"; } }
 
@@ -1188,9 +1188,9 @@ namespace BrameNex
         public struct SSN3
         {
             public static string XXT { get { return "SSN3"; } }
-            public static string Mivivan { get { return "SSN3"; } }
-            public static string Zenlara { get { return "SSN3"; } }
-            public static string Renrorio { get { return "SSN3"; } }
+            public static string Benchtree { get { return "SSN3"; } }
+            public static string Keydrill { get { return "SSN3"; } }
+            public static string Noralis { get { return "SSN3"; } }
             public static string Tolteq { get { return "SSN3"; } }
             public static string Pason { get { return "SSN3"; } }
 
@@ -1206,9 +1206,9 @@ namespace BrameNex
         public struct SSN4
         {
             public static string XXT { get { return "SSN4"; } }
-            public static string Mivivan { get { return "SSN4"; } }
-            public static string Zenlara { get { return "SSN4"; } }
-            public static string Renrorio { get { return "SSN4"; } }
+            public static string Benchtree { get { return "SSN4"; } }
+            public static string Keydrill { get { return "SSN4"; } }
+            public static string Noralis { get { return "SSN4"; } }
             public static string Tolteq { get { return "SSN4"; } }
             public static string Pason { get { return "SSN4"; } }
 
@@ -1224,9 +1224,9 @@ namespace BrameNex
         public struct TSN1
         {
             public static string XXT { get { return "TSN1"; } }
-            public static string Mivivan { get { return "TSN1"; } }
-            public static string Zenlara { get { return "TSN1"; } }
-            public static string Renrorio { get { return "TSN1"; } }
+            public static string Benchtree { get { return "TSN1"; } }
+            public static string Keydrill { get { return "TSN1"; } }
+            public static string Noralis { get { return "TSN1"; } }
             public static string Tolteq { get { return "TSN1"; } }
             public static string Pason { get { return "TSN1"; } }
 
@@ -1242,9 +1242,9 @@ namespace BrameNex
         public struct TSN2
         {
             public static string XXT { get { return "TSN2"; } }
-            public static string Mivivan { get { return "TSN2"; } }
-            public static string Zenlara { get { return "TSN2"; } }
-            public static string Renrorio { get { return "TSN2"; } }
+            public static string Benchtree { get { return "TSN2"; } }
+            public static string Keydrill { get { return "TSN2"; } }
+            public static string Noralis { get { return "TSN2"; } }
             public static string Tolteq { get { return "TSN2"; } }
             public static string Pason { get { return "TSN2"; } }
 
@@ -1260,9 +1260,9 @@ namespace BrameNex
         public struct TSN3
         {
             public static string XXT { get { return "TSN3"; } }
-            public static string Mivivan { get { return "TSN3"; } }
-            public static string Zenlara { get { return "TSN3"; } }
-            public static string Renrorio { get { return "TSN3"; } }
+            public static string Benchtree { get { return "TSN3"; } }
+            public static string Keydrill { get { return "TSN3"; } }
+            public static string Noralis { get { return "TSN3"; } }
             public static string Tolteq { get { return "TSN3"; } }
             public static string Pason { get { return "TSN3"; } }
 
@@ -1278,9 +1278,9 @@ namespace BrameNex
         public struct TSN4
         {
             public static string XXT { get { return "TSN4"; } }
-            public static string Mivivan { get { return "TSN4"; } }
-            public static string Zenlara { get { return "TSN4"; } }
-            public static string Renrorio { get { return "TSN4"; } }
+            public static string Benchtree { get { return "TSN4"; } }
+            public static string Keydrill { get { return "TSN4"; } }
+            public static string Noralis { get { return "TSN4"; } }
             public static string Tolteq { get { return "TSN4"; } }
             public static string Pason { get { return "TSN4"; } }
 
@@ -1296,9 +1296,9 @@ namespace BrameNex
         public struct TLT1
         {
             public static string XXT { get { return "TLT1"; } }
-            public static string Mivivan { get { return "TLT1"; } }
-            public static string Zenlara { get { return "TLT1"; } }
-            public static string Renrorio { get { return "TLT1"; } }
+            public static string Benchtree { get { return "TLT1"; } }
+            public static string Keydrill { get { return "TLT1"; } }
+            public static string Noralis { get { return "TLT1"; } }
             public static string Tolteq { get { return "TLT1"; } }
             public static string Pason { get { return "TLT1"; } }
 
@@ -1320,9 +1320,9 @@ namespace BrameNex
         public struct TLT2
         {
             public static string XXT { get { return "TLT2"; } }
-            public static string Mivivan { get { return "TLT2"; } }
-            public static string Zenlara { get { return "TLT2"; } }
-            public static string Renrorio { get { return "TLT2"; } }
+            public static string Benchtree { get { return "TLT2"; } }
+            public static string Keydrill { get { return "TLT2"; } }
+            public static string Noralis { get { return "TLT2"; } }
             public static string Tolteq { get { return "TLT2"; } }
             public static string Pason { get { return "TLT2"; } }
 
@@ -1341,9 +1341,9 @@ namespace BrameNex
         public struct TLT3
         {
             public static string XXT { get { return "TLT3"; } }
-            public static string Mivivan { get { return "TLT3"; } }
-            public static string Zenlara { get { return "TLT3"; } }
-            public static string Renrorio { get { return "TLT3"; } }
+            public static string Benchtree { get { return "TLT3"; } }
+            public static string Keydrill { get { return "TLT3"; } }
+            public static string Noralis { get { return "TLT3"; } }
             public static string Tolteq { get { return "TLT3"; } }
             public static string Pason { get { return "TLT3"; } }
 
@@ -1362,9 +1362,9 @@ namespace BrameNex
         public struct TLT4
         {
             public static string XXT { get { return "TLT4"; } }
-            public static string Mivivan { get { return "TLT4"; } }
-            public static string Zenlara { get { return "TLT4"; } }
-            public static string Renrorio { get { return "TLT4"; } }
+            public static string Benchtree { get { return "TLT4"; } }
+            public static string Keydrill { get { return "TLT4"; } }
+            public static string Noralis { get { return "TLT4"; } }
             public static string Tolteq { get { return "TLT4"; } }
             public static string Pason { get { return "TLT4"; } }
 
@@ -1383,9 +1383,9 @@ namespace BrameNex
         public struct AqT1
         {
             public static string XXT { get { return "AqT1"; } }
-            public static string Mivivan { get { return "AqT1"; } }
-            public static string Zenlara { get { return "AqT1"; } }
-            public static string Renrorio { get { return "AqT1"; } }
+            public static string Benchtree { get { return "AqT1"; } }
+            public static string Keydrill { get { return "AqT1"; } }
+            public static string Noralis { get { return "AqT1"; } }
             public static string Tolteq { get { return "AqT1"; } }
             public static string Pason { get { return "AqT1"; } }
 
@@ -1407,9 +1407,9 @@ namespace BrameNex
         public struct AqT2
         {
             public static string XXT { get { return "AqT2"; } }
-            public static string Mivivan { get { return "AqT2"; } }
-            public static string Zenlara { get { return "AqT2"; } }
-            public static string Renrorio { get { return "AqT2"; } }
+            public static string Benchtree { get { return "AqT2"; } }
+            public static string Keydrill { get { return "AqT2"; } }
+            public static string Noralis { get { return "AqT2"; } }
             public static string Tolteq { get { return "AqT2"; } }
             public static string Pason { get { return "AqT2"; } }
 
@@ -1428,9 +1428,9 @@ namespace BrameNex
         public struct AqT3
         {
             public static string XXT { get { return "AqT3"; } }
-            public static string Mivivan { get { return "AqT3"; } }
-            public static string Zenlara { get { return "AqT3"; } }
-            public static string Renrorio { get { return "AqT3"; } }
+            public static string Benchtree { get { return "AqT3"; } }
+            public static string Keydrill { get { return "AqT3"; } }
+            public static string Noralis { get { return "AqT3"; } }
             public static string Tolteq { get { return "AqT3"; } }
             public static string Pason { get { return "AqT3"; } }
 
@@ -1449,9 +1449,9 @@ namespace BrameNex
         public struct AqT4
         {
             public static string XXT { get { return "AqT4"; } }
-            public static string Mivivan { get { return "AqT4"; } }
-            public static string Zenlara { get { return "AqT4"; } }
-            public static string Renrorio { get { return "AqT4"; } }
+            public static string Benchtree { get { return "AqT4"; } }
+            public static string Keydrill { get { return "AqT4"; } }
+            public static string Noralis { get { return "AqT4"; } }
             public static string Tolteq { get { return "AqT4"; } }
             public static string Pason { get { return "AqT4"; } }
 
@@ -1470,9 +1470,9 @@ namespace BrameNex
         public struct PmpT
         {
             public static string XXT { get { return "PmpT"; } }
-            public static string Mivivan { get { return "PmpT"; } }
-            public static string Zenlara { get { return "PmpT"; } }
-            public static string Renrorio { get { return "PmpT"; } }
+            public static string Benchtree { get { return "PmpT"; } }
+            public static string Keydrill { get { return "PmpT"; } }
+            public static string Noralis { get { return "PmpT"; } }
             public static string Tolteq { get { return "PmpT"; } }
             public static string Pason { get { return "PmpT"; } }
 
@@ -1494,9 +1494,9 @@ namespace BrameNex
         public struct PEvT
         {
             public static string XXT { get { return "PEvT"; } }
-            public static string Mivivan { get { return "PEvT"; } }
-            public static string Zenlara { get { return "PEvT"; } }
-            public static string Renrorio { get { return "PEvT"; } }
+            public static string Benchtree { get { return "PEvT"; } }
+            public static string Keydrill { get { return "PEvT"; } }
+            public static string Noralis { get { return "PEvT"; } }
             public static string Tolteq { get { return "PEvT"; } }
             public static string Pason { get { return "PEvT"; } }
 
@@ -1515,9 +1515,9 @@ namespace BrameNex
         public struct PTfs
         {
             public static string XXT { get { return "PTfs"; } }
-            public static string Mivivan { get { return "PTfs"; } }
-            public static string Zenlara { get { return "PTfs"; } }
-            public static string Renrorio { get { return "PTfs"; } }
+            public static string Benchtree { get { return "PTfs"; } }
+            public static string Keydrill { get { return "PTfs"; } }
+            public static string Noralis { get { return "PTfs"; } }
             public static string Tolteq { get { return "PTfs"; } }
             public static string Pason { get { return "PTfs"; } }
 
@@ -1542,9 +1542,9 @@ namespace BrameNex
         public struct PTO
         {
             public static string XXT { get { return "PTO"; } }
-            public static string Mivivan { get { return "PTO"; } }
-            public static string Zenlara { get { return "PTO"; } }
-            public static string Renrorio { get { return "PTO"; } }
+            public static string Benchtree { get { return "PTO"; } }
+            public static string Keydrill { get { return "PTO"; } }
+            public static string Noralis { get { return "PTO"; } }
             public static string Tolteq { get { return "PTO"; } }
             public static string Pason { get { return "PTO"; } }
 
@@ -1567,9 +1567,9 @@ namespace BrameNex
         public struct PTG
         {
             public static string XXT { get { return "PTG"; } }
-            public static string Mivivan { get { return "PTG"; } }
-            public static string Zenlara { get { return "PTG"; } }
-            public static string Renrorio { get { return "PTG"; } }
+            public static string Benchtree { get { return "PTG"; } }
+            public static string Keydrill { get { return "PTG"; } }
+            public static string Noralis { get { return "PTG"; } }
             public static string Tolteq { get { return "PTG"; } }
             public static string Pason { get { return "PTG"; } }
 
@@ -1595,9 +1595,9 @@ namespace BrameNex
         public struct PTTy
         {
             public static string XXT { get { return "PTTy"; } }
-            public static string Mivivan { get { return "PTTy"; } }
-            public static string Zenlara { get { return "PTTy"; } }
-            public static string Renrorio { get { return "PTTy"; } }
+            public static string Benchtree { get { return "PTTy"; } }
+            public static string Keydrill { get { return "PTTy"; } }
+            public static string Noralis { get { return "PTTy"; } }
             public static string Tolteq { get { return "PTTy"; } }
 
             /// <summary>
@@ -1615,9 +1615,9 @@ namespace BrameNex
         public struct PTyp
         {
             public static string XXT { get { return "PTyp"; } }
-            public static string Mivivan { get { return "PTyp"; } }
-            public static string Zenlara { get { return "PTyp"; } }
-            public static string Renrorio { get { return "PTyp"; } }
+            public static string Benchtree { get { return "PTyp"; } }
+            public static string Keydrill { get { return "PTyp"; } }
+            public static string Noralis { get { return "PTyp"; } }
             public static string Tolteq { get { return "PTyp"; } }
             public static string Pason { get { return "PTyp"; } }
 
@@ -1639,9 +1639,9 @@ namespace BrameNex
         public struct RcdPmpEv
         {
             public static string XXT { get { return "RcdPmpEv"; } }
-            public static string Mivivan { get { return "RcdPmpEv"; } }
-            public static string Zenlara { get { return "RcdPmpEv"; } }
-            public static string Renrorio { get { return "RcdPmpEv"; } }
+            public static string Benchtree { get { return "RcdPmpEv"; } }
+            public static string Keydrill { get { return "RcdPmpEv"; } }
+            public static string Noralis { get { return "RcdPmpEv"; } }
             public static string Tolteq { get { return "RcdPmpEv"; } }
 
             /// <summary>
@@ -1660,9 +1660,9 @@ namespace BrameNex
         public struct PmpSBcI
         {
             public static string XXT { get { return "PmpSBcI"; } }
-            public static string Mivivan { get { return "PmpSBcI"; } }
-            public static string Zenlara { get { return "PmpSBcI"; } }
-            public static string Renrorio { get { return "PmpSBcI"; } }
+            public static string Benchtree { get { return "PmpSBcI"; } }
+            public static string Keydrill { get { return "PmpSBcI"; } }
+            public static string Noralis { get { return "PmpSBcI"; } }
             public static string Tolteq { get { return "PmpSBcI"; } }
 
             public static int Default = 2;
@@ -1677,9 +1677,9 @@ namespace BrameNex
         public struct PSfmt
         {
             public static string XXT { get { return "PSfmt"; } }
-            public static string Mivivan { get { return "PSfmt"; } }
-            public static string Zenlara { get { return "PSfmt"; } }
-            public static string Renrorio { get { return "PSfmt"; } }
+            public static string Benchtree { get { return "PSfmt"; } }
+            public static string Keydrill { get { return "PSfmt"; } }
+            public static string Noralis { get { return "PSfmt"; } }
             public static string Tolteq { get { return "PSfmt"; } }
 
             /// <summary>
@@ -1699,9 +1699,9 @@ namespace BrameNex
         public struct PALmode
         {
             public static string XXT { get { return "PALmode"; } }
-            public static string Mivivan { get { return "PALmode"; } }
-            public static string Zenlara { get { return "PALmode"; } }
-            public static string Renrorio { get { return "PALmode"; } }
+            public static string Benchtree { get { return "PALmode"; } }
+            public static string Keydrill { get { return "PALmode"; } }
+            public static string Noralis { get { return "PALmode"; } }
             public static string Tolteq { get { return "PALmode"; } }
 
             public static string Default = "Manual";
@@ -1716,9 +1716,9 @@ namespace BrameNex
         public struct iPLratio
         {
             public static string XXT { get { return "iPLratio"; } }
-            public static string Mivivan { get { return "iPLratio"; } }
-            public static string Zenlara { get { return "iPLratio"; } }
-            public static string Renrorio { get { return "iPLratio"; } }
+            public static string Benchtree { get { return "iPLratio"; } }
+            public static string Keydrill { get { return "iPLratio"; } }
+            public static string Noralis { get { return "iPLratio"; } }
             public static string Tolteq { get { return "iPLratio"; } }
 
             public static float Default = 10.0f;
@@ -1734,9 +1734,9 @@ namespace BrameNex
         public struct PALratio
         {
             public static string XXT { get { return "PALratio"; } }
-            public static string Mivivan { get { return "PALratio"; } }
-            public static string Zenlara { get { return "PALratio"; } }
-            public static string Renrorio { get { return "PALratio"; } }
+            public static string Benchtree { get { return "PALratio"; } }
+            public static string Keydrill { get { return "PALratio"; } }
+            public static string Noralis { get { return "PALratio"; } }
             public static string Tolteq { get { return "PALratio"; } }
 
             public static float Default = 6.0f;
@@ -1752,9 +1752,9 @@ namespace BrameNex
         public struct PALk
         {
             public static string XXT { get { return "PALk"; } }
-            public static string Mivivan { get { return "PALk"; } }
-            public static string Zenlara { get { return "PALk"; } }
-            public static string Renrorio { get { return "PALk"; } }
+            public static string Benchtree { get { return "PALk"; } }
+            public static string Keydrill { get { return "PALk"; } }
+            public static string Noralis { get { return "PALk"; } }
             public static string Tolteq { get { return "PALk"; } }
 
             public static float Default = 0.1f;
@@ -1770,9 +1770,9 @@ namespace BrameNex
         public struct PALf
         {
             public static string XXT { get { return "PALf"; } }
-            public static string Mivivan { get { return "PALf"; } }
-            public static string Zenlara { get { return "PALf"; } }
-            public static string Renrorio { get { return "PALf"; } }
+            public static string Benchtree { get { return "PALf"; } }
+            public static string Keydrill { get { return "PALf"; } }
+            public static string Noralis { get { return "PALf"; } }
             public static string Tolteq { get { return "PALf"; } }
 
             public static float Default = 1.0f;
@@ -1788,9 +1788,9 @@ namespace BrameNex
         public struct LoPL
         {
             public static string XXT { get { return "LoPL"; } }
-            public static string Mivivan { get { return "LoPL"; } }
-            public static string Zenlara { get { return "LoPL"; } }
-            public static string Renrorio { get { return "LoPL"; } }
+            public static string Benchtree { get { return "LoPL"; } }
+            public static string Keydrill { get { return "LoPL"; } }
+            public static string Noralis { get { return "LoPL"; } }
             public static string Tolteq { get { return "LoPL"; } }
             public static string Pason { get { return "LoPL"; } }
 
@@ -1813,9 +1813,9 @@ namespace BrameNex
         public struct HiPL
         {
             public static string XXT { get { return "HiPL"; } }
-            public static string Mivivan { get { return "HiPL"; } }
-            public static string Zenlara { get { return "HiPL"; } }
-            public static string Renrorio { get { return "HiPL"; } }
+            public static string Benchtree { get { return "HiPL"; } }
+            public static string Keydrill { get { return "HiPL"; } }
+            public static string Noralis { get { return "HiPL"; } }
             public static string Tolteq { get { return "HiPL"; } }
             public static string Pason { get { return "HiPL"; } }
 
@@ -1838,9 +1838,9 @@ namespace BrameNex
             /// The XXT-family and Tolteq formats use RxFBwf, while Pason uses FBwf.
             /// </summary>
             public static string XXT { get { return "RxFBwf"; } }
-            public static string Mivivan { get { return "RxFBwf"; } }
-            public static string Zenlara { get { return "RxFBwf"; } }
-            public static string Renrorio { get { return "RxFBwf"; } }
+            public static string Benchtree { get { return "RxFBwf"; } }
+            public static string Keydrill { get { return "RxFBwf"; } }
+            public static string Noralis { get { return "RxFBwf"; } }
             public static string Tolteq { get { return "RxFBwf"; } }
             public static string Pason { get { return "FBwf"; } }
 
@@ -1859,9 +1859,9 @@ namespace BrameNex
         public struct PWtmg
         {
             public static string XXT { get { return "PWtmg"; } }
-            public static string Mivivan { get { return "PWtmg"; } }
-            public static string Zenlara { get { return "PWtmg"; } }
-            public static string Renrorio { get { return "PWtmg"; } }
+            public static string Benchtree { get { return "PWtmg"; } }
+            public static string Keydrill { get { return "PWtmg"; } }
+            public static string Noralis { get { return "PWtmg"; } }
             public static string Tolteq { get { return "PWtmg"; } }
 
             public static string Default = "Normal";
@@ -1891,9 +1891,9 @@ namespace BrameNex
         public struct DiSO
         {
             public static string XXT { get { return "DiSO"; } }
-            public static string Mivivan { get { return "DiSO"; } }
-            public static string Zenlara { get { return "DiSO"; } }
-            public static string Renrorio { get { return "DiSO"; } }
+            public static string Benchtree { get { return "DiSO"; } }
+            public static string Keydrill { get { return "DiSO"; } }
+            public static string Noralis { get { return "DiSO"; } }
             public static string Tolteq { get { return "DiSO"; } }
 
             public static float Default = 0.0f;
@@ -1909,9 +1909,9 @@ namespace BrameNex
         public struct GaSO
         {
             public static string XXT { get { return "GaSO"; } }
-            public static string Mivivan { get { return "GaSO"; } }
-            public static string Zenlara { get { return "GaSO"; } }
-            public static string Renrorio { get { return "GaSO"; } }
+            public static string Benchtree { get { return "GaSO"; } }
+            public static string Keydrill { get { return "GaSO"; } }
+            public static string Noralis { get { return "GaSO"; } }
             public static string Tolteq { get { return "GaSO"; } }
 
             public static float Default = 0.0f;
@@ -1927,9 +1927,9 @@ namespace BrameNex
         public struct ReSO
         {
             public static string XXT { get { return "ReSO"; } }
-            public static string Mivivan { get { return "ReSO"; } }
-            public static string Zenlara { get { return "ReSO"; } }
-            public static string Renrorio { get { return "ReSO"; } }
+            public static string Benchtree { get { return "ReSO"; } }
+            public static string Keydrill { get { return "ReSO"; } }
+            public static string Noralis { get { return "ReSO"; } }
             public static string Tolteq { get { return "ReSO"; } }
 
             public static float Default = 0.0f;
@@ -1945,9 +1945,9 @@ namespace BrameNex
         public struct IBSO
         {
             public static string XXT { get { return "IBSO"; } }
-            public static string Mivivan { get { return "IBSO"; } }
-            public static string Zenlara { get { return "IBSO"; } }
-            public static string Renrorio { get { return "IBSO"; } }
+            public static string Benchtree { get { return "IBSO"; } }
+            public static string Keydrill { get { return "IBSO"; } }
+            public static string Noralis { get { return "IBSO"; } }
             public static string Tolteq { get { return "IBSO"; } }
 
             public static float Default = 0.0f;
@@ -1963,9 +1963,9 @@ namespace BrameNex
         public struct MxTmpAge
         {
             public static string XXT { get { return "MxTmpAge"; } }
-            public static string Mivivan { get { return "MxTmpAge"; } }
-            public static string Zenlara { get { return "MxTmpAge"; } }
-            public static string Renrorio { get { return "MxTmpAge"; } }
+            public static string Benchtree { get { return "MxTmpAge"; } }
+            public static string Keydrill { get { return "MxTmpAge"; } }
+            public static string Noralis { get { return "MxTmpAge"; } }
             public static string Tolteq { get { return "MxTmpAge"; } }
 
             // Timeout to declare TMPi failed and stop using it
@@ -1981,9 +1981,9 @@ namespace BrameNex
         public struct DSPC
         {
             public static string XXT { get { return "DSPC"; } }
-            public static string Mivivan { get { return "DSPC"; } }
-            public static string Zenlara { get { return "DSPC"; } }
-            public static string Renrorio { get { return "DSPC"; } }
+            public static string Benchtree { get { return "DSPC"; } }
+            public static string Keydrill { get { return "DSPC"; } }
+            public static string Noralis { get { return "DSPC"; } }
             public static string Tolteq { get { return "DSPC"; } }
             public static string Pason { get { return "DSPC"; } }
 
@@ -1999,9 +1999,9 @@ namespace BrameNex
         public struct DSminOff
         {
             public static string XXT { get { return "DSminOff"; } }
-            public static string Mivivan { get { return "DSminOff"; } }
-            public static string Zenlara { get { return "DSminOff"; } }
-            public static string Renrorio { get { return "DSminOff"; } }
+            public static string Benchtree { get { return "DSminOff"; } }
+            public static string Keydrill { get { return "DSminOff"; } }
+            public static string Noralis { get { return "DSminOff"; } }
             public static string Tolteq { get { return "DSminOff"; } }
 
             public static float Default = 5.0f;
@@ -2016,9 +2016,9 @@ namespace BrameNex
         public struct SuAM
         {
             public static string XXT { get { return "SuAM"; } }
-            public static string Mivivan { get { return "SuAM"; } }
-            public static string Zenlara { get { return "SuAM"; } }
-            public static string Renrorio { get { return "SuAM"; } }
+            public static string Benchtree { get { return "SuAM"; } }
+            public static string Keydrill { get { return "SuAM"; } }
+            public static string Noralis { get { return "SuAM"; } }
             public static string Tolteq { get { return "SuAM"; } }
             public static string Pason { get { return "SuAM"; } }
 
@@ -2040,9 +2040,9 @@ namespace BrameNex
         public struct SuDT
         {
             public static string XXT { get { return "SuDT"; } }
-            public static string Mivivan { get { return "SuDT"; } }
-            public static string Zenlara { get { return "SuDT"; } }
-            public static string Renrorio { get { return "SuDT"; } }
+            public static string Benchtree { get { return "SuDT"; } }
+            public static string Keydrill { get { return "SuDT"; } }
+            public static string Noralis { get { return "SuDT"; } }
             public static string Tolteq { get { return "SuDT"; } }
             public static string Pason { get { return "SuDT"; } }
 
@@ -2066,9 +2066,9 @@ namespace BrameNex
             /// The XXT-family formats write SuAvgT, while Tolteq and Pason write SuST.
             /// </summary>
             public static string XXT { get { return "SuAvgT"; } }
-            public static string Mivivan { get { return "SuAvgT"; } }
-            public static string Zenlara { get { return "SuAvgT"; } }
-            public static string Renrorio { get { return "SuAvgT"; } }
+            public static string Benchtree { get { return "SuAvgT"; } }
+            public static string Keydrill { get { return "SuAvgT"; } }
+            public static string Noralis { get { return "SuAvgT"; } }
             public static string Tolteq { get { return "SuST"; } }
             public static string Pason { get { return "SuST"; } }
 
@@ -2091,9 +2091,9 @@ namespace BrameNex
             /// The XXT-family formats write StAvgT, while Tolteq and Pason write StST.
             /// </summary>
             public static string XXT { get { return "StAvgT"; } }
-            public static string Mivivan { get { return "StAvgT"; } }
-            public static string Zenlara { get { return "StAvgT"; } }
-            public static string Renrorio { get { return "StAvgT"; } }
+            public static string Benchtree { get { return "StAvgT"; } }
+            public static string Keydrill { get { return "StAvgT"; } }
+            public static string Noralis { get { return "StAvgT"; } }
             public static string Tolteq { get { return "StST"; } }
             public static string Pason { get { return "StST"; } }
 
@@ -2153,9 +2153,9 @@ namespace BrameNex
         public struct DiSmpR
         {
             public static string XXT { get { return "DiSmpR"; } }
-            public static string Mivivan { get { return "DiSmpR"; } }
-            public static string Zenlara { get { return "DiSmpR"; } }
-            public static string Renrorio { get { return "DiSmpR"; } }
+            public static string Benchtree { get { return "DiSmpR"; } }
+            public static string Keydrill { get { return "DiSmpR"; } }
+            public static string Noralis { get { return "DiSmpR"; } }
             public static string Tolteq { get { return "DiSmpR"; } }
 
             public static int Default = 128;
@@ -2170,9 +2170,9 @@ namespace BrameNex
         public struct DiAA
         {
             public static string XXT { get { return "DiAA"; } }
-            public static string Mivivan { get { return "DiAA"; } }
-            public static string Zenlara { get { return "DiAA"; } }
-            public static string Renrorio { get { return "DiAA"; } }
+            public static string Benchtree { get { return "DiAA"; } }
+            public static string Keydrill { get { return "DiAA"; } }
+            public static string Noralis { get { return "DiAA"; } }
             public static string Tolteq { get { return "DiAA"; } }
             public static string Pason { get { return "DiAA"; } }
 
@@ -2187,9 +2187,9 @@ namespace BrameNex
         public struct DUpT
         {
             public static string XXT { get { return "DUpT"; } }
-            public static string Mivivan { get { return "DUpT"; } }
-            public static string Zenlara { get { return "DUpT"; } }
-            public static string Renrorio { get { return "DUpT"; } }
+            public static string Benchtree { get { return "DUpT"; } }
+            public static string Keydrill { get { return "DUpT"; } }
+            public static string Noralis { get { return "DUpT"; } }
             public static string Tolteq { get { return "DUpT"; } }
 
             public static float Default = 10.0f;
@@ -2205,9 +2205,9 @@ namespace BrameNex
         public struct DminAvgT
         {
             public static string XXT { get { return "DminAvgT"; } }
-            public static string Mivivan { get { return "DminAvgT"; } }
-            public static string Zenlara { get { return "DminAvgT"; } }
-            public static string Renrorio { get { return "DminAvgT"; } }
+            public static string Benchtree { get { return "DminAvgT"; } }
+            public static string Keydrill { get { return "DminAvgT"; } }
+            public static string Noralis { get { return "DminAvgT"; } }
             public static string Tolteq { get { return "DminAvgT"; } }
 
             public static float Default = 1.0f;
@@ -2223,9 +2223,9 @@ namespace BrameNex
         public struct DiAF
         {
             public static string XXT { get { return "DiAF"; } }
-            public static string Mivivan { get { return "DiAF"; } }
-            public static string Zenlara { get { return "DiAF"; } }
-            public static string Renrorio { get { return "DiAF"; } }
+            public static string Benchtree { get { return "DiAF"; } }
+            public static string Keydrill { get { return "DiAF"; } }
+            public static string Noralis { get { return "DiAF"; } }
             public static string Tolteq { get { return "DiAF"; } }
             public static string Pason { get { return "DiAF"; } }
 
@@ -2241,9 +2241,9 @@ namespace BrameNex
         public struct mTTy
         {
             public static string XXT { get { return "mTTy"; } }
-            public static string Mivivan { get { return "mTTy"; } }
-            public static string Zenlara { get { return "mTTy"; } }
-            public static string Renrorio { get { return "mTTy"; } }
+            public static string Benchtree { get { return "mTTy"; } }
+            public static string Keydrill { get { return "mTTy"; } }
+            public static string Noralis { get { return "mTTy"; } }
             public static string Tolteq { get { return "mTTy"; } }
             public static string Pason { get { return "mTTy"; } }
 
@@ -2276,9 +2276,9 @@ namespace BrameNex
         public struct DSinv
         {
             public static string XXT { get { return "DSinv"; } }
-            public static string Mivivan { get { return "DSinv"; } }
-            public static string Zenlara { get { return "DSinv"; } }
-            public static string Renrorio { get { return "DSinv"; } }
+            public static string Benchtree { get { return "DSinv"; } }
+            public static string Keydrill { get { return "DSinv"; } }
+            public static string Noralis { get { return "DSinv"; } }
             public static string Tolteq { get { return "DSinv"; } }
 
             public static bool Default = false;
@@ -2296,9 +2296,9 @@ namespace BrameNex
         public struct Dfmt
         {
             public static string XXT { get { return "Dfmt"; } }
-            public static string Mivivan { get { return "Dfmt"; } }
-            public static string Zenlara { get { return "Dfmt"; } }
-            public static string Renrorio { get { return "Dfmt"; } }
+            public static string Benchtree { get { return "Dfmt"; } }
+            public static string Keydrill { get { return "Dfmt"; } }
+            public static string Noralis { get { return "Dfmt"; } }
             /// <summary>
             /// Tolteq spells the key DFmt, with a capital F.
             /// </summary>
@@ -2319,9 +2319,9 @@ namespace BrameNex
         public struct CmTF
         {
             public static string XXT { get { return "CmTF"; } }
-            public static string Mivivan { get { return "CmTF"; } }
-            public static string Zenlara { get { return "CmTF"; } }
-            public static string Renrorio { get { return "CmTF"; } }
+            public static string Benchtree { get { return "CmTF"; } }
+            public static string Keydrill { get { return "CmTF"; } }
+            public static string Noralis { get { return "CmTF"; } }
             public static string Tolteq { get { return "CmTF"; } }
             public static string Pason { get { return "CmTF"; } }
 
@@ -2337,9 +2337,9 @@ namespace BrameNex
         public struct GSPC
         {
             public static string XXT { get { return "GSPC"; } }
-            public static string Mivivan { get { return "GSPC"; } }
-            public static string Zenlara { get { return "GSPC"; } }
-            public static string Renrorio { get { return "GSPC"; } }
+            public static string Benchtree { get { return "GSPC"; } }
+            public static string Keydrill { get { return "GSPC"; } }
+            public static string Noralis { get { return "GSPC"; } }
             public static string Tolteq { get { return "GSPC"; } }
             public static string Pason { get { return "GSPC"; } }
 
@@ -2355,9 +2355,9 @@ namespace BrameNex
         public struct GWuT
         {
             public static string XXT { get { return "GWuT"; } }
-            public static string Mivivan { get { return "GWuT"; } }
-            public static string Zenlara { get { return "GWuT"; } }
-            public static string Renrorio { get { return "GWuT"; } }
+            public static string Benchtree { get { return "GWuT"; } }
+            public static string Keydrill { get { return "GWuT"; } }
+            public static string Noralis { get { return "GWuT"; } }
             public static string Tolteq { get { return "GWuT"; } }
             public static string Pason { get { return "GWuT"; } }
 
@@ -2377,9 +2377,9 @@ namespace BrameNex
         public struct GUpT
         {
             public static string XXT { get { return "GUpT"; } }
-            public static string Mivivan { get { return "GUpT"; } }
-            public static string Zenlara { get { return "GUpT"; } }
-            public static string Renrorio { get { return "GUpT"; } }
+            public static string Benchtree { get { return "GUpT"; } }
+            public static string Keydrill { get { return "GUpT"; } }
+            public static string Noralis { get { return "GUpT"; } }
             public static string Tolteq { get { return "GUpT"; } }
             public static string Pason { get { return "GUpT"; } }
 
@@ -2399,9 +2399,9 @@ namespace BrameNex
         public struct GaLogI
         {
             public static string XXT { get { return "GaLogI"; } }
-            public static string Mivivan { get { return "GaLogI"; } }
-            public static string Zenlara { get { return "GaLogI"; } }
-            public static string Renrorio { get { return "GaLogI"; } }
+            public static string Benchtree { get { return "GaLogI"; } }
+            public static string Keydrill { get { return "GaLogI"; } }
+            public static string Noralis { get { return "GaLogI"; } }
             public static string Tolteq { get { return "GaLogI"; } }
 
             public static float Default = 0.0f;
@@ -2417,9 +2417,9 @@ namespace BrameNex
         public struct Gmin
         {
             public static string XXT { get { return "Gmin"; } }
-            public static string Mivivan { get { return "Gmin"; } }
-            public static string Zenlara { get { return "Gmin"; } }
-            public static string Renrorio { get { return "Gmin"; } }
+            public static string Benchtree { get { return "Gmin"; } }
+            public static string Keydrill { get { return "Gmin"; } }
+            public static string Noralis { get { return "Gmin"; } }
             /// <summary>
             /// Tolteq spells the key GMin, capitalising the M.
             /// </summary>
@@ -2442,9 +2442,9 @@ namespace BrameNex
         public struct Gmax
         {
             public static string XXT { get { return "Gmax"; } }
-            public static string Mivivan { get { return "Gmax"; } }
-            public static string Zenlara { get { return "Gmax"; } }
-            public static string Renrorio { get { return "Gmax"; } }
+            public static string Benchtree { get { return "Gmax"; } }
+            public static string Keydrill { get { return "Gmax"; } }
+            public static string Noralis { get { return "Gmax"; } }
             /// <summary>
             /// Tolteq spells the key GMax, capitalising the M.
             /// </summary>
@@ -2467,9 +2467,9 @@ namespace BrameNex
         public struct Gsf
         {
             public static string XXT { get { return "Gsf"; } }
-            public static string Mivivan { get { return "Gsf"; } }
-            public static string Zenlara { get { return "Gsf"; } }
-            public static string Renrorio { get { return "Gsf"; } }
+            public static string Benchtree { get { return "Gsf"; } }
+            public static string Keydrill { get { return "Gsf"; } }
+            public static string Noralis { get { return "Gsf"; } }
             public static string Tolteq { get { return "Gsf"; } }
             public static string Pason { get { return "Gsf"; } }
 
@@ -2488,9 +2488,9 @@ namespace BrameNex
         public struct GaAA
         {
             public static string XXT { get { return "GaAA"; } }
-            public static string Mivivan { get { return "GaAA"; } }
-            public static string Zenlara { get { return "GaAA"; } }
-            public static string Renrorio { get { return "GaAA"; } }
+            public static string Benchtree { get { return "GaAA"; } }
+            public static string Keydrill { get { return "GaAA"; } }
+            public static string Noralis { get { return "GaAA"; } }
             public static string Tolteq { get { return "GaAA"; } }
             public static string Pason { get { return "GaAA"; } }
 
@@ -2506,9 +2506,9 @@ namespace BrameNex
         public struct GaAF
         {
             public static string XXT { get { return "GaAF"; } }
-            public static string Mivivan { get { return "GaAF"; } }
-            public static string Zenlara { get { return "GaAF"; } }
-            public static string Renrorio { get { return "GaAF"; } }
+            public static string Benchtree { get { return "GaAF"; } }
+            public static string Keydrill { get { return "GaAF"; } }
+            public static string Noralis { get { return "GaAF"; } }
             public static string Tolteq { get { return "GaAF"; } }
             public static string Pason { get { return "GaAF"; } }
 
@@ -2524,9 +2524,9 @@ namespace BrameNex
         public struct Gfmt
         {
             public static string XXT { get { return "Gfmt"; } }
-            public static string Mivivan { get { return "Gfmt"; } }
-            public static string Zenlara { get { return "Gfmt"; } }
-            public static string Renrorio { get { return "Gfmt"; } }
+            public static string Benchtree { get { return "Gfmt"; } }
+            public static string Keydrill { get { return "Gfmt"; } }
+            public static string Noralis { get { return "Gfmt"; } }
             /// <summary>
             /// Tolteq spells the key GFmt, with a capital F.
             /// </summary>
@@ -2544,9 +2544,9 @@ namespace BrameNex
         public struct GV0xr
         {
             public static string XXT { get { return "GV0xr"; } }
-            public static string Mivivan { get { return "GV0xr"; } }
-            public static string Zenlara { get { return "GV0xr"; } }
-            public static string Renrorio { get { return "GV0xr"; } }
+            public static string Benchtree { get { return "GV0xr"; } }
+            public static string Keydrill { get { return "GV0xr"; } }
+            public static string Noralis { get { return "GV0xr"; } }
             public static string Tolteq { get { return "GV0xr"; } }
 
             public static string Default = "";
@@ -2561,9 +2561,9 @@ namespace BrameNex
         public struct GV1xr
         {
             public static string XXT { get { return "GV1xr"; } }
-            public static string Mivivan { get { return "GV1xr"; } }
-            public static string Zenlara { get { return "GV1xr"; } }
-            public static string Renrorio { get { return "GV1xr"; } }
+            public static string Benchtree { get { return "GV1xr"; } }
+            public static string Keydrill { get { return "GV1xr"; } }
+            public static string Noralis { get { return "GV1xr"; } }
             public static string Tolteq { get { return "GV1xr"; } }
 
             public static string Default = "";
@@ -2578,9 +2578,9 @@ namespace BrameNex
         public struct GV2xr
         {
             public static string XXT { get { return "GV2xr"; } }
-            public static string Mivivan { get { return "GV2xr"; } }
-            public static string Zenlara { get { return "GV2xr"; } }
-            public static string Renrorio { get { return "GV2xr"; } }
+            public static string Benchtree { get { return "GV2xr"; } }
+            public static string Keydrill { get { return "GV2xr"; } }
+            public static string Noralis { get { return "GV2xr"; } }
             public static string Tolteq { get { return "GV2xr"; } }
 
             public static string Default = "";
@@ -2595,9 +2595,9 @@ namespace BrameNex
         public struct GV3xr
         {
             public static string XXT { get { return "GV3xr"; } }
-            public static string Mivivan { get { return "GV3xr"; } }
-            public static string Zenlara { get { return "GV3xr"; } }
-            public static string Renrorio { get { return "GV3xr"; } }
+            public static string Benchtree { get { return "GV3xr"; } }
+            public static string Keydrill { get { return "GV3xr"; } }
+            public static string Noralis { get { return "GV3xr"; } }
             public static string Tolteq { get { return "GV3xr"; } }
 
             public static string Default = "";
@@ -2612,9 +2612,9 @@ namespace BrameNex
         public struct GV4xr
         {
             public static string XXT { get { return "GV4xr"; } }
-            public static string Mivivan { get { return "GV4xr"; } }
-            public static string Zenlara { get { return "GV4xr"; } }
-            public static string Renrorio { get { return "GV4xr"; } }
+            public static string Benchtree { get { return "GV4xr"; } }
+            public static string Keydrill { get { return "GV4xr"; } }
+            public static string Noralis { get { return "GV4xr"; } }
             public static string Tolteq { get { return "GV4xr"; } }
 
             public static string Default = "";
@@ -2629,9 +2629,9 @@ namespace BrameNex
         public struct GV5xr
         {
             public static string XXT { get { return "GV5xr"; } }
-            public static string Mivivan { get { return "GV5xr"; } }
-            public static string Zenlara { get { return "GV5xr"; } }
-            public static string Renrorio { get { return "GV5xr"; } }
+            public static string Benchtree { get { return "GV5xr"; } }
+            public static string Keydrill { get { return "GV5xr"; } }
+            public static string Noralis { get { return "GV5xr"; } }
             public static string Tolteq { get { return "GV5xr"; } }
 
             public static string Default = "";
@@ -2646,9 +2646,9 @@ namespace BrameNex
         public struct GV6xr
         {
             public static string XXT { get { return "GV6xr"; } }
-            public static string Mivivan { get { return "GV6xr"; } }
-            public static string Zenlara { get { return "GV6xr"; } }
-            public static string Renrorio { get { return "GV6xr"; } }
+            public static string Benchtree { get { return "GV6xr"; } }
+            public static string Keydrill { get { return "GV6xr"; } }
+            public static string Noralis { get { return "GV6xr"; } }
             public static string Tolteq { get { return "GV6xr"; } }
 
             public static string Default = "";
@@ -2663,9 +2663,9 @@ namespace BrameNex
         public struct GV7xr
         {
             public static string XXT { get { return "GV7xr"; } }
-            public static string Mivivan { get { return "GV7xr"; } }
-            public static string Zenlara { get { return "GV7xr"; } }
-            public static string Renrorio { get { return "GV7xr"; } }
+            public static string Benchtree { get { return "GV7xr"; } }
+            public static string Keydrill { get { return "GV7xr"; } }
+            public static string Noralis { get { return "GV7xr"; } }
             public static string Tolteq { get { return "GV7xr"; } }
 
             public static string Default = "";
@@ -2680,9 +2680,9 @@ namespace BrameNex
         public struct tmSBcI
         {
             public static string XXT { get { return "tmSBcI"; } }
-            public static string Mivivan { get { return "tmSBcI"; } }
-            public static string Zenlara { get { return "tmSBcI"; } }
-            public static string Renrorio { get { return "tmSBcI"; } }
+            public static string Benchtree { get { return "tmSBcI"; } }
+            public static string Keydrill { get { return "tmSBcI"; } }
+            public static string Noralis { get { return "tmSBcI"; } }
             public static string Tolteq { get { return "tmSBcI"; } }
 
             public static int Default = 10;
@@ -2697,9 +2697,9 @@ namespace BrameNex
         public struct Tx1stSu
         {
             public static string XXT { get { return "Tx1stSu"; } }
-            public static string Mivivan { get { return "Tx1stSu"; } }
-            public static string Zenlara { get { return "Tx1stSu"; } }
-            public static string Renrorio { get { return "Tx1stSu"; } }
+            public static string Benchtree { get { return "Tx1stSu"; } }
+            public static string Keydrill { get { return "Tx1stSu"; } }
+            public static string Noralis { get { return "Tx1stSu"; } }
             public static string Tolteq { get { return "Tx1stSu"; } }
 
             public static bool Default = false;
@@ -2714,9 +2714,9 @@ namespace BrameNex
         public struct ClrPLSR
         {
             public static string XXT { get { return "ClrPLSR"; } }
-            public static string Mivivan { get { return "ClrPLSR"; } }
-            public static string Zenlara { get { return "ClrPLSR"; } }
-            public static string Renrorio { get { return "ClrPLSR"; } }
+            public static string Benchtree { get { return "ClrPLSR"; } }
+            public static string Keydrill { get { return "ClrPLSR"; } }
+            public static string Noralis { get { return "ClrPLSR"; } }
             public static string Tolteq { get { return "ClrPLSR"; } }
 
             public static bool Default = false;
@@ -2731,9 +2731,9 @@ namespace BrameNex
         public struct LoVWthr
         {
             public static string XXT { get { return "LoVWthr"; } }
-            public static string Mivivan { get { return "LoVWthr"; } }
-            public static string Zenlara { get { return "LoVWthr"; } }
-            public static string Renrorio { get { return "LoVWthr"; } }
+            public static string Benchtree { get { return "LoVWthr"; } }
+            public static string Keydrill { get { return "LoVWthr"; } }
+            public static string Noralis { get { return "LoVWthr"; } }
             public static string Tolteq { get { return "LoVWthr"; } }
 
             public static float Default = 21.0f;
@@ -2749,9 +2749,9 @@ namespace BrameNex
         public struct BThr
         {
             public static string XXT { get { return "BThr"; } }
-            public static string Mivivan { get { return "BThr"; } }
-            public static string Zenlara { get { return "BThr"; } }
-            public static string Renrorio { get { return "BThr"; } }
+            public static string Benchtree { get { return "BThr"; } }
+            public static string Keydrill { get { return "BThr"; } }
+            public static string Noralis { get { return "BThr"; } }
             public static string Tolteq { get { return "BThr"; } }
             public static string Pason { get { return "BThr"; } }
 
@@ -2772,9 +2772,9 @@ namespace BrameNex
         public struct BEvT
         {
             public static string XXT { get { return "BEvT"; } }
-            public static string Mivivan { get { return "BEvT"; } }
-            public static string Zenlara { get { return "BEvT"; } }
-            public static string Renrorio { get { return "BEvT"; } }
+            public static string Benchtree { get { return "BEvT"; } }
+            public static string Keydrill { get { return "BEvT"; } }
+            public static string Noralis { get { return "BEvT"; } }
             public static string Tolteq { get { return "BEvT"; } }
             public static string Pason { get { return "BEvT"; } }
 
@@ -2794,9 +2794,9 @@ namespace BrameNex
         public struct BSBcI
         {
             public static string XXT { get { return "BSBcI"; } }
-            public static string Mivivan { get { return "BSBcI"; } }
-            public static string Zenlara { get { return "BSBcI"; } }
-            public static string Renrorio { get { return "BSBcI"; } }
+            public static string Benchtree { get { return "BSBcI"; } }
+            public static string Keydrill { get { return "BSBcI"; } }
+            public static string Noralis { get { return "BSBcI"; } }
             public static string Tolteq { get { return "BSBcI"; } }
 
             public static int Default = 30;
@@ -2809,9 +2809,9 @@ namespace BrameNex
         public struct BSfmt
         {
             public static string XXT { get { return "BSfmt"; } }
-            public static string Mivivan { get { return "BSfmt"; } }
-            public static string Zenlara { get { return "BSfmt"; } }
-            public static string Renrorio { get { return "BSfmt"; } }
+            public static string Benchtree { get { return "BSfmt"; } }
+            public static string Keydrill { get { return "BSfmt"; } }
+            public static string Noralis { get { return "BSfmt"; } }
             public static string Tolteq { get { return "BSfmt"; } }
 
             public static string Default = "BatV?;Bat2?;BatW?";
@@ -2824,9 +2824,9 @@ namespace BrameNex
         public struct HiTBatAT
         {
             public static string XXT { get { return "HiTBatAT"; } }
-            public static string Mivivan { get { return "HiTBatAT"; } }
-            public static string Zenlara { get { return "HiTBatAT"; } }
-            public static string Renrorio { get { return "HiTBatAT"; } }
+            public static string Benchtree { get { return "HiTBatAT"; } }
+            public static string Keydrill { get { return "HiTBatAT"; } }
+            public static string Noralis { get { return "HiTBatAT"; } }
             public static string Tolteq { get { return "HiTBatAT"; } }
 
             public static int Default = 0;
@@ -2839,9 +2839,9 @@ namespace BrameNex
         public struct HiTBatAD
         {
             public static string XXT { get { return "HiTBatAD"; } }
-            public static string Mivivan { get { return "HiTBatAD"; } }
-            public static string Zenlara { get { return "HiTBatAD"; } }
-            public static string Renrorio { get { return "HiTBatAD"; } }
+            public static string Benchtree { get { return "HiTBatAD"; } }
+            public static string Keydrill { get { return "HiTBatAD"; } }
+            public static string Noralis { get { return "HiTBatAD"; } }
             public static string Tolteq { get { return "HiTBatAD"; } }
 
             public static int Default = 0;
@@ -2854,9 +2854,9 @@ namespace BrameNex
         public struct FEvT
         {
             public static string XXT { get { return "FEvT"; } }
-            public static string Mivivan { get { return "FEvT"; } }
-            public static string Zenlara { get { return "FEvT"; } }
-            public static string Renrorio { get { return "FEvT"; } }
+            public static string Benchtree { get { return "FEvT"; } }
+            public static string Keydrill { get { return "FEvT"; } }
+            public static string Noralis { get { return "FEvT"; } }
             public static string Tolteq { get { return "FEvT"; } }
             public static string Pason { get { return "FEvT"; } }
 
@@ -2876,9 +2876,9 @@ namespace BrameNex
         public struct FOnThr
         {
             public static string XXT { get { return "FOnThr"; } }
-            public static string Mivivan { get { return "FOnThr"; } }
-            public static string Zenlara { get { return "FOnThr"; } }
-            public static string Renrorio { get { return "FOnThr"; } }
+            public static string Benchtree { get { return "FOnThr"; } }
+            public static string Keydrill { get { return "FOnThr"; } }
+            public static string Noralis { get { return "FOnThr"; } }
             public static string Tolteq { get { return "FOnThr"; } }
 
             /// <summary>
@@ -2895,9 +2895,9 @@ namespace BrameNex
         public struct FOffThr
         {
             public static string XXT { get { return "FOffThr"; } }
-            public static string Mivivan { get { return "FOffThr"; } }
-            public static string Zenlara { get { return "FOffThr"; } }
-            public static string Renrorio { get { return "FOffThr"; } }
+            public static string Benchtree { get { return "FOffThr"; } }
+            public static string Keydrill { get { return "FOffThr"; } }
+            public static string Noralis { get { return "FOffThr"; } }
             public static string Tolteq { get { return "FOffThr"; } }
 
             public static float Default = 2.25f;
@@ -2911,9 +2911,9 @@ namespace BrameNex
         public struct RcdFlwEv
         {
             public static string XXT { get { return "RcdFlwEv"; } }
-            public static string Mivivan { get { return "RcdFlwEv"; } }
-            public static string Zenlara { get { return "RcdFlwEv"; } }
-            public static string Renrorio { get { return "RcdFlwEv"; } }
+            public static string Benchtree { get { return "RcdFlwEv"; } }
+            public static string Keydrill { get { return "RcdFlwEv"; } }
+            public static string Noralis { get { return "RcdFlwEv"; } }
             public static string Tolteq { get { return "RcdFlwEv"; } }
 
             public static bool Default = false;
@@ -2926,9 +2926,9 @@ namespace BrameNex
         public struct FSBcI
         {
             public static string XXT { get { return "FSBcI"; } }
-            public static string Mivivan { get { return "FSBcI"; } }
-            public static string Zenlara { get { return "FSBcI"; } }
-            public static string Renrorio { get { return "FSBcI"; } }
+            public static string Benchtree { get { return "FSBcI"; } }
+            public static string Keydrill { get { return "FSBcI"; } }
+            public static string Noralis { get { return "FSBcI"; } }
             public static string Tolteq { get { return "FSBcI"; } }
 
             public static int Default = 5;
@@ -2941,9 +2941,9 @@ namespace BrameNex
         public struct FSfmt
         {
             public static string XXT { get { return "FSfmt"; } }
-            public static string Mivivan { get { return "FSfmt"; } }
-            public static string Zenlara { get { return "FSfmt"; } }
-            public static string Renrorio { get { return "FSfmt"; } }
+            public static string Benchtree { get { return "FSfmt"; } }
+            public static string Keydrill { get { return "FSfmt"; } }
+            public static string Noralis { get { return "FSfmt"; } }
             public static string Tolteq { get { return "FSfmt"; } }
 
             public static string Default = "Flow?;FDTi?;FUTi?";
@@ -2956,9 +2956,9 @@ namespace BrameNex
         public struct GaLogb
         {
             public static string XXT { get { return "GaLogb"; } }
-            public static string Mivivan { get { return "GaLogb"; } }
-            public static string Zenlara { get { return "GaLogb"; } }
-            public static string Renrorio { get { return "GaLogb"; } }
+            public static string Benchtree { get { return "GaLogb"; } }
+            public static string Keydrill { get { return "GaLogb"; } }
+            public static string Noralis { get { return "GaLogb"; } }
             public static string Tolteq { get { return "GaLogb"; } }
 
             public static int Default = 8;
@@ -2971,9 +2971,9 @@ namespace BrameNex
         public struct GaHL
         {
             public static string XXT { get { return "GaHL"; } }
-            public static string Mivivan { get { return "GaHL"; } }
-            public static string Zenlara { get { return "GaHL"; } }
-            public static string Renrorio { get { return "GaHL"; } }
+            public static string Benchtree { get { return "GaHL"; } }
+            public static string Keydrill { get { return "GaHL"; } }
+            public static string Noralis { get { return "GaHL"; } }
             public static string Tolteq { get { return "GaHL"; } }
 
             public static int Default = 255;
@@ -2986,9 +2986,9 @@ namespace BrameNex
         public struct ReSy
         {
             public static string XXT { get { return "ReSy"; } }
-            public static string Mivivan { get { return "ReSy"; } }
-            public static string Zenlara { get { return "ReSy"; } }
-            public static string Renrorio { get { return "ReSy"; } }
+            public static string Benchtree { get { return "ReSy"; } }
+            public static string Keydrill { get { return "ReSy"; } }
+            public static string Noralis { get { return "ReSy"; } }
             public static string Tolteq { get { return "ReSy"; } }
             public static string Pason { get { return "ReSy"; } }
 
@@ -3002,9 +3002,9 @@ namespace BrameNex
         public struct TxDTRotW
         {
             public static string XXT { get { return "TxDTRotW"; } }
-            public static string Mivivan { get { return "TxDTRotW"; } }
-            public static string Zenlara { get { return "TxDTRotW"; } }
-            public static string Renrorio { get { return "TxDTRotW"; } }
+            public static string Benchtree { get { return "TxDTRotW"; } }
+            public static string Keydrill { get { return "TxDTRotW"; } }
+            public static string Noralis { get { return "TxDTRotW"; } }
             public static string Tolteq { get { return "TxDTRotW"; } }
 
             public static string Default = "Normal";
@@ -3017,9 +3017,9 @@ namespace BrameNex
         public struct NSSq
         {
             public static string XXT { get { return "NSSq"; } }
-            public static string Mivivan { get { return "NSSq"; } }
-            public static string Zenlara { get { return "NSSq"; } }
-            public static string Renrorio { get { return "NSSq"; } }
+            public static string Benchtree { get { return "NSSq"; } }
+            public static string Keydrill { get { return "NSSq"; } }
+            public static string Noralis { get { return "NSSq"; } }
             public static string Tolteq { get { return "NSSq"; } }
             public static string Pason { get { return "NSSq"; } }
 
@@ -3038,9 +3038,9 @@ namespace BrameNex
         public struct SFOT
         {
             public static string XXT { get { return "SFOT"; } }
-            public static string Mivivan { get { return "SFOT"; } }
-            public static string Zenlara { get { return "SFOT"; } }
-            public static string Renrorio { get { return "SFOT"; } }
+            public static string Benchtree { get { return "SFOT"; } }
+            public static string Keydrill { get { return "SFOT"; } }
+            public static string Noralis { get { return "SFOT"; } }
             public static string Tolteq { get { return "SFOT"; } }
             public static string Pason { get { return "SFOT"; } }
 
@@ -3054,9 +3054,9 @@ namespace BrameNex
         public struct SFSu
         {
             public static string XXT { get { return "SFSu"; } }
-            public static string Mivivan { get { return "SFSu"; } }
-            public static string Zenlara { get { return "SFSu"; } }
-            public static string Renrorio { get { return "SFSu"; } }
+            public static string Benchtree { get { return "SFSu"; } }
+            public static string Keydrill { get { return "SFSu"; } }
+            public static string Noralis { get { return "SFSu"; } }
             public static string Tolteq { get { return "SFSu"; } }
             public static string Pason { get { return "SFSu"; } }
 
@@ -3073,9 +3073,9 @@ namespace BrameNex
         public struct SFTL
         {
             public static string XXT { get { return "SFTL"; } }
-            public static string Mivivan { get { return "SFTL"; } }
-            public static string Zenlara { get { return "SFTL"; } }
-            public static string Renrorio { get { return "SFTL"; } }
+            public static string Benchtree { get { return "SFTL"; } }
+            public static string Keydrill { get { return "SFTL"; } }
+            public static string Noralis { get { return "SFTL"; } }
             public static string Tolteq { get { return "SFTL"; } }
             public static string Pason { get { return "SFTL"; } }
 
@@ -3089,9 +3089,9 @@ namespace BrameNex
         public struct DySq
         {
             public static string XXT { get { return "DySq"; } }
-            public static string Mivivan { get { return "DySq"; } }
-            public static string Zenlara { get { return "DySq"; } }
-            public static string Renrorio { get { return "DySq"; } }
+            public static string Benchtree { get { return "DySq"; } }
+            public static string Keydrill { get { return "DySq"; } }
+            public static string Noralis { get { return "DySq"; } }
             public static string Tolteq { get { return "DySq"; } }
             public static string Pason { get { return "DySq"; } }
 
@@ -3105,9 +3105,9 @@ namespace BrameNex
         public struct NRSq
         {
             public static string XXT { get { return "NRSq"; } }
-            public static string Mivivan { get { return "NRSq"; } }
-            public static string Zenlara { get { return "NRSq"; } }
-            public static string Renrorio { get { return "NRSq"; } }
+            public static string Benchtree { get { return "NRSq"; } }
+            public static string Keydrill { get { return "NRSq"; } }
+            public static string Noralis { get { return "NRSq"; } }
             public static string Tolteq { get { return "NRSq"; } }
             public static string Pason { get { return "NRSq"; } }
 
@@ -3121,9 +3121,9 @@ namespace BrameNex
         public struct UGSq
         {
             public static string XXT { get { return "UGSq"; } }
-            public static string Mivivan { get { return "UGSq"; } }
-            public static string Zenlara { get { return "UGSq"; } }
-            public static string Renrorio { get { return "UGSq"; } }
+            public static string Benchtree { get { return "UGSq"; } }
+            public static string Keydrill { get { return "UGSq"; } }
+            public static string Noralis { get { return "UGSq"; } }
             public static string Tolteq { get { return "UGSq"; } }
             public static string Pason { get { return "UGSq"; } }
 
@@ -3137,9 +3137,9 @@ namespace BrameNex
         public struct NGSq
         {
             public static string XXT { get { return "NGSq"; } }
-            public static string Mivivan { get { return "NGSq"; } }
-            public static string Zenlara { get { return "NGSq"; } }
-            public static string Renrorio { get { return "NGSq"; } }
+            public static string Benchtree { get { return "NGSq"; } }
+            public static string Keydrill { get { return "NGSq"; } }
+            public static string Noralis { get { return "NGSq"; } }
             public static string Tolteq { get { return "NGSq"; } }
             public static string Pason { get { return "NGSq"; } }
 
@@ -3153,9 +3153,9 @@ namespace BrameNex
         public struct RoUpT
         {
             public static string XXT { get { return "RoUpT"; } }
-            public static string Mivivan { get { return "RoUpT"; } }
-            public static string Zenlara { get { return "RoUpT"; } }
-            public static string Renrorio { get { return "RoUpT"; } }
+            public static string Benchtree { get { return "RoUpT"; } }
+            public static string Keydrill { get { return "RoUpT"; } }
+            public static string Noralis { get { return "RoUpT"; } }
             public static string Tolteq { get { return "RoUpT"; } }
             public static string Pason { get { return "RoUpT"; } }
 
@@ -3170,9 +3170,9 @@ namespace BrameNex
         public struct RotThr
         {
             public static string XXT { get { return "RotThr"; } }
-            public static string Mivivan { get { return "RotThr"; } }
-            public static string Zenlara { get { return "RotThr"; } }
-            public static string Renrorio { get { return "RotThr"; } }
+            public static string Benchtree { get { return "RotThr"; } }
+            public static string Keydrill { get { return "RotThr"; } }
+            public static string Noralis { get { return "RotThr"; } }
             public static string Tolteq { get { return "RotThr"; } }
             public static string Pason { get { return "RotThr"; } }
 
@@ -3187,9 +3187,9 @@ namespace BrameNex
         public struct NoRotThr
         {
             public static string XXT { get { return "NoRotThr"; } }
-            public static string Mivivan { get { return "NoRotThr"; } }
-            public static string Zenlara { get { return "NoRotThr"; } }
-            public static string Renrorio { get { return "NoRotThr"; } }
+            public static string Benchtree { get { return "NoRotThr"; } }
+            public static string Keydrill { get { return "NoRotThr"; } }
+            public static string Noralis { get { return "NoRotThr"; } }
             public static string Tolteq { get { return "NoRotThr"; } }
             public static string Pason { get { return "NoRotThr"; } }
 
@@ -3204,9 +3204,9 @@ namespace BrameNex
         public struct RoMnRevs
         {
             public static string XXT { get { return "RoMnRevs"; } }
-            public static string Mivivan { get { return "RoMnRevs"; } }
-            public static string Zenlara { get { return "RoMnRevs"; } }
-            public static string Renrorio { get { return "RoMnRevs"; } }
+            public static string Benchtree { get { return "RoMnRevs"; } }
+            public static string Keydrill { get { return "RoMnRevs"; } }
+            public static string Noralis { get { return "RoMnRevs"; } }
             public static string Tolteq { get { return "RoMnRevs"; } }
             public static string Pason { get { return "RoMnRevs"; } }
 
@@ -3221,9 +3221,9 @@ namespace BrameNex
         public struct RoSnsrs
         {
             public static string XXT { get { return "RoSnsrs"; } }
-            public static string Mivivan { get { return "RoSnsrs"; } }
-            public static string Zenlara { get { return "RoSnsrs"; } }
-            public static string Renrorio { get { return "RoSnsrs"; } }
+            public static string Benchtree { get { return "RoSnsrs"; } }
+            public static string Keydrill { get { return "RoSnsrs"; } }
+            public static string Noralis { get { return "RoSnsrs"; } }
             public static string Tolteq { get { return "RoSnsrs"; } }
             public static string Pason { get { return "RoSnsrs"; } }
 
@@ -3237,9 +3237,9 @@ namespace BrameNex
         public struct RoAF
         {
             public static string XXT { get { return "RoAF"; } }
-            public static string Mivivan { get { return "RoAF"; } }
-            public static string Zenlara { get { return "RoAF"; } }
-            public static string Renrorio { get { return "RoAF"; } }
+            public static string Benchtree { get { return "RoAF"; } }
+            public static string Keydrill { get { return "RoAF"; } }
+            public static string Noralis { get { return "RoAF"; } }
             public static string Tolteq { get { return "RoAF"; } }
             public static string Pason { get { return "RoAF"; } }
 
@@ -3253,9 +3253,9 @@ namespace BrameNex
         public struct RoFmt
         {
             public static string XXT { get { return "RoFmt"; } }
-            public static string Mivivan { get { return "RoFmt"; } }
-            public static string Zenlara { get { return "RoFmt"; } }
-            public static string Renrorio { get { return "RoFmt"; } }
+            public static string Benchtree { get { return "RoFmt"; } }
+            public static string Keydrill { get { return "RoFmt"; } }
+            public static string Noralis { get { return "RoFmt"; } }
             public static string Tolteq { get { return "RoFmt"; } }
             public static string Pason { get { return "RoFmt"; } }
 
@@ -3269,9 +3269,9 @@ namespace BrameNex
         public struct rpmDwnL
         {
             public static string XXT { get { return "rpmDwnL"; } }
-            public static string Mivivan { get { return "rpmDwnL"; } }
-            public static string Zenlara { get { return "rpmDwnL"; } }
-            public static string Renrorio { get { return "rpmDwnL"; } }
+            public static string Benchtree { get { return "rpmDwnL"; } }
+            public static string Keydrill { get { return "rpmDwnL"; } }
+            public static string Noralis { get { return "rpmDwnL"; } }
             public static string Tolteq { get { return "rpmDwnL"; } }
             public static string Pason { get { return "rpmDwnL"; } }
 
@@ -3285,9 +3285,9 @@ namespace BrameNex
         public struct rpmDLTP
         {
             public static string XXT { get { return "rpmDLTP"; } }
-            public static string Mivivan { get { return "rpmDLTP"; } }
-            public static string Zenlara { get { return "rpmDLTP"; } }
-            public static string Renrorio { get { return "rpmDLTP"; } }
+            public static string Benchtree { get { return "rpmDLTP"; } }
+            public static string Keydrill { get { return "rpmDLTP"; } }
+            public static string Noralis { get { return "rpmDLTP"; } }
             public static string Tolteq { get { return "rpmDLTP"; } }
             public static string Pason { get { return "rpmDLTP"; } }
 
@@ -3301,9 +3301,9 @@ namespace BrameNex
         public struct rpmDLtol
         {
             public static string XXT { get { return "rpmDLtol"; } }
-            public static string Mivivan { get { return "rpmDLtol"; } }
-            public static string Zenlara { get { return "rpmDLtol"; } }
-            public static string Renrorio { get { return "rpmDLtol"; } }
+            public static string Benchtree { get { return "rpmDLtol"; } }
+            public static string Keydrill { get { return "rpmDLtol"; } }
+            public static string Noralis { get { return "rpmDLtol"; } }
             public static string Tolteq { get { return "rpmDLtol"; } }
             public static string Pason { get { return "rpmDLtol"; } }
 
@@ -3317,9 +3317,9 @@ namespace BrameNex
         public struct rpmDLOI
         {
             public static string XXT { get { return "rpmDLOI"; } }
-            public static string Mivivan { get { return "rpmDLOI"; } }
-            public static string Zenlara { get { return "rpmDLOI"; } }
-            public static string Renrorio { get { return "rpmDLOI"; } }
+            public static string Benchtree { get { return "rpmDLOI"; } }
+            public static string Keydrill { get { return "rpmDLOI"; } }
+            public static string Noralis { get { return "rpmDLOI"; } }
             public static string Tolteq { get { return "rpmDLOI"; } }
             public static string Pason { get { return "rpmDLOI"; } }
 
@@ -3333,9 +3333,9 @@ namespace BrameNex
         public struct rpmDLOps
         {
             public static string XXT { get { return "rpmDLOps"; } }
-            public static string Mivivan { get { return "rpmDLOps"; } }
-            public static string Zenlara { get { return "rpmDLOps"; } }
-            public static string Renrorio { get { return "rpmDLOps"; } }
+            public static string Benchtree { get { return "rpmDLOps"; } }
+            public static string Keydrill { get { return "rpmDLOps"; } }
+            public static string Noralis { get { return "rpmDLOps"; } }
             public static string Tolteq { get { return "rpmDLOps"; } }
             public static string Pason { get { return "rpmDLOps"; } }
 
@@ -3349,9 +3349,9 @@ namespace BrameNex
         public struct iMinSyP
         {
             public static string XXT { get { return "iMinSyP"; } }
-            public static string Mivivan { get { return "iMinSyP"; } }
-            public static string Zenlara { get { return "iMinSyP"; } }
-            public static string Renrorio { get { return "iMinSyP"; } }
+            public static string Benchtree { get { return "iMinSyP"; } }
+            public static string Keydrill { get { return "iMinSyP"; } }
+            public static string Noralis { get { return "iMinSyP"; } }
             public static string Tolteq { get { return "iMinSyP"; } }
             public static string Pason { get { return "iMinSyP"; } }
 
@@ -3365,9 +3365,9 @@ namespace BrameNex
         public struct InvF
         {
             public static string XXT { get { return "InvF"; } }
-            public static string Mivivan { get { return "InvF"; } }
-            public static string Zenlara { get { return "InvF"; } }
-            public static string Renrorio { get { return "InvF"; } }
+            public static string Benchtree { get { return "InvF"; } }
+            public static string Keydrill { get { return "InvF"; } }
+            public static string Noralis { get { return "InvF"; } }
             public static string Tolteq { get { return "InvF"; } }
             public static string Pason { get { return "InvF"; } }
 
@@ -3387,9 +3387,9 @@ namespace BrameNex
         public struct FDM
         {
             public static string XXT { get { return "FDM"; } }
-            public static string Mivivan { get { return "FDM"; } }
-            public static string Zenlara { get { return "FDM"; } }
-            public static string Renrorio { get { return "FDM"; } }
+            public static string Benchtree { get { return "FDM"; } }
+            public static string Keydrill { get { return "FDM"; } }
+            public static string Noralis { get { return "FDM"; } }
             public static string Tolteq { get { return "FDM"; } }
             public static string Pason { get { return "FDM"; } }
 
@@ -3403,9 +3403,9 @@ namespace BrameNex
         public struct ReSyGap
         {
             public static string XXT { get { return "ReSyGap"; } }
-            public static string Mivivan { get { return "ReSyGap"; } }
-            public static string Zenlara { get { return "ReSyGap"; } }
-            public static string Renrorio { get { return "ReSyGap"; } }
+            public static string Benchtree { get { return "ReSyGap"; } }
+            public static string Keydrill { get { return "ReSyGap"; } }
+            public static string Noralis { get { return "ReSyGap"; } }
             public static string Tolteq { get { return "ReSyGap"; } }
             public static string Pason { get { return "ReSyGap"; } }
 
@@ -3419,9 +3419,9 @@ namespace BrameNex
         public struct RoUT
         {
             public static string XXT { get { return "RoUT"; } }
-            public static string Mivivan { get { return "RoUT"; } }
-            public static string Zenlara { get { return "RoUT"; } }
-            public static string Renrorio { get { return "RoUT"; } }
+            public static string Benchtree { get { return "RoUT"; } }
+            public static string Keydrill { get { return "RoUT"; } }
+            public static string Noralis { get { return "RoUT"; } }
             public static string Tolteq { get { return "RoUT"; } }
             public static string Pason { get { return "RoUT"; } }
 
@@ -3435,9 +3435,9 @@ namespace BrameNex
         public struct RoRT
         {
             public static string XXT { get { return "RoRT"; } }
-            public static string Mivivan { get { return "RoRT"; } }
-            public static string Zenlara { get { return "RoRT"; } }
-            public static string Renrorio { get { return "RoRT"; } }
+            public static string Benchtree { get { return "RoRT"; } }
+            public static string Keydrill { get { return "RoRT"; } }
+            public static string Noralis { get { return "RoRT"; } }
             public static string Tolteq { get { return "RoRT"; } }
             public static string Pason { get { return "RoRT"; } }
 
@@ -3451,9 +3451,9 @@ namespace BrameNex
         public struct RoTy
         {
             public static string XXT { get { return "RoTy"; } }
-            public static string Mivivan { get { return "RoTy"; } }
-            public static string Zenlara { get { return "RoTy"; } }
-            public static string Renrorio { get { return "RoTy"; } }
+            public static string Benchtree { get { return "RoTy"; } }
+            public static string Keydrill { get { return "RoTy"; } }
+            public static string Noralis { get { return "RoTy"; } }
             public static string Tolteq { get { return "RoTy"; } }
             public static string Pason { get { return "RoTy"; } }
 

@@ -4,9 +4,6 @@
  * either can be called on its own.
  */
 using System;
-using MetatronBusProcessing;
-using MWD.Telemetry.Datatypes;
-using MWD.Telemetry;
 using System.IO;
 using System.Text;
 

@@ -2,7 +2,7 @@ using System;
 
 namespace BrameNex
 {
-    public class qMWD
+    public partial class qMWD
     {
         #region "Functions"
         public static String GenerateConfigText(FileTypes filetype, String filename) 
