@@ -14,7 +14,13 @@ namespace PulserServer
         Undefined,
         Admin,
         RegularUser,
-        ReadOnlyUser
+        ReadOnlyUser,
+        // the clearances 003's gates name that have no state above (after them so stored ints stay)
+        Assembly,
+        Maintenance,
+        Operator,
+        External,
+        RUBERDUCKYRUBERDUCKY
     }
 
     

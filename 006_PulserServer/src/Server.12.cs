@@ -5,36 +5,44 @@ using System.Data.SqlClient;
 using System.Data;
 using BrameNex;
 using System.Security.Cryptography;
-using MetatronBus.Bus;
-using PulserBus.Bus;
-using Metatron_RealTimeLog = MetatronBus.Bus.RealTimeLog;
+using static RenreTix.Bus;
+using static PulserBus.Bus;
+using Metatron_RealTimeLog = RenreTix.Bus.RealTimeLog;
 using RealTimeLog = PulserBus.Bus.RealTimeLog;
-using Metatron_RealTimeMemory = MetatronBus.Bus.RealTimeMemory;
+using Metatron_RealTimeMemory = RenreTix.Bus.RealTimeMemory;
 using RealTimeMemory = PulserBus.Bus.RealTimeMemory;
-using Metatron_RealTimePowerCycle = MetatronBus.Bus.RealTimePowerCycle;
+using Metatron_RealTimePowerCycle = RenreTix.Bus.RealTimePowerCycle;
 using RealTimePowerCycle = PulserBus.Bus.RealTimePowerCycle;
-using Metatron_RealTimeTime = MetatronBus.Bus.RealTimeTime;
+using Metatron_RealTimeTime = RenreTix.Bus.RealTimeTime;
 using RealTimeTime = PulserBus.Bus.RealTimeTime;
-using Metatron_RealTimePulse = MetatronBus.Bus.RealTimePulse;
+using Metatron_RealTimePulse = RenreTix.Bus.RealTimePulse;
 using RealTimePulse = PulserBus.Bus.RealTimePulse;
-using Metatron_RealTimeFlow = MetatronBus.Bus.RealTimeFlow;
+using Metatron_RealTimeFlow = RenreTix.Bus.RealTimeFlow;
 using RealTimeFlow = PulserBus.Bus.RealTimeFlow;
-using Metatron_RealTimeFlowValues = MetatronBus.Bus.RealTimeFlowValues;
+using Metatron_RealTimeFlowValues = RenreTix.Bus.RealTimeFlowValues;
 using RealTimeFlowValues = PulserBus.Bus.RealTimeFlowValues;
-using Metatron_RealTimeTemperature = MetatronBus.Bus.RealTimeTemperature;
+using Metatron_RealTimeTemperature = RenreTix.Bus.RealTimeTemperature;
 using RealTimeTemperature = PulserBus.Bus.RealTimeTemperature;
-using Metatron_RealTimeVoltage = MetatronBus.Bus.RealTimeVoltage;
+using Metatron_RealTimeVoltage = RenreTix.Bus.RealTimeVoltage;
 using RealTimeVoltage = PulserBus.Bus.RealTimeVoltage;
-using Metatron_RealTimeVibration = MetatronBus.Bus.RealTimeVibration;
+using Metatron_RealTimeVibration = RenreTix.Bus.RealTimeVibration;
 using RealTimeVibration = PulserBus.Bus.RealTimeVibration;
-using Metatron_RealTimeShock = MetatronBus.Bus.RealTimeShock;
+using Metatron_RealTimeShock = RenreTix.Bus.RealTimeShock;
 using RealTimeShock = PulserBus.Bus.RealTimeShock;
-using Metatron_RealTimeGamma = MetatronBus.Bus.RealTimeGamma;
+using Metatron_RealTimeGamma = RenreTix.Bus.RealTimeGamma;
 using RealTimeGamma = PulserBus.Bus.RealTimeGamma;
-using Metatron_RealTimeGValues = MetatronBus.Bus.RealTimeGValues;
+using Metatron_RealTimeGValues = RenreTix.Bus.RealTimeGValues;
 using RealTimeGValues = PulserBus.Bus.RealTimeGValues;
-using Metatron_RealTimeHValues = MetatronBus.Bus.RealTimeHValues;
+using Metatron_RealTimeHValues = RenreTix.Bus.RealTimeHValues;
 using RealTimeHValues = PulserBus.Bus.RealTimeHValues;
+using Metatron_RealTimeDirectionalValues = RenreTix.Bus.RealTimeDirectionalValues;
+using RealTimeDirectionalValues = PulserBus.Bus.RealTimeDirectionalValues;
+using Metatron_RealTimePacketsReceived = RenreTix.Bus.RealTimePacketsReceived;
+using RealTimePacketsReceived = PulserBus.Bus.RealTimePacketsReceived;
+using Metatron_RealTimeRotationalSpeed = RenreTix.Bus.RealTimeRotationalSpeed;
+using RealTimeRotationalSpeed = PulserBus.Bus.RealTimeRotationalSpeed;
+using Metatron_RealTimeRotationState = RenreTix.Bus.RealTimeRotationState;
+using RealTimeRotationState = PulserBus.Bus.RealTimeRotationState;
 
 namespace PulserServer
 {
@@ -865,6 +873,87 @@ namespace PulserServer
                 nr.HX = r.HX;
                 nr.HY = r.HY;
                 nr.HZ = r.HZ;
+
+                nrtl.Add(nr);
+            }
+            return nrtl;
+        }
+
+        public List<RealTimeDirectionalValues> ConvertRealTimeLog(List<Metatron_RealTimeDirectionalValues> rtl)
+        {
+            List<RealTimeDirectionalValues> nrtl = new List<RealTimeDirectionalValues>();
+
+            foreach (Metatron_RealTimeDirectionalValues r in rtl)
+            {
+                RealTimeDirectionalValues nr = new RealTimeDirectionalValues();
+                nr.checksum = r.checksum;
+                nr.checksumcorrect = r.checksumcorrect;
+                nr.ID = r.ID;
+                nr.logtime = r.logtime;
+                nr.powercycle = r.powercycle;
+                nr.GX = r.GX;
+                nr.GY = r.GY;
+                nr.GZ = r.GZ;
+                nr.HX = r.HX;
+                nr.HY = r.HY;
+                nr.HZ = r.HZ;
+
+                nrtl.Add(nr);
+            }
+            return nrtl;
+        }
+
+        public List<RealTimePacketsReceived> ConvertRealTimeLog(List<Metatron_RealTimePacketsReceived> rtl)
+        {
+            List<RealTimePacketsReceived> nrtl = new List<RealTimePacketsReceived>();
+
+            foreach (Metatron_RealTimePacketsReceived r in rtl)
+            {
+                RealTimePacketsReceived nr = new RealTimePacketsReceived();
+                nr.checksum = r.checksum;
+                nr.checksumcorrect = r.checksumcorrect;
+                nr.ID = r.ID;
+                nr.logtime = r.logtime;
+                nr.powercycle = r.powercycle;
+                nr.PacketsReceived = r.PacketsReceived;
+
+                nrtl.Add(nr);
+            }
+            return nrtl;
+        }
+
+        public List<RealTimeRotationalSpeed> ConvertRealTimeLog(List<Metatron_RealTimeRotationalSpeed> rtl)
+        {
+            List<RealTimeRotationalSpeed> nrtl = new List<RealTimeRotationalSpeed>();
+
+            foreach (Metatron_RealTimeRotationalSpeed r in rtl)
+            {
+                RealTimeRotationalSpeed nr = new RealTimeRotationalSpeed();
+                nr.checksum = r.checksum;
+                nr.checksumcorrect = r.checksumcorrect;
+                nr.ID = r.ID;
+                nr.logtime = r.logtime;
+                nr.powercycle = r.powercycle;
+                nr.RotationalSpeed = r.RotationalSpeed;
+
+                nrtl.Add(nr);
+            }
+            return nrtl;
+        }
+
+        public List<RealTimeRotationState> ConvertRealTimeLog(List<Metatron_RealTimeRotationState> rtl)
+        {
+            List<RealTimeRotationState> nrtl = new List<RealTimeRotationState>();
+
+            foreach (Metatron_RealTimeRotationState r in rtl)
+            {
+                RealTimeRotationState nr = new RealTimeRotationState();
+                nr.checksum = r.checksum;
+                nr.checksumcorrect = r.checksumcorrect;
+                nr.ID = r.ID;
+                nr.logtime = r.logtime;
+                nr.powercycle = r.powercycle;
+                nr.rotatestate = r.rotatestate;
 
                 nrtl.Add(nr);
             }

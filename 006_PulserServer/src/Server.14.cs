@@ -5,7 +5,6 @@ using System.Net;
 using System.Data.SqlClient;
 using System.IO;
 
-using Bus;
 
 namespace PulserServer
 {
@@ -735,10 +734,10 @@ namespace PulserServer
             totallocalpath = totallocalpath.Replace(defaultpath, "");
             totallocalpath = totallocalpath.Replace(companypath, "");
             totallocalpath = totallocalpath.Replace(assetpath, "");
-            totallocalpath = totallocalpath.Replace(PulserServer.Server.DeviceTypeToString((PulserServer.DeviceTypes)(devicetype)), "");
+            totallocalpath = totallocalpath.Replace(global::PulserServer.Server.DeviceTypeToString((global::PulserServer.DeviceTypes)(devicetype)), "");
 
             //set the remote directory to be company path + asset path + device type
-            newremotedirectory = companypath + assetpath + PulserServer.Server.DeviceTypeToString((PulserServer.DeviceTypes)(devicetype));
+            newremotedirectory = companypath + assetpath + global::PulserServer.Server.DeviceTypeToString((global::PulserServer.DeviceTypes)(devicetype));
 
             //remove the \ for ftp subdirectory paths
             newremotedirectory = newremotedirectory.Replace(@"\", "/");
@@ -766,7 +765,7 @@ namespace PulserServer
 
             }
             //SET REMOTE DIRECTORY
-            totallocalpath = totallocalpath.Replace(PulserServer.Server.DeviceTypeToString((PulserServer.DeviceTypes)(serialnumber)), "");
+            totallocalpath = totallocalpath.Replace(global::PulserServer.Server.DeviceTypeToString((global::PulserServer.DeviceTypes)(serialnumber)), "");
 
             // RemotePath is set to the folder path only, but FileFTPUpload rebuilds RemotePath
             // from RemoteDirectory and FileName before it is used.
@@ -778,7 +777,7 @@ namespace PulserServer
 
         public bool CreateFTPFolder(int devicetype, int serialnumber)
         {
-            return CreateFTPFolder(companypath + assetpath + PulserServer.Server.DeviceTypeToString((PulserServer.DeviceTypes)(devicetype)), (serialnumber).ToString());
+            return CreateFTPFolder(companypath + assetpath + global::PulserServer.Server.DeviceTypeToString((global::PulserServer.DeviceTypes)(devicetype)), (serialnumber).ToString());
         }
 
         //create folder that passes it in, old asset, device, or serialnumber, check if it already exists

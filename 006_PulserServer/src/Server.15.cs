@@ -122,7 +122,10 @@ namespace PulserServer
             xgraphic = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
 
             PdfSharp.Drawing.XImage img;
-            img = PdfSharp.Drawing.XImage.FromGdiPlusImage(logo);
+            // PDFsharp 1.50 has no FromGdiPlusImage: hand the logo over as a PNG stream.
+            System.IO.MemoryStream logostream = new System.IO.MemoryStream();
+            logo.Save(logostream, System.Drawing.Imaging.ImageFormat.Png);
+            img = PdfSharp.Drawing.XImage.FromStream(logostream);
             xgraphic.DrawImage(img, ((double)page.Width / 2) - 100, (double)Pdfypos, 200, 75);
 
             Pdfypos = Pdfypos + PdfSingleLine * 3;

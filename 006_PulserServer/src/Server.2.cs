@@ -2,6 +2,7 @@ using System;
 using RenreTix;
 using System.Data.SqlClient;
 using PulserBus;
+using EEPROM = PulserBus.EEPROM;
 
 namespace PulserServer
 {

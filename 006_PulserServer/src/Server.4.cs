@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.SqlClient;
-using PulserBus.Bus;
-using MetatronBus.Bus;
+using static PulserBus.Bus;
+using static RenreTix.Bus;
 
 namespace PulserServer
 {

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
-using MetatronBus.Bus;
-using PulserBus.Bus;
+using static RenreTix.Bus;
+using static PulserBus.Bus;
 using System.Data.Sql;
 using System.Xml.Schema;
 

@@ -70,6 +70,9 @@ namespace PulserServer
         {
             WebClient webClient = new WebClient();
 
+            //the RENROVIK_SQL_SERVER environment variable, when set, names the address before the download and the fallback
+            dnsipaddress = Environment.GetEnvironmentVariable("RENROVIK_SQL_SERVER");
+            if (string.IsNullOrEmpty(dnsipaddress))
             try
             {
                 //Attempt to get address from https
@@ -335,14 +338,15 @@ namespace PulserServer
 
             string tempwherestring = "";
 
+            // MIP's tools are the Metatron ones (OpenRemoteData keeps only Metatron from the ForMip list).
             if (customernumber != 0)
             {
                 tempwherestring = tempwherestring + " WHERE CustomerID = " + customernumber.ToString();
-                tempwherestring = tempwherestring + " AND DeviceType <> " + ((int)DeviceTypes.MIP).ToString();
+                tempwherestring = tempwherestring + " AND DeviceType <> " + ((int)DeviceTypes.Metatron).ToString();
             }
             else
             {
-                tempwherestring = tempwherestring + " WHERE DeviceType <> " + ((int)DeviceTypes.MIP).ToString();
+                tempwherestring = tempwherestring + " WHERE DeviceType <> " + ((int)DeviceTypes.Metatron).ToString();
             }
 
             return PullSerialNumbers(tempwherestring, " order by SerialNumber ");
@@ -362,11 +366,11 @@ namespace PulserServer
             if (customernumber != 0)
             {
                 tempwherestring = tempwherestring + " WHERE CustomerID = " + customernumber.ToString();
-                tempwherestring = tempwherestring + " AND DeviceType = " + ((int)DeviceTypes.MIP).ToString();
+                tempwherestring = tempwherestring + " AND DeviceType = " + ((int)DeviceTypes.Metatron).ToString();
             }
             else
             {
-                tempwherestring = tempwherestring + " WHERE DeviceType = " + ((int)DeviceTypes.MIP).ToString();
+                tempwherestring = tempwherestring + " WHERE DeviceType = " + ((int)DeviceTypes.Metatron).ToString();
             }
 
             return PullSerialNumbers(tempwherestring, " order by SerialNumber ");
@@ -437,25 +441,25 @@ namespace PulserServer
             return serialnumbers;
         }
 
-        public bool PushSerialNumbers(SerialNumbers serialnumber, Server.SQLType mode)
+        public bool PushSerialNumbers(SerialNumbers serialnumber, SQLType mode)
         {
             bool success = false;
 
             string psqlCmd = string.Empty;
 
-            if (mode == Server.SQLType.FigureItOut)
+            if (mode == SQLType.FigureItOut)
             {
                 if (this.PullSerialNumbers("WHERE serialnumber= " + serialnumber.SerialNumber.ToString() + " ", " order by SerialNumber ").Count == 0)
                 {
-                    mode =  Server.SQLType.Add;
+                    mode =  SQLType.Add;
                 }
                 else
                 {
-                    mode = Server.SQLType.Update;
+                    mode = SQLType.Update;
                 }
             }
 
-            if (mode == Server.SQLType.Add)
+            if (mode == SQLType.Add)
             {
                 psqlCmd += " INSERT INTO [RemoteRealTimeLog].[dbo].[SerialNumbers] ";
                 psqlCmd += "            ([SerialNumber] ";
@@ -477,7 +481,7 @@ namespace PulserServer
                 psqlCmd += "           ,@Rental) ";
 
             }
-            else if (mode == Server.SQLType.Update)
+            else if (mode == SQLType.Update)
             {
                 psqlCmd += " UPDATE [RemoteRealTimeLog].[dbo].[SerialNumbers] ";
                 psqlCmd += "    SET [SerialNumber] = @SerialNumber ";
