@@ -12,7 +12,7 @@ case "${1:-test}" in
     runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
     out=$(mktemp)
     set +e
-    display mono "$runner" tests/bin/Debug/net48/RenroVik.Tests.dll -noshadow -parallel none | tee "$out"
+    display env LD_PRELOAD="$(stubs/Tool/shim.sh)" mono "$runner" tests/bin/Debug/net48/RenroVik.Tests.dll -noshadow -parallel none | tee "$out"
     rc=${PIPESTATUS[0]}
     set -e
     total=$(grep -o 'Total: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0)
