@@ -22,8 +22,8 @@ case "${1:-test}" in
     [ "$total" -gt 0 ] && exit $rc || exit 1
     ;;
   start)
-    echo "003_RenroVik does not compile yet: there is no program to start (see README)." >&2
-    exit 1
+    export RENROVIK_SQL_SERVER="${RENROVIK_SQL_SERVER:-127.0.0.1}"
+    display env LD_PRELOAD="$(stubs/Tool/shim.sh)" mono 003_RenroVik/bin/Debug/net48/RenroVik.exe
     ;;
   *) echo "usage: $0 test|start" >&2; exit 2 ;;
 esac

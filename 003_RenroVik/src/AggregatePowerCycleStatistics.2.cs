@@ -649,8 +649,8 @@ namespace RenroVik
                 VibLateralChart.DrawToBitmap(bmobardisplay_lateral, new System.Drawing.Rectangle(0, 0, bmobardisplay_lateral.Width, bmobardisplay_lateral.Height));
                 // Both images are converted before the colours are restored. Page 3 uses the
                 // lateral image, which was captured here with the print colours.
-                xImageobardisplay = XImage.FromGdiPlusImage(bmobardisplay);
-                XImage xImageobardisplay_lateral = XImage.FromGdiPlusImage(bmobardisplay_lateral);
+                xImageobardisplay = PdfImage.FromGdiPlusImage(bmobardisplay);
+                XImage xImageobardisplay_lateral = PdfImage.FromGdiPlusImage(bmobardisplay_lateral);
 
                 // Restores the dark display colours (37, 37, 38) for the on-screen view.
                 VibAxialChart.ChartElement.BackColor = System.Drawing.Color.FromArgb((byte)37, (byte)37, (byte)38);

@@ -24,7 +24,7 @@ namespace RenroVik
             headingfont)
         {
             XImage Img;
-            Img = XImage.FromGdiPlusImage(RenroVik.Properties.Resources.logo);
+            Img = PdfImage.FromGdiPlusImage(RenroVik.Properties.Resources.logo);
             gfx1.DrawImage(Img, logpage.Width / 2 - 100, ypos, 200, 70);
             ypos += (int)singleline * 3;
             // When the bus reports "Default", the customer serial is left out of the title;

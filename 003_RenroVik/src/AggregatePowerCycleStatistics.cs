@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.Charting;
-using MetatronBus.Database;
-using MetatronBus.Bus;
+using static RenreTix.Bus;
 
 namespace RenroVik
 {

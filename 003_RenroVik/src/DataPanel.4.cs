@@ -29,8 +29,8 @@ namespace RenroVik
     private void type_Click(object sender, EventArgs e)
     {
       // The action is refused while a file is open, or when the user's clearance is anything other
-      // than Manufacturer.
-      if (Program.MainForm.FileisOpen || !(Program.MainForm.currentuser.SecurityClearance == PulserServer.SecurityClearance.Manufacturer))
+      // than Admin, the clearance whose data panel shows the type button.
+      if (Program.MainForm.FileisOpen || !(Program.MainForm.currentuser.SecurityClearance == PulserServer.SecurityClearance.Admin))
       {
         Program.MainForm.SetProgressBarText("access denied");
         return;

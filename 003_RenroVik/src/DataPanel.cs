@@ -112,7 +112,7 @@ namespace RenroVik
 
             // User and Assembly clearances may only set the time. Every other field is read-only
             // for them.
-            if (Program.MainForm.currentuser.SecurityClearance == SecurityClearance.User || Program.MainForm.currentuser.SecurityClearance == SecurityClearance.Assembly)
+            if (Program.MainForm.currentuser.SecurityClearance == SecurityClearance.RegularUser || Program.MainForm.currentuser.SecurityClearance == SecurityClearance.Assembly)
             {
                 sn = false;
                 cust = false;
@@ -164,8 +164,8 @@ namespace RenroVik
                         time = true;
                         save = true;
                         // Upload and load-from-file appear for Admin only while the bus connection
-                        // is READY.
-                        if (Program.MainForm.myBus.MetatronConnectionState == Bus.ConnectionState.READY)
+                        // is CONNECTED.
+                        if (Program.MainForm.myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED)
                             read = true;
                         else
                             read = false;
@@ -513,7 +513,7 @@ namespace RenroVik
 
             CustomerSerialNumber sn = new CustomerSerialNumber("enter custom serial number");
             sn.ShowDialog();
-            if (sn.Result == CustomerSerialNumber.DialogReturnResult.OK)
+            if (sn.Result == CustomerSerialNumber.QueryResult.OK)
             {
                 Program.MainForm.SetProgressBarText("custom serial number set");
                 // The flag marks that a change should later be sent to the server.
@@ -533,7 +533,7 @@ namespace RenroVik
             UserQuery dr = new UserQuery();
             dr.Setup(UserQuery.Style.Double, "are you sure you want to reset the job counters and erase logs in memory?", "yes", "", "cancel");
             dr.ShowDialog();
-            if (dr.Result ==  UserQuery.DialogReturnResult.button1)
+            if (dr.Result ==  UserQuery.QueryResult.First)
             {
                 Cursor = Cursors.WaitCursor;
                 uploadtoserver = true;
@@ -591,7 +591,7 @@ namespace RenroVik
             UserQuery dr = new UserQuery();
             dr.Setup(UserQuery.Style.Double, "are you sure you want to burn set all parameters to default?", "yes", "cancel");
             dr.ShowDialog();
-            if (dr.Result == UserQuery.DialogReturnResult.button1)
+            if (dr.Result == UserQuery.QueryResult.First)
             {
                 Cursor = Cursors.WaitCursor;
                 Refresh();
@@ -623,7 +623,7 @@ namespace RenroVik
             UserQuery dr = new UserQuery();
             dr.Setup(UserQuery.Style.Double, "are you sure you want to burn set all parameters to default?", "yes", "", "cancel");
             dr.ShowDialog();
-            if (dr.Result == UserQuery.DialogReturnResult.button1)
+            if (dr.Result == UserQuery.QueryResult.First)
             {
                 Cursor = Cursors.WaitCursor;
                 Refresh();
@@ -699,10 +699,8 @@ namespace RenroVik
         /// <summary>
         /// Selects which data set the temperature chart and table draw.
         /// </summary>
-        private enum TempType { Performance, Throat, Life, Pulses, Duty, PWM }
         private TempType currenttemptype;
 
-        private enum DisplayUnits { Celsius, Farenheit }
         private DisplayUnits currentdisplayunits = DisplayUnits.Celsius;
 
         private System.ComponentModel.IContainer components;

@@ -65,7 +65,7 @@ namespace RenroVik
                     doc.Info.Title = "Norvane " + Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.SerialNum], 2) + " // "+Program.MainForm.myBus.GetCustomerSerialNum()+" Status Report"; 
                 }
                 
-                XImage img = XImage.FromGdiPlusImage(Properties.Resources.logo);
+                XImage img = PdfImage.FromGdiPlusImage(Properties.Resources.logo);
 
                 // Centres a 200-wide logo by starting it 100 points left of the page centre. The
                 // same position is used on both pages.

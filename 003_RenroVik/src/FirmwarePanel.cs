@@ -348,7 +348,7 @@ namespace RenroVik
 					// A successful disconnect resets the downloaded state to noneFound and marks
 					// the burn successful; a failed disconnect reports couldnotconnectbacktotool
 					// even though the data was pushed.
-					Program.MainForm.myBus.MetatronDownloadedState = Bus.DownloadedState.noneFound;
+					Program.MainForm.myBus.MetatronDownloadedState = Bus.DownloadedState.NOTDOWNLOADED;
 					this.burnsuccessful = true;
 					return;
 				}
@@ -426,7 +426,7 @@ namespace RenroVik
 			UserQuery userQuery = new UserQuery();
 			userQuery.Setup(UserQuery.Style.Double, "are you sure you want to burn \r\nfield release version " + this.newFirmwareVersion.ToString("#.000") + "\r\nto the tool?  You are currently running device type = " + Program.MainForm.myBus.Metatron_EEProm[EEPROM.DeviceType].Data.assignedshort0.ToString(), "yes", "", "cancel");
 			userQuery.ShowDialog();
-			if (userQuery.Result == UserQuery.Answer.First)
+			if (userQuery.Result == UserQuery.QueryResult.First)
 			{
 				// Set before any branch starts the worker, because the download worker reads it to
 				// choose a field image.
@@ -447,7 +447,7 @@ namespace RenroVik
 				{
 					userQuery.Setup(UserQuery.Style.Double, "you are already running version " + this.newFirmwareVersion.ToString("#.000") + " ! \r\ndo you want to overwrite it?", "yes", "", "cancel");
 					userQuery.ShowDialog();
-					if (userQuery.Result == UserQuery.Answer.First && !this.bgwDownloadFirmwareVersion.IsBusy)
+					if (userQuery.Result == UserQuery.QueryResult.First && !this.bgwDownloadFirmwareVersion.IsBusy)
 					{
 						this.disablebuttons();
 						Program.MainForm.statuslabelclearenable = false;
@@ -459,7 +459,7 @@ namespace RenroVik
 				{
 					userQuery.Setup(UserQuery.Style.Double, "you are somehow running a newer version " + Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.FirmwareRev], 1) + " than the most up to date one on the server! \r\ndo you want to burn the older version" + this.newFirmwareVersion.ToString("#.000") + " from the server anyway?", "yes", "", "cancel");
 					userQuery.ShowDialog();
-					if (userQuery.Result == UserQuery.Answer.First && !this.bgwDownloadFirmwareVersion.IsBusy)
+					if (userQuery.Result == UserQuery.QueryResult.First && !this.bgwDownloadFirmwareVersion.IsBusy)
 					{
 						this.disablebuttons();
 						Program.MainForm.statuslabelclearenable = false;
@@ -479,13 +479,13 @@ namespace RenroVik
 			UserQuery userQuery = new UserQuery();
 			userQuery.Setup(UserQuery.Style.Double, "are you sure you want to burn \r\ntest version " + this.betaFirmwareVersion.ToString() + "\r\nto the tool?", "yes", "", "cancel");
 			userQuery.ShowDialog();
-			if (userQuery.Result == UserQuery.Answer.First)
+			if (userQuery.Result == UserQuery.QueryResult.First)
 			{
 				Password password = new Password();
 				password.ShowDialog();
 				// The burn goes ahead only if the password dialog returns Answer.First; any other
 				// result ends the click with nothing changed.
-				if (password.Result == UserQuery.Answer.First)
+				if (password.Result == UserQuery.QueryResult.First)
 				{
 					this.usebetarelease = true;
 					if (Program.MainForm.myBus.Metatron_EEProm[EEPROM.FirmwareRev].Data.asfloat < this.betaFirmwareVersion)
@@ -502,7 +502,7 @@ namespace RenroVik
 					{
 						userQuery.Setup(UserQuery.Style.Double, "you are already running version " + this.betaFirmwareVersion.ToString() + " ! \r\ndo you want to overwrite it?", "yes", "", "cancel");
 						userQuery.ShowDialog();
-						if (userQuery.Result == UserQuery.Answer.First && !this.bgwDownloadFirmwareVersion.IsBusy)
+						if (userQuery.Result == UserQuery.QueryResult.First && !this.bgwDownloadFirmwareVersion.IsBusy)
 						{
 							this.disablebuttons();
 							Program.MainForm.statuslabelclearenable = false;
@@ -514,7 +514,7 @@ namespace RenroVik
 					{
 						userQuery.Setup(UserQuery.Style.Double, "you are somehow running a newer version " + Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.FirmwareRev], 1) + " than the most up to date one on the server! \r\ndo you want to burn the older version" + this.betaFirmwareVersion.ToString() + " from the server anyway?", "yes", "", "cancel");
 						userQuery.ShowDialog();
-						if (userQuery.Result == UserQuery.Answer.First && !this.bgwDownloadFirmwareVersion.IsBusy)
+						if (userQuery.Result == UserQuery.QueryResult.First && !this.bgwDownloadFirmwareVersion.IsBusy)
 						{
 							this.disablebuttons();
 							Program.MainForm.statuslabelclearenable = false;

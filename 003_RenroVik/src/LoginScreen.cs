@@ -16,7 +16,7 @@ namespace RenroVik
         //main server
         public Server myServer;
         //connects to sql, throws back the login data, issues calls
-        public Users currentuser = null;
+        public Users currentuser = default(Users);
         //stores user credentials
 
         public string username = null;
@@ -146,7 +146,7 @@ namespace RenroVik
             {
                 if (myServer.ConfirmPassword(username, myServer.Encrypt(password)))//if the login passes...
                 {
-                    currentuser = myServer.PullCurrentUserData("Username='" + username.Replace("'", "''") + "'");
+                    currentuser = myServer.PullCurrentUserData(" WHERE Username='" + username.Replace("'", "''") + "'");
 
 
                     myServer.PushMipVersion(username, System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location).FileVersion.ToString());

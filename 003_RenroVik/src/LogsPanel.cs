@@ -1493,7 +1493,7 @@ namespace RenroVik
         /// </summary>
         private int printheader(XGraphics gfx1, int xpos, int ypos, PdfPage logpage, int singleline, int horzmargin, XFont headingfont)
         {
-            XImage image = XImage.FromGdiPlusImage(Resources.logo);
+            XImage image = PdfImage.FromGdiPlusImage(Resources.logo);
             gfx1.DrawImage(image, (double)logpage.Width / 2 - (200 * 0.5), ypos, 200, 70);
             ypos = ypos + (singleline * 3);
 

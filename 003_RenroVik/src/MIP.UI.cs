@@ -23,7 +23,6 @@ using System.Reflection;
 using RenreTix;
 using PulserServer;
 using BrameNex;
-using Floater;
 
 using Telerik.WinControls.UI;
 
@@ -479,12 +478,12 @@ namespace RenroVik
 
             // A port found without a tool on an earlier click is reset, so the full search runs
             // again.
-            if (myBus.MetatronConnectionState == Bus.ConnectionState.PORTFOUND_NOTCONNECTED)
+            if (myBus.MetatronConnectionState == Bus.ConnectionState.MIPBOX)
             {
-                myBus.MetatronConnectionState = Bus.ConnectionState.NOT_CONNECTED;
+                myBus.MetatronConnectionState = Bus.ConnectionState.NOTCONNECTED;
             }
 
-            if (myBus.MetatronConnectionState == Bus.ConnectionState.NOT_CONNECTED) //searching for port
+            if (myBus.MetatronConnectionState == Bus.ConnectionState.NOTCONNECTED) //searching for port
             {
                 SetProgressBarText("trying to connect to metatron");
 
@@ -494,12 +493,12 @@ namespace RenroVik
                 // ConnectToPort repeats until the bus reports a valid connection, bootloader mode,
                 // or a port that answered without the tool; attempt keeps the count where the loop
                 // stopped.
-                for (attempt = 0; attempt < 10 && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_OPEN_VALID && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.PORTFOUND_NOTCONNECTED; attempt++) //10 attempts
+                for (attempt = 0; attempt < 10 && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED && myBus.MetatronConnectionState != Bus.ConnectionState.BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.MIPBOX; attempt++) //10 attempts
                 {
                     myBus.ConnectToPort();
                 }
 
-                if (myBus.MetatronConnectionState == Bus.ConnectionState.PORTFOUND_NOTCONNECTED)
+                if (myBus.MetatronConnectionState == Bus.ConnectionState.MIPBOX)
                 {
                     SetProgressBarText("found mip box, but could not find metatron. trying again.");
 
@@ -509,7 +508,7 @@ namespace RenroVik
                     // call gives none. ctr restores the count afterwards.
                     int ctr = attempt;
 
-                    for (; attempt < 5 && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_OPEN_VALID; attempt++)
+                    for (; attempt < 5 && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED; attempt++)
                     {
                         try
                         {
@@ -518,23 +517,23 @@ namespace RenroVik
                             // marks the connection valid and reopens the port, and continue ends
                             // the loop because its condition now fails. Exceptions from any ping
                             // are swallowed so the next pass still runs.
-                            if (myBus.PingPortLikeGARMENIX(myBus.Port.PortName) == true)
+                            if (myBus.PingPortLikeAPS(myBus.Port.PortName) == true)
                             {
-                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED_OPEN_VALID;
+                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED;
                                 myBus.OpenPort(myBus.Port.PortName,500);
                                 continue;
                             }
 
                             if (myBus.PingPortLikeRime(myBus.Port.PortName,DeviceCommands.BAUD_9600) == true)
                             {
-                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED_OPEN_VALID;
+                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED;
                                 myBus.OpenPort(myBus.Port.PortName, 500);
                                 continue;
                             }
 
                             if (myBus.PingPortLikeRime(myBus.Port.PortName, DeviceCommands.BAUD_115200) == true)
                             {
-                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED_OPEN_VALID;
+                                myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED;
                                 myBus.OpenPort(myBus.Port.PortName, 500);
                                 continue;
                             }
@@ -546,16 +545,16 @@ namespace RenroVik
                     attempt = ctr;
 
                     // Still no tool: checks whether the tool is sitting in its bootloader.
-                    if (myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_OPEN_VALID)
+                    if (myBus.MetatronConnectionState != Bus.ConnectionState.BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED)
                     {
                         SetProgressBarText("found mip box, but could not find metatron. testing to see if it's in bootloader mode.");
 
-                        if (myBus.PingBootloader(myBus.Port.PortName)) { myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED_BOOTLOADER; }
+                        if (myBus.PingBootloader(myBus.Port.PortName)) { myBus.MetatronConnectionState = Bus.ConnectionState.BOOTLOADER; }
                     }
 
                     // Neither the tool nor the bootloader answered, so the port is closed and the
                     // next search starts from a closed port.
-                    if (myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED_OPEN_VALID)
+                    if (myBus.MetatronConnectionState != Bus.ConnectionState.BOOTLOADER && myBus.MetatronConnectionState != Bus.ConnectionState.CONNECTED)
                     {
                         if (myBus.Port.IsOpen)
                         {
@@ -564,7 +563,7 @@ namespace RenroVik
                     }
                 }
 
-                if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_OPEN_VALID)
+                if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED)
                 {
                     SetProgressBarText("connected to tool - downloading memory");
                     
@@ -573,7 +572,7 @@ namespace RenroVik
                     ConnectTime = DateTime.Now;  //before downloading metatron eeprom
 
                     // The baud rate is raised to 460800 before the bulk EEPROM read.
-                    Program.MainForm.myBus.SetSystemBaudRate(RenreTix.Bus.MetatronBaudRates.BAUD_460800);
+                    Program.MainForm.myBus.SetSystemBaudRate(RenreTix.Bus.MetatronBaudRates.Baud_460800);
 
                     Program.MainForm.myBus.CommunicationDebugFlagOn();
                     Program.MainForm.myBus.DownloadMetatronEEPromSingleRead();
@@ -601,7 +600,7 @@ namespace RenroVik
                     if (!bgwSaveFile.IsBusy) { bgwSaveFile.RunWorkerAsync(); }
                 }
 
-                else if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_BOOTLOADER)
+                else if (myBus.MetatronConnectionState == Bus.ConnectionState.BOOTLOADER)
                 {
                     SetProgressBarText("the device is in bootloader mode. it needs a program to load");
                     myBus.pingtimer.Enabled = false;
@@ -620,11 +619,11 @@ namespace RenroVik
                     // NOT_CONNECTED so the next click searches from scratch.
                     SetProgressBarText("could not connect to metatron. communication is only enabled for 20 seconds from powerup on the tool.");
                     myBus.pingtimer.Enabled = false;
-                    myBus.MetatronConnectionState = Bus.ConnectionState.NOT_CONNECTED;
+                    myBus.MetatronConnectionState = Bus.ConnectionState.NOTCONNECTED;
                 }
             }
 
-            else if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_OPEN_VALID) //disconnect
+            else if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED) //disconnect
             {
                 // Asks before disconnecting, and only the first answer, yes, goes on. uq is
                 // disposed before the stored result is acted on.
@@ -636,7 +635,7 @@ namespace RenroVik
 
                 uq.Dispose();
 
-                if (result == UserQuery.QueryResult.one)
+                if (result == UserQuery.QueryResult.First)
                 {
                     SetProgressBarText("disconnecting");
                     // Debug flags are turned off before Disconnect. CleanCloseandOpen then stops
@@ -648,7 +647,7 @@ namespace RenroVik
                 }
             }
 
-            else if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_BOOTLOADER) //port open but not connected
+            else if (myBus.MetatronConnectionState == Bus.ConnectionState.BOOTLOADER) //port open but not connected
             {
                 //port is connected and command packet is not being sent to metatron. bootloader mode.
                 SetProgressBarText("the device is in bootloader mode. it needs a program to load");
@@ -687,7 +686,7 @@ namespace RenroVik
                 MessagePanel mm = new MessagePanel("Are you sure you want to close the file?", "yes", "", "no");
                 mm.ShowDialog();
 
-                if (mm.buttonstate == MessagePanel.ButtonStates.Yes)
+                if (mm.buttonstate == MessagePanel.ButtonStates.First)
                 {
                     // CleanCloseandOpen replaces the bus, dropping the file's data, but leaves
                     // FileisOpen alone; the flag is cleared next and the view redrawn with the
@@ -939,7 +938,7 @@ namespace RenroVik
         /// </summary>
         private void Firmware_Button_Click(object sender, EventArgs e)
         {
-            myBus.MetatronConnectionState = Bus.ConnectionState.CONNECTED_BOOTLOADER;
+            myBus.MetatronConnectionState = Bus.ConnectionState.BOOTLOADER;
             Program.MainForm.myBus.Metatron_EEProm[EEPROM.DeviceType].Data.assignedshort0 = 25;       //hardcode to 25 for uploading xml to server.
             Program.MainForm.myBus.Metatron_EEProm[EEPROM.HardwareRev].Data.asfloat = 242001;
             CleanCloseAllPanels();
@@ -989,7 +988,7 @@ namespace RenroVik
             Data_Button.Visible = true;
             Firmware_Button.Visible = false;
 
-            if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_OPEN_VALID) //if connected
+            if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED) //if connected
             {
                 Connect_Button.Image = RenroVik.Properties.Resources.Disconnect_Red;
                 Open_Button.Image = RenroVik.Properties.Resources.Open_Gray;
@@ -1016,7 +1015,7 @@ namespace RenroVik
                 toolTip1.SetToolTip(Connect_Button, "disconnect from tool");
                 toolTip1.SetToolTip(Open_Button, "cannot open a file while connected");
             }
-            else if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_BOOTLOADER) //connected but device in bootloader mode
+            else if (myBus.MetatronConnectionState == Bus.ConnectionState.BOOTLOADER) //connected but device in bootloader mode
             {
                 // The Firmware button takes the Data button's place on screen.
                 Firmware_Button.Location = Data_Button.Location;
@@ -1127,7 +1126,7 @@ namespace RenroVik
             mySettingsPanel.Visible = false;
 
             //set all images to gray
-            if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED_OPEN_VALID) //if connected
+            if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTED) //if connected
             {
                 Connect_Button.Image = RenroVik.Properties.Resources.Disconnect_Gray;
             }
@@ -1271,7 +1270,7 @@ namespace RenroVik
 
             try
             {
-                myBus.MetatronConnectionState = Bus.ConnectionState.NOT_CONNECTED;
+                myBus.MetatronConnectionState = Bus.ConnectionState.NOTCONNECTED;
                 myBus.Port.Close();
             }
             catch { }
@@ -1397,11 +1396,11 @@ namespace RenroVik
         {
             if (myBus != null)
             {
-                if (myBus.MetatronConnectionState == Bus.ConnectionState.CONNECTION_LOST) //was connected, but then tool was disconnected
+                if (myBus.MetatronConnectionState == Bus.ConnectionState.LOSTCONNECTION) //was connected, but then tool was disconnected
                 {
                     SetProgressBarText("lost connection to metatron");
                     myProgressPanel.Refresh();
-                    myBus.MetatronConnectionState = Bus.ConnectionState.NOT_CONNECTED;
+                    myBus.MetatronConnectionState = Bus.ConnectionState.NOTCONNECTED;
                     resetmainviewtocorrectstate();
                     CleanCloseandOpen();
 

@@ -2,7 +2,6 @@
  * Adds more public fields to the main form, which other parts of the program read: two flags that
  * start true and a modificationdelay starting at 1.0.
  */
-using RenroVik.ChartView;
 using RenreTix;
 using PulserServer;
 using System.Windows.Forms;

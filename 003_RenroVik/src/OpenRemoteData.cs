@@ -80,7 +80,7 @@ namespace RenroVik
             // Only Metatron devices go into the list sent to the server; other device types are
             // skipped.
             foreach (SerialNumbers sn in customerserialnumbers)
-                if (sn.DeviceType == DeviceTypes.Metatron)
+                if (sn.DeviceType == PulserServer.DeviceTypes.Metatron)
                     SerialNumberList.Add(sn.SerialNumber);
 
             DateTime? SearchDate = new DateTime();

@@ -777,8 +777,8 @@ namespace RenroVik
 
                 // The images are created before the on-screen colours are restored, so they keep
                 // the white print styling.
-                XImage ximage = XImage.FromGdiPlusImage(bitmap);
-                XImage ximage2 = XImage.FromGdiPlusImage(bitmap2);
+                XImage ximage = PdfImage.FromGdiPlusImage(bitmap);
+                XImage ximage2 = PdfImage.FromGdiPlusImage(bitmap2);
 
                 // This restores the on-screen dark theme colours. It must run after both captures,
                 // and it is skipped if anything above throws.

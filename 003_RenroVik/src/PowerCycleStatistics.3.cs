@@ -8,7 +8,6 @@
  */
 using System;
 using System.Windows.Forms;
-using MetatronBus.PowerCycleLogs;
 using RenreTix;
 using Telerik.WinControls.UI;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -28,7 +27,7 @@ namespace RenroVik
         /// </summary>
         private int printheader(XGraphics gfx1, int xpos, int ypos, PdfPage logpage, int singleline, int horzmargin, XFont headingfont)
         {
-            XImage img = XImage.FromGdiPlusImage(global::RenroVik.Properties.Resources.logo);
+            XImage img = PdfImage.FromGdiPlusImage(global::RenroVik.Properties.Resources.logo);
             // The 200-point-wide logo starts at half the page width minus 100, which centres it
             // horizontally; on a 612-point page it starts at x = 206.
             gfx1.DrawImage(img, ((double)logpage.Width / 2) - 100, ypos, 200, 70);

@@ -26,6 +26,7 @@ namespace RenroVik
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            PdfFontResolver.Install();
             
             splash = new Loader2();
             splash.Show();

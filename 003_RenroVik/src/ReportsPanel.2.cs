@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using RenreTix;
-using MetatronBus.Bus;
+using static RenreTix.Bus;
 using System.Data;
 
 namespace RenroVik

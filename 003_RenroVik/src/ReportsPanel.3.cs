@@ -1,4 +1,4 @@
-using MetatronBus.Bus;
+using static RenreTix.Bus;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,44 +9,18 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Telerik.WinControls.Data;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls.UI;
-using SavedProgramTools;
 using RenreTix;
 
 namespace RenroVik
 {
     public partial class ReportsPanel : Form
     {
-        #region Tables
-
-        DataTable TemperatureCTable;
-        DataTable TemperatureFTable;
-        DataTable VoltageTable;
-        DataTable PulseEnergyTable;
-        DataTable PulseOpenTimeTable;
-        DataTable PulseCloseTimeTable;
-        DataTable PulseWidthTable;
-        DataTable FlowTable;
-        DataTable GammaTable;
-        DataTable AxialVibrationTable;
-        DataTable LateralVibrationTable;
-        DataTable Axial10Table;
-        DataTable Lateral10Table;
-        DataTable Axial20Table;
-        DataTable Lateral20Table;
-        DataTable AxialPositivePeakTable;
-        DataTable AxialNegativePeakTable;
-        DataTable LateralPeakPositiveTable;
-        DataTable LateralPeakNegativeTable;
-
-        #endregion
 
 
 
 
 
         #region Declarations
-        private Chart myChartView;
-        BackgroundWorker bgwPing;
         /// <summary>
         /// Fills every per-measurement table from the bus's recorded list, then draws the chart. A
         /// negative powercycle (the default) takes every record; zero or more keeps only records

@@ -7,7 +7,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
 using System.Drawing;
 using Telerik.WinControls.UI.Localization;
-using DramelioBus;
 using System.Collections.Concurrent;
 
 namespace RenroVik

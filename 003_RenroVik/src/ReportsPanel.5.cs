@@ -21,7 +21,7 @@ namespace RenroVik
         /// </summary>
         private void ButtonHandle(String buttontext)
         {
-            Cursor.Current = Cursors.WaitCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             // A text that matches no case changes no series, but the Y axes are still recomputed
             // below.
             switch (buttontext)
@@ -273,6 +273,13 @@ namespace RenroVik
             ChangeRadButtonBackground(btnAllAxial, BackColor);
             btnAllLateral.ButtonElement.ForeColor = ColorAll;
             ChangeRadButtonBackground(btnAllLateral, BackColor);
+        }
+        /// <summary>
+        /// Gives one chart button the chart's background colour.
+        /// </summary>
+        private void ChangeRadButtonBackground(RadButton button, Color BackColor)
+        {
+            button.BackColor = BackColor;
         }
         /// <summary>
         /// Applies one style to every series and moves the all button to its next state text,

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
-using DirectionalCalculations;
 using RenreTix;
 using GaltaVio;
 using Telerik.WinControls;
@@ -11,7 +10,6 @@ using Telerik.WinControls.UI.ChartView;
 using Telerik.WinControls.Data;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
-using MissileUserControls;
 
 namespace RenroVik
 {

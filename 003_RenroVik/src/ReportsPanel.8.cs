@@ -58,7 +58,7 @@ namespace RenroVik
                 // Cancelling the dialog ends the method with nothing written.
                 if (myDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Cursor.Current = Cursors.WaitCursor;
+                    System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     try
                     {
                         
@@ -96,7 +96,7 @@ namespace RenroVik
                         }
 
                         PdfSharp.Drawing.XImage picture;
-                        picture = PdfSharp.Drawing.XImage.FromGdiPlusImage(RenroVik.Properties.Resources.logo);
+                        picture = PdfImage.FromGdiPlusImage(RenroVik.Properties.Resources.logo);
                         // The logo is 200 wide, so starting at half the page width minus 100
                         // centers it; it is drawn 75 high.
                         gfx.DrawImage(picture, (double)page.Width / 2 - 100, y, 200, 75);
@@ -212,7 +212,7 @@ namespace RenroVik
                  
                 if (myDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Cursor.Current = Cursors.WaitCursor;
+                    System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     try
                     {
                         if (System.IO.File.Exists(myDialog.FileName))
@@ -225,7 +225,7 @@ namespace RenroVik
                     catch
                     {
                     }
-                    Cursor.Current = Cursors.Default;
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
                 }
             }
             catch
@@ -279,7 +279,7 @@ namespace RenroVik
                 myDialog.FileName = "NORVALE Log Data " + Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.SerialNum], 1) + " " + DateTime.Now.ToString(timeform) + ".csv";
                 if (myDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Cursor.Current = Cursors.WaitCursor;
+                    System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     try
                     {
                         if (System.IO.File.Exists(myDialog.FileName))
@@ -371,7 +371,7 @@ namespace RenroVik
                 myDialog.FileName = "NORVALE Log Data " + Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.SerialNum], 1) + " " + DateTime.Now.ToString(timeform) + ".csv";
                 if (myDialog.ShowDialog() == DialogResult.OK)
                 {
-                    Cursor.Current = Cursors.WaitCursor;
+                    System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     try
                     {
                         if (System.IO.File.Exists(myDialog.FileName))

@@ -6,16 +6,13 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using MetatronBus.Bus;
-using MetatronBus.Extensions;
+using static RenreTix.Bus;
 using System.Windows.Forms.DataVisualization.Charting;
 using Telerik.WinControls.UI;
 using Font = System.Drawing.Font;
 using BrameNex;
 using System.Windows;
 using MessageBox = System.Windows.Forms.MessageBox;
-using MetatronBus.Bus.Geometry;
-using PdfSharp.Pdf.Printing;
 
 namespace RenroVik
 {
@@ -31,13 +28,5 @@ namespace RenroVik
             line = 2,
             hide = 3
         }; //None=no values; Points=Mark Point with no line;Line, just the line; hide: for user to remove from Batch view in selected wells for multiwell reports (and not counted in the statistics.
-        enum graphstyle
-        {
-            /// <summary>
-            /// Being zero, lightbackground is what an unassigned graphstyle holds.
-            /// </summary>
-            lightbackground = 0,
-            darkbackground = 1
-        };
     }
 }

@@ -2,11 +2,6 @@ namespace RenroVik
 {
     public partial class ReportsPanel : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
         /// <summary>
         /// Required method for Designer support - do not modify

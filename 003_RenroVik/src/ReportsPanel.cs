@@ -370,7 +370,7 @@ namespace RenroVik {
             keeppinggoing = true;
             // This loop does not read CancellationPending; only keeppinggoing stops it.
             while (keeppinggoing) {
-                if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.disconnected) {
+                if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.LOSTCONNECTION) {
                     Program.MainForm.myBus.ScanForDevices();
                 }
                 Thread.Sleep(1000);
@@ -386,7 +386,7 @@ namespace RenroVik {
                     radPageView1.SelectedPage = powercyclesummarytab;
                     return;
                 }
-                Cursor.Current = Cursors.WaitCursor;
+                System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                 this.Refresh();
                 
 
@@ -432,7 +432,7 @@ namespace RenroVik {
                     if (updategraphs) {
                         updategraphs = false;
 
-                        Cursor.Current = Cursors.WaitCursor;
+                        System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                         this.Refresh();
                         PopulateTablesNew(pc);
                     }
@@ -610,7 +610,7 @@ namespace RenroVik {
             updategraphs = true;
             updategridview = true;
 
-            Cursor.Current = Cursors.WaitCursor;
+            System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
             // The tables must be cleared before the summary is shown, so the chart tab does not
             // draw the previous cycle's data.

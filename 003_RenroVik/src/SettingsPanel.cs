@@ -208,7 +208,7 @@ namespace RenroVik
             tempunitsval = Properties.Settings.Default.TemperatureUnits;
             pdfpath = Properties.Settings.Default.PDFDirectory;
             csvpath = Properties.Settings.Default.CSVDirectory;
-            sendtoserver = Properties.Settings.Default.SendDataToServer;
+            this.sendtoserver = Properties.Settings.Default.SendDataToServer;
             // The labels show the stored paths, so an empty setting leaves the row blank.
             Label_PDF.Text = Properties.Settings.Default.PDFDirectory;
             Label_CSV.Text = Properties.Settings.Default.CSVDirectory;
@@ -482,7 +482,7 @@ namespace RenroVik
                                 // with new arguments and starts the updater without waiting for
                                 // it; an error from that start is shown in a message panel. Any
                                 // other choice closes the dialog quietly.
-                                case MessagePanel.ButtonStates.LeftButtonSelected:
+                                case MessagePanel.ButtonStates.First:
                                     {
                                         try
                                         {

@@ -561,7 +561,7 @@ namespace RenroVik
                     }
 
                     XImage image;
-                    image = XImage.FromGdiPlusImage(Properties.Resources.logo);
+                    image = PdfImage.FromGdiPlusImage(Properties.Resources.logo);
                     // The 200 × 75 logo is centred by placing its left edge 100 points left of the
                     // page middle, starting at the top margin.
                     gfx.DrawImage(image, page.Width / 2 - 100, voffset, 200, 75);
@@ -849,11 +849,11 @@ namespace RenroVik
 
             // Connecting is only tried when no file is open, since reading a file needs no
             // hardware.
-            if ((Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.CLOSED) && (Program.MainForm.FileisOpen == false))
+            if ((Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.NOTCONNECTED) && (Program.MainForm.FileisOpen == false))
             {
                 Program.MainForm.SetProgressBarText("trying to connect to mip box");
                 Program.MainForm.myBus.ConnectToMipBox();
-                if (Program.MainForm.myBus.MetatronConnectionState != RenreTix.Bus.ConnectionState.NOTFOUND) //if no mip box found
+                if (Program.MainForm.myBus.MetatronConnectionState != RenreTix.Bus.ConnectionState.MIPBOX) //if no mip box found
                 {
                     Program.MainForm.SetProgressBarText("no mip box found");
                     // done_Click closes the panel and resets the main view before false is
@@ -878,7 +878,7 @@ namespace RenroVik
                 simulateAPS.Item.Visibility = ElementVisibility.Collapsed;
             }
             //if tool is all good and on ---------------
-            else if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.OPEN)
+            else if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.CONNECTED)
             {
                 pulse.Item.Visibility = ElementVisibility.Visible;
                 flow.Item.Visibility = ElementVisibility.Visible;
@@ -893,7 +893,7 @@ namespace RenroVik
                 
             }
             //if tool is all good but off -----------
-            else if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.NOTFOUND)
+            else if (Program.MainForm.myBus.MetatronConnectionState == RenreTix.Bus.ConnectionState.MIPBOX)
             {
                 pulse.Item.Visibility = ElementVisibility.Collapsed;
                 flow.Item.Visibility = ElementVisibility.Collapsed;
@@ -1139,7 +1139,7 @@ namespace RenroVik
                         hx,
                         hy,
                         hz,
-                        Vendor.VENDOR_TELLELIO);
+                        Vendor.APS);
 
                     // The format "0.00°" rounds to two decimals and adds the degree sign as a
                     // literal.

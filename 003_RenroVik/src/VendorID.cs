@@ -41,15 +41,15 @@ namespace RenroVik
 			switch (text)
 			{
 			case "Rime":
-				currentid = VendorName.RIME;
+				currentid = VendorName.Rime;
 				((Control)rbrime).Select();
 				break;
 			case "TelleLio":
-				currentid = VendorName.TELLELIO;
+				currentid = VendorName.TelleLio;
 				((Control)rbtellelio).Select();
 				break;
 			case "Cathedral":
-				currentid = VendorName.CATHEDRAL;
+				currentid = VendorName.Cathedral;
 				((Control)rbcathedral).Select();
 				break;
 			default:
@@ -101,19 +101,19 @@ namespace RenroVik
 		/// </summary>
 		private void rbrime_Click(object sender, EventArgs e)
 		{
-			currentid = VendorName.RIME;
+			currentid = VendorName.Rime;
 			((Control)rbrime).Focus();
 		}
 
 		private void rbcathedral_Click(object sender, EventArgs e)
 		{
-			currentid = VendorName.CATHEDRAL;
+			currentid = VendorName.Cathedral;
 			((Control)rbcathedral).Focus();
 		}
 
 		private void rbtellelio_Click(object sender, EventArgs e)
 		{
-			currentid = VendorName.TELLELIO;
+			currentid = VendorName.TelleLio;
 			((Control)rbtellelio).Focus();
 		}
 

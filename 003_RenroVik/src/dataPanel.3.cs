@@ -173,14 +173,14 @@ namespace RenroVik
             switch (RenroVik.Properties.Settings.Default.TemperatureUnits)
             {
                 case "C":
-                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.TemperatureInCelcius;
-                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.TemperatureInCelcius;
+                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
+                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
                     buttondatalifetimehighesttemp.Text = "C";
                     buttondatajobhighesttemp.Text = "C";
                     break;
                 case "F":
-                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.TemperatureInFahrenheit;
-                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.TemperatureInFahrenheit;
+                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                    Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
                     buttondatalifetimehighesttemp.Text = "F";
                     buttondatajobhighesttemp.Text = "F";
                     break;
@@ -434,13 +434,13 @@ namespace RenroVik
         }
         private void sn_Click(object sender, EventArgs e)
         {
-            // Only SuperUser clearance can write the serial number, and never while a file is
+            // Only Admin clearance can write the serial number, and never while a file is
             // open.
-            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.SuperUser) return;
+            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) return;
             using (DataEntryPanel serialnumberentry = new DataEntryPanel("enter serial number"))
             {
                 serialnumberentry.ShowDialog();
-                if (serialnumberentry.Result == DataEntryPanel.DataEntryResult.OK)
+                if (serialnumberentry.Result == DataEntryPanel.QueryResult.OK)
                 {
                     Program.MainForm.SetProgressBarText("burning serial number");
                     int tempsn = int.Parse(serialnumberentry.DataEntered);
@@ -474,7 +474,7 @@ namespace RenroVik
                                 SerialNumbers temp = default(SerialNumbers);
                                 temp.Dead = false;
                                 temp.DestroyedDate = null;
-                                temp.DeviceType = (DeviceTypes)(int)Program.MainForm.myBus.Metatron_EEProm[EEPROM.DeviceType].Data.asLong;
+                                temp.DeviceType = (PulserServer.DeviceTypes)(int)Program.MainForm.myBus.Metatron_EEProm[EEPROM.DeviceType].Data.asLong;
                                 temp.ManufactureDate = DateTime.Now;
                                 temp.SerialNumber = tempsn;
                                 List<string> customers = new List<string>();
@@ -528,7 +528,7 @@ namespace RenroVik
                                     // The record is pushed only on "yes". GrabData and
                                     // LoadEEPROMFromXML run whether or not it was submitted.
                                     if (finalize.Result == UserQuery.QueryResult.First)
-                                        Program.MainForm.myServer.PushSerialNumbers(temp, SQLType.Insert);
+                                        Program.MainForm.myServer.PushSerialNumbers(temp, SQLType.Add);
 
                                     Program.MainForm.GrabData(true);
                                     LoadEEPROMFromXML("R:\\Manufacturing\\Tensor Compatible\\EEPROM files\\Customer Default Settings\\");
@@ -547,7 +547,7 @@ namespace RenroVik
 
         private void hardware_Click(object sender, EventArgs e)
         {
-            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.SuperUser) return;
+            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) return;
             using (UserQuery newhardware = new UserQuery())
             {
                 // Buttons Second and Fourth have empty labels. Choosing either returns without
@@ -618,13 +618,13 @@ namespace RenroVik
 
         private void datebuilt_Click(object sender, EventArgs e)
         {
-            // Writing the date requires SuperUser clearance and a live tool. When denied, the
+            // Writing the date requires Admin clearance and a live tool. When denied, the
             // reason is shown in the status bar.
-            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.SuperUser) { Program.MainForm.SetProgressBarText("access denied");  return; }
+            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied");  return; }
             using (DataEntryPanel datebuiltentry = new DataEntryPanel("enter manufacture date (mm/dd/yyyy)"))
             {
                 datebuiltentry.ShowDialog();
-                if (datebuiltentry.Result == DataEntryPanel.DataEntryResult.OK)
+                if (datebuiltentry.Result == DataEntryPanel.QueryResult.OK)
                 {
                     Program.MainForm.SetProgressBarText("burning manufacture date");
                     // DateTime.Parse uses the current culture. The mm/dd/yyyy prompt therefore
@@ -666,11 +666,11 @@ namespace RenroVik
 
         private void poweredontime_Click(object sender, EventArgs e)
         {
-            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.SuperUser) { Program.MainForm.SetProgressBarText("access denied"); return; }
+            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied"); return; }
             using (DataEntryPanel poweredontimeentry = new DataEntryPanel("enter powered on time in minutes"))
             {
                 poweredontimeentry.ShowDialog();
-                if (poweredontimeentry.Result == DataEntryPanel.DataEntryResult.OK)
+                if (poweredontimeentry.Result == DataEntryPanel.QueryResult.OK)
                 {
                     Program.MainForm.SetProgressBarText("burning powered on time");
                     // The powered-on time is entered in minutes and written as 8 hex digits, so 90
@@ -702,11 +702,11 @@ namespace RenroVik
 
         private void circulatingtime_Click(object sender, EventArgs e)
         {
-            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.SuperUser) { Program.MainForm.SetProgressBarText("access denied"); return; }
+            if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied"); return; }
             using (DataEntryPanel circulatingtimeentry = new DataEntryPanel("enter powered on time in minutes"))
             {
                 circulatingtimeentry.ShowDialog();
-                if (circulatingtimeentry.Result == DataEntryPanel.DataEntryResult.OK)
+                if (circulatingtimeentry.Result == DataEntryPanel.QueryResult.OK)
                 {
                     Program.MainForm.SetProgressBarText("burning circulating time");
                     int tempcitime = int.Parse(circulatingtimeentry.DataEntered);

@@ -6,7 +6,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using RenreTix;
 using Telerik.WinControls.UI;
 using BrameNex;
-using Directional_Calculations;
 using System.Data.SqlTypes;
 using PdfSharp;
 using PdfSharp.Drawing.Layout;
@@ -28,45 +27,45 @@ namespace RenroVik
             // text below comes out in the current unit. The bin-count cells are left untouched.
             if (currentdisplayunits == DisplayUnits.Farenheit)
             {
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet1].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet2].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet3].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet4].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet5].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet6].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet7].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet8].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet9].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetA].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetB].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetC].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetD].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetE].Type = Bus.EEPromType.TEMP_16;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type = Bus.EEPromType.TEMP_16;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet1].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet2].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet3].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet4].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet5].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet6].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet7].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet8].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet9].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetA].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetB].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetC].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetD].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetE].Type = Bus.EEPromType.Temperature_Fahrenheit;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type = Bus.EEPromType.Temperature_Fahrenheit;
             }
             else
             {
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet1].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet2].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet3].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet4].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet5].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet6].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet7].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet8].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet9].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetA].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetB].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetC].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetD].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetE].Type = Bus.EEPromType.TEMP_16C;
-                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type = Bus.EEPromType.TEMP_16C;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet1].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet2].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet3].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet4].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet5].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet6].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet7].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet8].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet9].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetA].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetB].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetC].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetD].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetE].Type = Bus.EEPromType.Temperature_Celsius;
+                Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type = Bus.EEPromType.Temperature_Celsius;
             }
             // The lifetime peak fills two controls from the same cell.
             highesttemp.Text = Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature], 1);
@@ -174,7 +173,7 @@ namespace RenroVik
                 temperaturechart.ChartAreas[0].AxisX.Minimum = (double)-40;
                 // The axis range is chosen from the type just set on TemperatureSet0, which tracks
                 // currentdisplayunits.
-                if (Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type == Bus.EEPromType.TEMP_16C)
+                if (Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSet0].Type == Bus.EEPromType.Temperature_Celsius)
                 {
                     temperaturechart.ChartAreas[0].AxisX.Interval = (double)20;
                     temperaturechart.ChartAreas[0].AxisX.Maximum = (double)180;
@@ -192,7 +191,7 @@ namespace RenroVik
                 #region BOARD TEMPERATURE TITLE
                 // The title uses TemperatureSetF's type; all sets were given the same type above,
                 // so it matches the axis range.
-                if (Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type == Bus.EEPromType.TEMP_16C)
+                if (Program.MainForm.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type == Bus.EEPromType.Temperature_Celsius)
                 {
                     temperaturechart.ChartAreas[0].AxisX.Title = "temperature [°C]";
                 }

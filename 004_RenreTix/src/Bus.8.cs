@@ -34,7 +34,8 @@ namespace RenreTix
             Baud_2400,
             Baud_4800,
             Baud_9600,
-            Baud_115200
+            Baud_115200,
+            Baud_460800 // code B4: no value given; the next code after B3, used before the bulk EEPROM read
         }
 
         public enum ConnectToPortStatus

@@ -149,6 +149,9 @@ namespace Telerik.WinControls.UI
         public RadDropDownList() { base.DropDownStyle = ComboBoxStyle.DropDown; }
         public string ThemeName { get { return theme; } set { theme = value; Theme.Apply(this, value); } }
         public new event PositionChangedEventHandler SelectedIndexChanged;
+        // As in Telerik, an index outside the list clears the selection instead of throwing (the
+        // reports panel opens with -2).
+        public new int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value < -1 || value >= Items.Count ? -1 : value; } }
 
         public new RadDropDownStyle DropDownStyle
         {

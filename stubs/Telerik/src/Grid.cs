@@ -109,9 +109,12 @@ namespace Telerik.WinControls.UI
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class GridViewTemplate
+    // The designers call BeginInit/EndInit on MasterTemplate too (DataPanel.Designer.cs).
+    public class GridViewTemplate : System.ComponentModel.ISupportInitialize
     {
         readonly DataGridView grid;
+        public void BeginInit() { }
+        public void EndInit() { }
 
         internal GridViewTemplate(DataGridView grid)
         {
