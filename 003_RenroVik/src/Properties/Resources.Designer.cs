@@ -1,5 +1,5 @@
-// Strongly typed access to the program's images (Resources/Resources.resx). The button images are
-// placeholders that show the button's name; the report logo is a blank placeholder.
+// Strongly typed access to the program's images (Resources/Resources.resx). The button images and
+// the report logo are blank placeholders.
 namespace RenroVik.Properties
 {
     using System.Drawing;
