@@ -1,5 +1,5 @@
-// Strongly typed access to the program's images (Resources/Resources.resx). The button images and
-// the report logo are blank placeholders.
+// Strongly typed access to the program's images (Resources/Resources.resx). The button images are
+// empty framed squares and the report logo is blank: placeholders.
 namespace RenroVik.Properties
 {
     using System.Drawing;
