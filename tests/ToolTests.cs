@@ -17,9 +17,9 @@ namespace RenroVik.Tests
     {
         const string Link = "/dev/ttyUSB9";
 
-        sealed class StandIn : IDisposable
+        internal sealed class StandIn : IDisposable
         {
-            readonly Process socat, tool;
+            internal readonly Process socat, tool;
             public readonly string Data = Path.Combine(Path.GetTempPath(), "tool-" + Guid.NewGuid().ToString("N"));
 
             public StandIn(string options = "")
@@ -35,7 +35,7 @@ namespace RenroVik.Tests
 
             public void Dispose()
             {
-                tool.Kill();
+                if (!tool.HasExited) tool.Kill();
                 Process.Start("kill", socat.Id.ToString()).WaitForExit();
                 socat.WaitForExit(5000);
                 File.Delete(Data);

@@ -867,9 +867,8 @@ namespace RenroVik
 
                         pdfDoc.Save(path_and_file);
                         // Opens the saved file with whatever program Windows associates with .pdf.
-                        // If that fails, the catch below runs even though the file was already
-                        // saved.
-                        System.Diagnostics.Process.Start(path_and_file);
+                        // No viewer to start (Mono answers "Access denied") is no write problem.
+                        try { System.Diagnostics.Process.Start(path_and_file); } catch { }
                     }
                 }
             }

@@ -673,7 +673,7 @@ namespace RenroVik
          this.buttondatavendorid.Tag = "admin";
          this.buttondatavendorid.Text = "0000";
          this.buttondatavendorid.ThemeName = "VisualStudio2012Dark";
-         this.buttondatavendorid.Click += new System.EventHandler(this.manufacturer_Click);
+         this.buttondatavendorid.Click += new System.EventHandler(this.vendorid_Click);
          // 
          // buttondatafirmware
          // 
@@ -1079,6 +1079,7 @@ namespace RenroVik
          this.buttondataSaveCompleteReport.Text = "save complete report";
          this.buttondataSaveCompleteReport.ThemeName = "VisualStudio2012Dark";
          this.buttondataSaveCompleteReport.Visible = false;
+         this.buttondataSaveCompleteReport.Click += new System.EventHandler(this.Label_SaveCompleteReport_Click);
          // 
          // buttondatauploadeepromtotool
          // 

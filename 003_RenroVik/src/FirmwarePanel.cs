@@ -224,6 +224,11 @@ namespace RenroVik
 		/// </summary>
 		private void bgwDownloadFirmwareVersion_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			// No row on the server (or no image in it): nothing downloaded, so nothing is burnt.
+			if (e.Error != null)
+			{
+				this.pushtotool = false;
+			}
 			if (!this.bgwPushFirmwareVersionToTool.IsBusy && this.pushtotool)
 			{
 				Program.MainForm.SetProgressBarText("firmware downloaded.  burning tool");

@@ -89,7 +89,7 @@ namespace RenroVik
         private BackgroundWorker bgwEraseMemory = new BackgroundWorker();
 
         /// <summary>
-        /// Writes the bus data to the server object's completefilename; it is started at the end of
+        /// Writes the bus data to the job file named at connect; it is started at the end of
         /// every download worker.
         /// </summary>
         private BackgroundWorker bgwSaveFile = new BackgroundWorker();
@@ -774,11 +774,11 @@ namespace RenroVik
         }
 
         /// <summary>
-        /// Runs on a pool thread; it writes the bus data to the server object's completefilename.
+        /// Runs on a pool thread; it writes the bus data to the job file named at connect.
         /// </summary>
         private void bgwSaveFile_DoWork(object sender, DoWorkEventArgs e)
         {
-            Program.MainForm.myBus.SaveFile(Program.MainForm.myServer.completefilename);
+            Program.MainForm.myBus.SaveFile(Program.MainForm.myBus.savefilename);
         }
 
         /// <summary>
@@ -1473,7 +1473,8 @@ namespace RenroVik
                         tempdoc.Save(fileaddresspath);
                         // Process.Start on a file path opens it with the program associated with
                         // .pdf.
-                        System.Diagnostics.Process.Start(fileaddresspath);
+                        // No viewer to start (Mono answers "Access denied") is no write problem.
+                        try { System.Diagnostics.Process.Start(fileaddresspath); } catch { }
                     }
                 }
             }
@@ -1608,7 +1609,8 @@ namespace RenroVik
                 if (this.WritedataToFile())
 
                 {
-                    System.Diagnostics.Process.Start(this.csvfile);
+                    // No viewer to start (Mono answers "Access denied") is no write problem.
+                    try { System.Diagnostics.Process.Start(this.csvfile); } catch { }
                     Program.MainForm.SetProgressBarText("File Saved To " + this.csvfile);
                 }
                 else
@@ -2280,7 +2282,7 @@ namespace RenroVik
                             string tablename in
                                 new List<string>
                                     {
-                                        "Statistics", "RealTimeLog", "RealTimeLogFlow", "RealTimeLogFlowValues", 
+                                        "Statistics", Program.MainForm.myServer.GetRealTimeLogTableName(currentsession), "RealTimeLogFlow", "RealTimeLogFlowValues", 
                         "RealTimeLogGamma", "RealTimeLogMemory", "RealTimeLogPowerCycle", "RealTimeLogPulse", 
                         "RealTimeLogShock", "RealTimeLogTemperature", "RealTimeLogTime", "RealTimeLogVibration", 
                         "RealTimeLogVoltage"

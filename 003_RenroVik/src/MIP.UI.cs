@@ -829,7 +829,7 @@ namespace RenroVik
                                     FileisOpen = true;
                                     resetmainviewtocorrectstate();
                                     Data_Button_Click(sender, e);
-                                    break;
+                                    return;     // as for a local file: the reset below would hide the data panel again
                                 case OpenRemoteData.ButtonStates.Cancel:
                                     break;
                                 case OpenRemoteData.ButtonStates.None:
@@ -1982,6 +1982,7 @@ namespace RenroVik
             this.Text = "";
             this.ThemeName = "VisualStudio2012Dark";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.MIP_Load);
             this.Shown += new System.EventHandler(this.MIP_Shown);
             this.Resize += new System.EventHandler(this.MIP_Resize_1);
             this.panelsparent.ResumeLayout(false);

@@ -189,8 +189,9 @@ namespace RenroVik
                     {
                         Properties.Settings.Default.SaveDirectory = Path.GetDirectoryName(saveFileDialog1.FileName);
                         printdoc.Save(saveFileDialog1.FileName);
-                        Process.Start(saveFileDialog1.FileName);
                         Program.MainForm.SetProgressBarText("PDF Saved To " + saveFileDialog1.FileName);
+                        // No PDF viewer to start (Mono answers "Access denied") is no write problem.
+                        try { Process.Start(saveFileDialog1.FileName); } catch { }
                     }
                 }
             }

@@ -993,9 +993,9 @@ namespace RenroVik
                         pdfreport.Save(fullFileName);
 
                         // The saved PDF is opened with whatever program the shell associates with
-                        // .pdf. If that fails, the shared catch reports a write problem even
-                        // though the file was saved.
-                        System.Diagnostics.Process.Start(fullFileName);
+                        // .pdf.
+                        // No viewer to start (Mono answers "Access denied") is no write problem.
+                        try { System.Diagnostics.Process.Start(fullFileName); } catch { }
                     }
                 }
             }

@@ -198,7 +198,8 @@ namespace RenroVik
 
                 APD.AnglePacket = new List<TelleLio.DirectionalPacket>();
                 AnglePacket.Send = rb_sensor0x02true.Checked;
-                if (AnglePacket.Send == true) { APD.AnglePacket.Add(AnglePacket); }
+                // The angles are computed into DirectionalPacket (CalculateVector).
+                if (AnglePacket.Send == true) { APD.AnglePacket.Add(DirectionalPacket); }
 
                 APD.VibrationPacket = new List<TelleLio.VibrationPacket>();
                 VibrationPacket.Send = rb_vibrationtrue.Checked;

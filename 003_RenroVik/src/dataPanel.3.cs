@@ -235,6 +235,7 @@ namespace RenroVik
             if (vendorid == "Default")
                 vendorid = "unknown";
             this.lbldatavendorid.Text = vendorid;
+            this.buttondatavendorid.Text = vendorid;
             Program.MainForm.SetProgressBarText("manufacturer set");
         }
 
@@ -248,12 +249,17 @@ namespace RenroVik
 
         private void Label_SaveCompleteReport_Click(object sender, EventArgs e)
         {
-
+            // Swaps the button for the save pdf and cancel choices, as save_Click does.
+            buttondataSaveCompleteReport.Visible = false;
+            buttondataSaveCompleteReportPDF.Visible = true;
+            buttondataCancelSaveComplete.Visible = true;
         }
 
         private void lblCancelSaveComplete_Click(object sender, EventArgs e)
         {
-
+            buttondataSaveCompleteReportPDF.Visible = false;
+            buttondataCancelSaveComplete.Visible = false;
+            buttondataSaveCompleteReport.Visible = true;
         }
 
         //When the user clicks on the text box to save the information (the label) to a .pdf file.

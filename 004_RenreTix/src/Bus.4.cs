@@ -330,6 +330,7 @@ namespace RenreTix
 
                     // The reply is the hex text of a 32-bit word. BusBuffer reads the same bits
                     // back as a float, so "41C80000" gives 25.0.
+                    Port.NewLine = "\r";
                     templong = Convert.ToUInt32(Port.ReadLine(), 16);
                     BusBuffer asFloat = new BusBuffer();
 
@@ -368,6 +369,7 @@ namespace RenreTix
                 {
                     try
                     {
+                        Port.NewLine = "\r";
                         templong = Convert.ToUInt32(Port.ReadLine(), 16);
                         BusBuffer asFloat = new BusBuffer();
                         asFloat.asfloat = 0.0f;
@@ -714,9 +716,9 @@ namespace RenreTix
             }
             else
             {
-                // Word i takes bytes 4i through 4i+3. For "AB", data.Length + 1 is 3, so words 0
-                // to 2 are written, and the ones after the text are pure 0xFF padding.
-                for (int i = 0; i < data.Length + 1; i++)
+                // Word i takes bytes 4i through 4i+3; all 16 words are written, as in the block
+                // write above, so no old text is left after the new one.
+                for (int i = 0; i < MemoryMessage / 4; i++)
                 {
                     string eepromString = "";
                     eepromString += databytes[4 * i].ToString("X2");

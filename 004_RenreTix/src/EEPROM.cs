@@ -9,7 +9,7 @@ namespace RenreTix
     public struct EEPROM
     {
         /// <summary>
-        /// Slots start at 0 and run without gaps up to 528, so Length (529) is the slot count.
+        /// Slots start at 0 and run without gaps up to 529, so Length (530) is the slot count.
         /// </summary>
         public static int SerialNum { get { return (int)0; } }
          /* INT */
@@ -353,7 +353,7 @@ public static int HighestTemperature{ get { return (int)76; } }
     	public static int TemperatureBinBoardD{get{return (int)225;}}	
     	public static int TemperatureBinBoardE{get{return (int)226;}}	
     	public static int TemperatureBinBoardF{get{return (int)227;}}	
-    	public static int GammaLoggingEnabled {get { return (int)227; } }
+    	public static int GammaLoggingEnabled {get { return (int)529; } } // its own slot; 227 is TemperatureBinBoardF
         /// <summary>
         /// JobHighestTemperature takes slot 228, immediately before the first sequence table.
         /// </summary>
@@ -719,9 +719,9 @@ public static int HighestTemperature{ get { return (int)76; } }
         public static int LocationNameE{ get { return (int)527; } }
         public static int LocationNameF{ get { return (int)528; } }
 	    /// <summary>
-	    /// Length is one past the highest index (528). Code that sizes a buffer or loops over all
-	    /// slots with it covers 0 through 528; adding a slot requires raising this value.
+	    /// Length is one past the highest index (529). Code that sizes a buffer or loops over all
+	    /// slots with it covers 0 through 529; adding a slot requires raising this value.
 	    /// </summary>
-	    public static int Length { get { return (int)529; } }
+	    public static int Length { get { return (int)530; } }
     }
 }

@@ -65,7 +65,7 @@ namespace PulserServer
             cmdString += whereclause;
             cmdString += " ORDER BY PowerCycle ";
 
-            myPulserBusp.MAXPOWERCYCLECOUNT = 0;
+            myMetatronBusp.MAXPOWERCYCLECOUNT = 0;
             using (SqlConnection connection = new SqlConnection(connectionstring))
             {
                 SqlDataReader reader = null;
@@ -82,89 +82,89 @@ namespace PulserServer
                         powercyclenumber = (byte)reader.GetInt64(index);
                         index++;
 
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].powercycle = powercyclenumber;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].poweredontime = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].powercycle = powercyclenumber;
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].poweredontime = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].circulatingtime = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].circulatingtime = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].numpulses = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].numpulses = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].energyused = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].energyused = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].closeerror = Convert.ToByte(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].closeerror = Convert.ToByte(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].openerror = Convert.ToByte(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].openerror = Convert.ToByte(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].pulsewidtherror = Convert.ToByte(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].pulsewidtherror = Convert.ToByte(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].startaddress = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].startaddress = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].endaddress = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].endaddress = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
                         if (reader.GetInt64(index) < 0)
                         {
-                            myPulserBusp.Pulser_Statistics[powercyclenumber].length = myPulserBusp.Pulser_Statistics[powercyclenumber].endaddress - myPulserBusp.Pulser_Statistics[powercyclenumber].startaddress;
+                            myMetatronBusp.Metatron_Statistics[powercyclenumber].length = myMetatronBusp.Metatron_Statistics[powercyclenumber].endaddress - myMetatronBusp.Metatron_Statistics[powercyclenumber].startaddress;
                         }
                         else
                         {
-                            myPulserBusp.Pulser_Statistics[powercyclenumber].length = Convert.ToUInt32(reader.GetInt64(index));
+                            myMetatronBusp.Metatron_Statistics[powercyclenumber].length = Convert.ToUInt32(reader.GetInt64(index));
                         }
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].checksum = Convert.ToByte(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].checksum = Convert.ToByte(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].checksumcorrect = reader.GetBoolean(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].checksumcorrect = reader.GetBoolean(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].starttime = reader.GetDateTime(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].starttime = reader.GetDateTime(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].downloaded = reader.GetBoolean(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].downloaded = reader.GetBoolean(index);
                         index++;
 
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].temperaturemax = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].temperaturemax = (float)reader.GetDouble(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].temperaturemin = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].temperaturemin = (float)reader.GetDouble(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].voltagemax = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].voltagemax = (float)reader.GetDouble(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].voltagemin = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].voltagemin = (float)reader.GetDouble(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].vibaxialmax = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].vibaxialmax = (float)reader.GetDouble(index);
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].viblateralmax = (float)reader.GetDouble(index);
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].viblateralmax = (float)reader.GetDouble(index);
                         index++;
 
                         for (byte j = 0; j < 7; j++)
                         {
-                            myPulserBusp.Pulser_Statistics[powercyclenumber].VibAxial[j] = (UInt16)reader.GetInt32(index);
+                            myMetatronBusp.Metatron_Statistics[powercyclenumber].VibAxial[j] = (UInt16)reader.GetInt32(index);
                             index++;
                         }
                         for (byte j = 0; j < 7; j++)
                         {
-                            myPulserBusp.Pulser_Statistics[powercyclenumber].VibLateral[j] = (UInt16)reader.GetInt32(index);
+                            myMetatronBusp.Metatron_Statistics[powercyclenumber].VibLateral[j] = (UInt16)reader.GetInt32(index);
                             index++;
                         }
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].ShockAxial20Gcounts = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].ShockAxial20Gcounts = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].ShockAxial10Gcounts = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].ShockAxial10Gcounts = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].ShockLateral20Gcounts = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].ShockLateral20Gcounts = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].ShockLateral10Gcounts = Convert.ToUInt32(reader.GetInt64(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].ShockLateral10Gcounts = Convert.ToUInt32(reader.GetInt64(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].PeakPositiveAxial = Convert.ToSingle(reader.GetDouble(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].PeakPositiveAxial = Convert.ToSingle(reader.GetDouble(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].PeakNegativeAxial = Convert.ToSingle(reader.GetDouble(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].PeakNegativeAxial = Convert.ToSingle(reader.GetDouble(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].PeakPositiveLateral = Convert.ToSingle(reader.GetDouble(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].PeakPositiveLateral = Convert.ToSingle(reader.GetDouble(index));
                         index++;
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].PeakNegativeLateral = Convert.ToSingle(reader.GetDouble(index));
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].PeakNegativeLateral = Convert.ToSingle(reader.GetDouble(index));
                         index++;
 
 
 
 
 
-                        myPulserBusp.Pulser_Statistics[powercyclenumber].exists = true;
-                        myPulserBusp.MAXPOWERCYCLECOUNT++;
+                        myMetatronBusp.Metatron_Statistics[powercyclenumber].exists = true;
+                        myMetatronBusp.MAXPOWERCYCLECOUNT++;
 
                     }
                 }
@@ -261,7 +261,7 @@ namespace PulserServer
 
         public void PullMetatronNotes(Int32 SerialNumber, long EraseID)   
         {
-            Bus.RealTimeNotes rtnote = new Bus.RealTimeNotes();
+            RenreTix.Bus.RealTimeNotes rtnote = new RenreTix.Bus.RealTimeNotes();
 
             String cmdString = String.Empty;
             cmdString += "	SELECT                 ";
@@ -293,7 +293,7 @@ namespace PulserServer
                         rtnote.logtime = reader.GetDateTime(index);
                         index++;
 
-                        myPulserBusp.rtnoteslist.Add(rtnote);
+                        myMetatronBusp.rtnoteslist.Add(rtnote);
 
                     }
                 }

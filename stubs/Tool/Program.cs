@@ -5,6 +5,7 @@
 // It answers the box ping, the key probes (the bus code's own Key constants), baud changes, V flags,
 // EEPROM R/W/E/X, the L flash stream of statistics and real-time log pages, erase, clock, the P
 // heartbeat, the D getters and the bootloader, all from the memory image in its data file (Image.cs).
+// As the box it also takes the APS sensor packets (GaltaVio.TelleLio), checks their CRC and logs them.
 // Usage: ToolStandIn --port PTY --data FILE [--boot] [--corrupt-block N]
 //   --boot              the tool starts in its bootloader
 //   --corrupt-block N   the first time flash packet N is streamed its checksum is wrong
@@ -23,7 +24,7 @@ namespace ToolStandIn
         string data, port;
         Stream input, output;
         bool boot, keyed;
-        int corrupt = -1, streamAt = -1, streamEnd;
+        int corrupt = -1, streamAt = -1, streamEnd, telleLioGood, telleLioBad;
         readonly StringBuilder line = new StringBuilder();
 
         static int Main(string[] args)
@@ -55,13 +56,16 @@ namespace ToolStandIn
                 try
                 {
                     if (line.Length == 0 && b == 0x06 || line.Length > 0 && line[0] == '\x06')
-                    {   // key packet of the APS-style probe: 06 7F key 06 04, no carriage return
+                    {   // key packet of the APS-style probe: 06 7F key 06 04, no carriage return; or a TelleLio packet
                         line.Append(c);
-                        if (line.Length > 3 && c == '\x04' && line[line.Length - 2] == '\x06')
+                        int sots = 0;   // 0x06 before this 0x04 after the opening one: odd ends the packet (TelleLio doubles 0x06)
+                        while (c == '\x04' && line.Length - 2 - sots > 0 && line[line.Length - 2 - sots] == '\x06') sots++;
+                        if (line.Length > 3 && sots % 2 == 1)
                         {
                             string packet = line.ToString();
                             line.Clear();
                             if (!boot && packet.Length > 4 && packet[1] == '\x7F') KeyCommand(packet.Substring(2, packet.Length - 4));
+                            else if (!boot) TelleLioPacket(packet.Substring(1, packet.Length - 3));
                         }
                     }
                     else if (boot && (line.Length == 0 ? c != '~' : line[0] != '~')) BootCommand(c);
@@ -75,6 +79,15 @@ namespace ToolStandIn
                 }
                 output.Flush();
             }
+        }
+
+        // The box's side of the APS sensor simulation (GaltaVio.TelleLio): code, payload and CRC as on
+        // the line; the CRC over them all is 0 when good. Counted and logged, never answered.
+        void TelleLioPacket(string body)
+        {
+            bool good = new GaltaVio.TelleLio().CheckCRC(body.Select(ch => (byte)ch).ToArray(), 0, true) == 0;
+            if (good) telleLioGood++; else telleLioBad++;
+            Console.Error.WriteLine("TelleLio packet 0x" + ((int)body[0]).ToString("X2") + (good ? " good" : " bad CRC") + " (good " + telleLioGood + ", bad " + telleLioBad + ")");
         }
 
         void Send(string s) { var bytes = Encoding.ASCII.GetBytes(s); output.Write(bytes, 0, bytes.Length); }
@@ -158,7 +171,7 @@ namespace ToolStandIn
                              DeviceCommands.RESETENERGYCOUNT, DeviceCommands.METATRON_TEMPERATURE_TAKEMEASUREMENT, DeviceCommands.METATRON_VOLTAGE_TAKEMEASUREMENT }.Contains(s)) Send("#");
             else if (s == DeviceCommands.METATRON_RESET_DISCONNECT) { keyed = false; Send("#"); }
             else if (s == DeviceCommands.METATRON_FLOW_FLOWSTATUS) Send(img.Flow ? "#1" : "#0");
-            else if (s == DeviceCommands.METATRON_TEMPERATURE_GETMEASUREMENT) Send("#" + Image.FloatBits(img.Temperature).ToString("X8") + "\r");
+            else if (s == DeviceCommands.METATRON_TEMPERATURE_GETMEASUREMENT) Send("#" + Image.FloatBits(img.Temperature * 9 / 5 + 32).ToString("X8") + "\r");   // the bus reads degrees F
             else if (s == DeviceCommands.METATRON_VOLTAGE_GETMEASUREMENT) Send("#" + Image.FloatBits(img.Voltage * 10).ToString("X8") + "\r");
             else if (s == DeviceCommands.METATRON_GETGAMMACOUNTS) Send("#" + img.Gamma.ToString("X8") + "\r");
             else if (s == DeviceCommands.METATRON_ZEROGAMMACOUNTS) { img.Gamma = 0; Save(); Send("#"); }

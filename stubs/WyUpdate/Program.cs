@@ -16,7 +16,9 @@ namespace WyUpdate
     {
         private static int Main(string[] args)
         {
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            // The program starts it as "<folder>\WyUpdate.exe"; Mono on Linux runs that path but takes the
+            // backslash as part of the file name, so the folder is read off the path with both separators.
+            string folder = Path.GetDirectoryName(typeof(Program).Assembly.Location.Replace('\\', '/'));
             string versionfile = Path.Combine(folder, "WyUpdate.version");
             Version installed = new Version(FileVersionInfo.GetVersionInfo(Path.Combine(folder, "RenroVik.exe")).FileVersion ?? "0.0");
             Version published = File.Exists(versionfile) ? new Version(File.ReadAllText(versionfile).Trim()) : installed;

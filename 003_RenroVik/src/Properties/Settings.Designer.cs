@@ -9,6 +9,14 @@ namespace RenroVik.Properties
 
         public static Settings Default => defaultInstance;
 
+        // Mono's settings provider writes every setting not assigned in this run as an empty value (read
+        // back as "" after a restart), so each one is assigned its own value before saving.
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties) this[p.Name] = this[p.Name];
+            base.Save();
+        }
+
         [UserScopedSetting, DefaultSettingValue("")]
         public string SaveDirectory { get => (string)this["SaveDirectory"]; set => this["SaveDirectory"] = value; }
 

@@ -77,7 +77,8 @@ namespace RenroVik.UserControls
             // The long time string follows the current culture, so when it has no letter
             // designator (for example "14:05:09") the regex fails and none of the time combos are
             // preselected.
-            string dstring = OrigDate.ToLongTimeString();
+            // The pattern below needs the am/pm designator, which not every culture's long time has.
+            string dstring = OrigDate.ToString("h:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture);
 
             cmboAMPM.DisplayMember = "Text";
             cmboAMPM.ValueMember = "Value";

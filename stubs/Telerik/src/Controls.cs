@@ -119,6 +119,12 @@ namespace Telerik.WinControls.UI
         public string ThemeName { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+        // Designers set a US long date ("Friday, September 18, 2015"); Mono's picker parses only its own format.
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime d; if (DateTime.TryParse(value, System.Globalization.CultureInfo.GetCultureInfo("en-US"), System.Globalization.DateTimeStyles.None, out d)) Value = d; }
+        }
     }
 
     // Used as a status line: it shows its Text.

@@ -218,6 +218,8 @@ namespace Telerik.WinControls.UI
         {
             MasterTemplate = new GridViewTemplate(grid);
             Controls.Add(grid);
+            // As Telerik's grid, an empty grid says so.
+            grid.Paint += (s, e) => { if (grid.Rows.Count == 0) TextRenderer.DrawText(e.Graphics, "No data to display", Font, grid.ClientRectangle, grid.DefaultCellStyle.ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter); };
             grid.CellFormatting += Grid_CellFormatting;
             grid.CellClick += (s, e) =>
             {

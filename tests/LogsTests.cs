@@ -1,0 +1,150 @@
+using System;
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PulserServer;
+using RenreTix;
+using Xunit;
+
+namespace RenroVik.Tests
+{
+    // J22, J23, J25: the logs panel against the tool and SQL stand-ins.
+    public class LogsTests : IClassFixture<ConnectedTool>, IClassFixture<SqlStandIn>, IDisposable
+    {
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        readonly MIP mip;
+        readonly Bus bus;
+        readonly ToolStandIn.Image image;
+        readonly string dir = Path.Combine(Path.GetTempPath(), "LogsTests-" + Guid.NewGuid().ToString("N"));
+
+        // As Connect leaves it: a fresh connect time, the statistics read and pushed, the job file named.
+        public LogsTests(ConnectedTool tool, SqlStandIn sql)
+        {
+            mip = ConnectedTool.Main(tool.Mip);
+            bus = mip.myBus;
+            image = ToolStandIn.Image.Load(tool.Tool.Data);
+            Directory.CreateDirectory(dir);
+            mip.currentuser = new Users { SecurityClearance = SecurityClearance.Admin };
+            mip.myServer.SetupConnectionStringToNewDatabase();
+            mip.ConnectTime = DateTime.Now;
+            bus.PopulateStatistics(mip.ConnectTime, bus.Metatron_EEProm[EEPROM.EraseID].Data.asSignedLong);
+            for (byte pc = 0; pc < 3; pc++) { bus.RemovePowerCycleFromMemoryLog(pc); bus.Metatron_Statistics[pc].downloaded = bus.Metatron_Statistics[pc].uploaded = false; }
+            mip.myServer.PushMetatronStatistics(bus.Metatron_Statistics);
+            bus.savefilename = Path.Combine(dir, "job.rmf");
+            mip.myLogsPanel.CleanOpen();
+        }
+
+        public void Dispose()
+        {
+            mip.myReportsPanel.CleanClose();      // ends its port-scanning loop
+            Directory.Delete(dir, true);
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
+        static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
+        static void Click(object o, string name) => Call(o, name, null, EventArgs.Empty);
+
+        // Pumps the UI thread (the workers Invoke the status bar) until the condition holds.
+        static void Until(Func<bool> done, int seconds = 60)
+        {
+            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            Assert.True(done(), "timed out");
+        }
+
+        // Answers the next TimeSet popup: moves its date by a day and saves.
+        static void Answer()
+        {
+            new Thread(() =>
+            {
+                for (int i = 0; i < 600; i++, Thread.Sleep(50))
+                    foreach (Form f in Modal())
+                    {
+                        var time = f.Controls.Cast<Control>().SelectMany(Flatten).OfType<UserControls.TimeSet>().FirstOrDefault();
+                        if (time == null) continue;
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            var date = (DateTimePicker)Field(time, "dtpDate");
+                            date.Value = date.Value.AddDays(1);
+                            Click(time, "btnSave_Click");
+                        }));
+                        return;
+                    }
+            }) { IsBackground = true }.Start();
+        }
+
+        static Form[] Modal() { try { return Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray(); } catch (InvalidOperationException) { return new Form[0]; } }
+        static System.Collections.Generic.IEnumerable<Control> Flatten(Control c) => new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Flatten));
+
+        // The grid's command cell of the cycle's row, clicked.
+        void CommandCell(string column, int row)
+        {
+            var grid = (Control)Field(mip.myLogsPanel, "statsgridview");
+            var view = grid.Controls.OfType<DataGridView>().Single();
+            int col = view.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == column).Index;
+            typeof(DataGridView).GetMethod("OnCellClick", Private).Invoke(view, new object[] { new DataGridViewCellEventArgs(col, row) });
+        }
+
+        void Download(byte pc)
+        {
+            var logs = mip.myLogsPanel;
+            Call(logs, "bgwDownload_DoWork", new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(pc));
+            Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy);
+        }
+
+        object[] Sql(string sql) { using (var c = new SqlConnection(mip.myServer.connectionstring)) { c.Open(); var r = new SqlCommand(sql, c).ExecuteReader(); r.Read(); var v = new object[r.FieldCount]; r.GetValues(v); return v; } }
+        string Where(int pc) => " WHERE SerialNumber = 24117 AND PowerCycle = " + pc + " AND ConnectionTime BETWEEN '" + mip.ConnectTime.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss") + "' AND '" + mip.ConnectTime.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+        string Table => "[" + mip.myServer.GetRealTimeLogTableName(mip.ConnectTime) + "]";
+
+        [SocatFact]
+        public void DownloadedCycleMatchesTheToolAndLandsInTheMonthlyTableAndTheJobFile()
+        {
+            Download(1);
+            var s = bus.Metatron_Statistics[1];
+            var records = bus.rtloglist.Where(r => r.powercycle == 1).ToList();
+            // every record in the tool's flash between the cycle's addresses starts with A5
+            int begin = (int)(s.startaddress >> 16) * ToolStandIn.Image.Packet + (int)(s.startaddress & 0xFFFF), end = (int)(s.endaddress >> 16) * ToolStandIn.Image.Packet + (int)(s.endaddress & 0xFFFF);
+            Assert.Equal(image.Flash.Skip(begin).Take(end - begin).Count(b => b == 0xA5), records.Count);
+            Assert.Equal(s.starttime, records.Min(r => r.logtime));
+            Assert.True(s.downloaded && s.uploaded);
+            Assert.Equal(records.Count, Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + Table + Where(1))[0]));
+            Assert.True(Convert.ToBoolean(Sql("SELECT Downloaded FROM [Statistics]" + Where(1))[0]));
+            var saved = new Bus();
+            saved.Initialize();
+            Assert.True(saved.OpenFile(bus.savefilename), "job file");
+            Assert.True(saved.rtloglist.Count > 0 && saved.rtloglist.All(r => r.powercycle == 1));
+        }
+
+        [SocatFact]
+        public void DownloadAllFetchesEveryCycleIntoTheMonthlyTable()
+        {
+            var logs = mip.myLogsPanel;
+            Call(logs, "bgwDownloadAll_DoWork", new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(null));
+            Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy);
+            for (int pc = 0; pc < 3; pc++)
+            {
+                Assert.True(bus.Metatron_Statistics[pc].downloaded);
+                Assert.Equal(bus.rtloglist.Count(r => r.powercycle == pc), Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + Table + Where(pc))[0]));
+            }
+        }
+
+        [SocatFact]
+        public void StartTimeEditMovesTheCycleOnTheBusAndInSql()
+        {
+            Download(2);
+            DateTime start = bus.Metatron_Statistics[2].starttime, first = bus.rtloglist.First(r => r.powercycle == 2).logtime;
+            Answer();
+            CommandCell("start time", 2);
+            // the main form's save names the job file under $HOME/Contoso
+            Until(() => !bus.savefilename.StartsWith(dir) && File.Exists(bus.savefilename) && !File.Exists(bus.savefilename + ".tmp"));
+            File.Delete(bus.savefilename);
+            Assert.Equal(start.AddDays(1), bus.Metatron_Statistics[2].starttime);
+            Assert.Equal(first.AddDays(1), bus.rtloglist.First(r => r.powercycle == 2).logtime);
+            Assert.Equal(start.AddDays(1), Convert.ToDateTime(Sql("SELECT StartTime FROM [Statistics]" + Where(2))[0]));
+            Assert.Equal(first.AddDays(1), Convert.ToDateTime(Sql("SELECT MIN(LogTime) FROM " + Table + Where(2))[0]));
+        }
+    }
+}
