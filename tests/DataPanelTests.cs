@@ -129,6 +129,8 @@ namespace RenroVik.Tests
         public void SerialNumberIsBurnedAndAddedToTheDatabase()
         {
             int sn = new Random().Next(900000, 999999);
+            Sql(mip, "INSERT INTO [Customers] ([CustomerNumber],[CustomerName]) VALUES (" + sn + ",'datapanel')");   // a customer to pick, whatever ran before
+            mip.GrabCustomerData(true);
             try
             {
                 new User().Answer("DataEntryPanel", sn.ToString(), "burn").Answer("UserQuery", null, "yes")
