@@ -179,13 +179,14 @@ namespace RenroVik.Tests
                 new[] { panel.buttondatahardware.Text, panel.buttondatadatebuilt.Text, panel.buttondatapoweredontime.Text, panel.buttondatacirculatingtime.Text, panel.buttondatavendorid.Text, panel.buttondatatype.Text });
         }
 
-        // The customer serial number is refused over 63 characters, and a lower clearance gets no
-        // dialog for the Admin fields.
+        // The customer serial number is refused over 63 characters, a time that is no number is
+        // refused, and a lower clearance gets no dialog for the Admin fields.
         [SocatFact]
         public void RefusedEntriesAndLowerClearancesLeaveTheToolUnchanged()
         {
             uint[] before = ToolStandIn.Image.Load(fixture.Tool.Tool.Data).Eeprom;
             new User().Answer("CustomerSerialNumber", new string('A', 64), "burn").Answer("MessagePanel", null, "ok").Answer("CustomerSerialNumber", null, "cancel").Run(panel, "custsn_Click");
+            new User().Answer("DataEntryPanel", "ninety", "burn").Answer("MessagePanel", null, "ok").Answer("DataEntryPanel", null, "cancel").Run(panel, "poweredontime_Click");
             mip.currentuser.SecurityClearance = SecurityClearance.Maintenance;
             panel.CleanOpen();
             Assert.False(panel.buttondatasn.Visible || panel.buttondatahardware.Visible || panel.buttondatatype.Visible || panel.buttondatadatebuilt.Visible);
@@ -283,7 +284,7 @@ namespace RenroVik.Tests
             string file = Path.Combine(Path.GetTempPath(), "complete-" + Guid.NewGuid().ToString("N") + ".pdf");
             try
             {
-                new User().Answer(null, file, "save").Answer("MessagePanel", null, "ok").Run(panel, "lblYesSaveCompleteReport_Click");
+                new User().Answer(null, file, "save").Run(panel, "lblYesSaveCompleteReport_Click");
                 int pages = panel.DataPanelPrintPDF(false).PageCount + mip.myTestPanel.PrintTestNoResults(false).PageCount
                     + mip.myMaintenancePanel.MaintenancePrint(false).PageCount + mip.myLogsPanel.printlogssummary(false).PageCount;
                 Assert.Equal(pages, PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);

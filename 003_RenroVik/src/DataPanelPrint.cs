@@ -376,8 +376,8 @@ namespace RenroVik
                         // and CSV exports.
                         Properties.Settings.Default.SaveDirectory = Path.GetDirectoryName(this.saveFileDialog1.FileName);
                         doc.Save(filename);
-                        // ...and start a viewer.
-                        Process.Start(filename);
+                        // ...and start a viewer. No viewer to start (Mono answers "Access denied") is no write problem.
+                        try { Process.Start(filename); } catch { }
                         Program.MainForm.SetProgressBarText("PDF Saved To " + filename);
                     }
                 }
@@ -438,7 +438,8 @@ namespace RenroVik
                 // Cancelling the dialog does nothing.
                 if (WriteDataToFile())
                 {
-                    Process.Start(csvfile);
+                    // No viewer to start (Mono answers "Access denied") is no write problem.
+                    try { Process.Start(csvfile); } catch { }
                     Program.MainForm.SetProgressBarText("File Saved To " + csvfile);
                 }
                 else

@@ -409,7 +409,8 @@ namespace RenroVik
 
                         doc.Save(filename);
                         // Opens the saved PDF with the program Windows associates with .pdf files.
-                        Process.Start(filename);
+                        // No viewer to start (Mono answers "Access denied") is no write problem.
+                        try { Process.Start(filename); } catch { }
                         Program.MainForm.SetProgressBarText("PDF Saved To " + filename);
                         buttondatasave.Visible = true;
                     }
@@ -445,6 +446,7 @@ namespace RenroVik
             if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) return;
             using (DataEntryPanel serialnumberentry = new DataEntryPanel("enter serial number"))
             {
+                serialnumberentry.datatype = DataEntryPanel.DataType.Int;
                 serialnumberentry.ShowDialog();
                 if (serialnumberentry.Result == DataEntryPanel.QueryResult.OK)
                 {
@@ -629,6 +631,7 @@ namespace RenroVik
             if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied");  return; }
             using (DataEntryPanel datebuiltentry = new DataEntryPanel("enter manufacture date (mm/dd/yyyy)"))
             {
+                datebuiltentry.datatype = DataEntryPanel.DataType.Date;
                 datebuiltentry.ShowDialog();
                 if (datebuiltentry.Result == DataEntryPanel.QueryResult.OK)
                 {
@@ -675,6 +678,7 @@ namespace RenroVik
             if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied"); return; }
             using (DataEntryPanel poweredontimeentry = new DataEntryPanel("enter powered on time in minutes"))
             {
+                poweredontimeentry.datatype = DataEntryPanel.DataType.Int;
                 poweredontimeentry.ShowDialog();
                 if (poweredontimeentry.Result == DataEntryPanel.QueryResult.OK)
                 {
@@ -709,8 +713,9 @@ namespace RenroVik
         private void circulatingtime_Click(object sender, EventArgs e)
         {
             if (Program.MainForm.FileisOpen || Program.MainForm.currentuser.SecurityClearance != SecurityClearance.Admin) { Program.MainForm.SetProgressBarText("access denied"); return; }
-            using (DataEntryPanel circulatingtimeentry = new DataEntryPanel("enter powered on time in minutes"))
+            using (DataEntryPanel circulatingtimeentry = new DataEntryPanel("enter circulating time in minutes"))
             {
+                circulatingtimeentry.datatype = DataEntryPanel.DataType.Int;
                 circulatingtimeentry.ShowDialog();
                 if (circulatingtimeentry.Result == DataEntryPanel.QueryResult.OK)
                 {
