@@ -12,7 +12,7 @@ using Xunit;
 
 namespace RenroVik.Tests
 {
-    // J22, J23, J25: the logs panel against the tool and SQL stand-ins.
+    // J22, J23, J25, J27, J28, J30: the logs panel against the tool and SQL stand-ins.
     public class LogsTests : IClassFixture<ConnectedTool>, IClassFixture<SqlStandIn>, IDisposable
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
@@ -129,6 +129,31 @@ namespace RenroVik.Tests
                 Assert.True(bus.Metatron_Statistics[pc].downloaded);
                 Assert.Equal(bus.rtloglist.Count(r => r.powercycle == pc), Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + Table + Where(pc))[0]));
             }
+        }
+
+        // J27, J28, J30: the summary CSV, the cycle's statistics PDF and the reports panel's table
+        // CSV, each through its save dialog, carry the downloaded cycle.
+        [SocatFact]
+        public void ExportsWriteTheCyclesValues()
+        {
+            Download(1);
+            var s = bus.Metatron_Statistics[1];
+            string summary = Path.Combine(dir, "summary.csv"), pdf = Path.Combine(dir, "cycle.pdf"), table = Path.Combine(dir, "table.csv");
+            new User().Answer(null, summary, "save").Run(mip.myLogsPanel, "Button_ExportCSV_Click");
+            Assert.Contains(File.ReadAllLines(summary), l => l.StartsWith("1,") && l.Contains("," + s.numpulses + "," + s.energyused + ".00,"));
+            PdfFontResolver.Install();
+            var window = new PowerCycleStatistics();
+            window.loadstatsdata(s);
+            window.Show();
+            new User().Answer(null, pdf, "save").Run(window, "savereport_Click");
+            window.Close();
+            Assert.EndsWith("Statistics Report", PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Info.Title);
+            CommandCell("view", 1);
+            var reports = mip.myReportsPanel;
+            var pages = (Telerik.WinControls.UI.RadPageView)Field(reports, "radPageView1");
+            pages.SelectedPage = (Telerik.WinControls.UI.RadPageViewPage)Field(reports, "tabletab");
+            new User().Answer(null, table, "save").Run(reports, "csv_Click");
+            Assert.Equal(bus.rtlcompletelist.Count(r => r.powercycle == 1) + 1, File.ReadAllLines(table).Length);
         }
 
         [SocatFact]

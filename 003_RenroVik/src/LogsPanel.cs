@@ -390,16 +390,15 @@ namespace RenroVik
             int endpage = 0;
 
             endpage = 32767;
-            // Worked value: 32 << 16 = 2,097,152, and adding offset 0 leaves the start address at
-            // page 32, offset 0.
-            startadd = Convert.ToUInt16(startpage);
+            // The pages are 264-byte flash pages; the bus addresses 1056-byte packets of four
+            // pages (as ParseStatistics converts them), so page 32 is packet 8, offset 0.
+            startadd = Convert.ToUInt16(startpage / 4);
             startadd = startadd << 16;
             startadd = startadd + Convert.ToUInt16(0);
             Program.MainForm.myBus.Metatron_Statistics[0].startaddress = startadd;
 
-            // Worked value: (32767 << 16) + 1056 = 2,147,418,112 + 1056 = 2,147,419,168 for the
-            // end address.
-            endadd = Convert.ToUInt16(endpage);
+            // Page 32767 lies in packet 8191, the last one; offset 1056 takes all of it.
+            endadd = Convert.ToUInt16(endpage / 4);
             endadd = endadd << 16;
             endadd = endadd + Convert.ToUInt16(1056);
             Program.MainForm.myBus.Metatron_Statistics[0].endaddress = endadd;
@@ -412,6 +411,7 @@ namespace RenroVik
             this.myp.wanttodownload = true;
             this.myp.exists = true;
             this.powercycledownload[0] = this.myp;
+            this.PowerCycleCurrentlyDownloading = 0;
 
             bool tempbool = this.DownloadPowerCycle(this.PowerCycleCurrentlyDownloading);
 
