@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using RenreTix;
 using Xunit;
+using static RenroVik.Tests.Ui;
 
 namespace RenroVik.Tests
 {
@@ -14,16 +15,6 @@ namespace RenroVik.Tests
     // and the SQL stand-in.
     public class ConnectTests : IClassFixture<SqlStandIn>
     {
-        static void Click(MIP mip, string handler) =>
-            typeof(MIP).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mip, new object[] { null, EventArgs.Empty });
-
-        // Runs the window's messages (timers, worker completions) until done or the time is up.
-        static bool Until(Func<bool> done, int seconds)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; Thread.Sleep(50)) Application.DoEvents();
-            return done();
-        }
-
         static int Rows(MIP mip, string table, long serial)
         {
             using (var con = new SqlConnection(mip.myServer.connectionstring))

@@ -50,7 +50,7 @@ namespace RenroVik.Tests
             var watchdog = new System.Threading.Timer(_ => thread.Abort(), null, 120000, System.Threading.Timeout.Infinite);   // a hang fails the test
             try
             {
-                panel.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(panel, new object[] { null, EventArgs.Empty });
+                Ui.Click(panel, handler);
                 for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             }
             catch (System.Threading.ThreadAbortException) { System.Threading.Thread.ResetAbort(); error = handler + " did not return"; }

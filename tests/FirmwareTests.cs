@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using PulserServer;
 using RenreTix;
 using Xunit;
+using static RenroVik.Tests.Ui;
 
 namespace RenroVik.Tests
 {
@@ -33,14 +34,6 @@ namespace RenroVik.Tests
             }
         }
 
-        static void Click(object o, string handler) =>
-            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-
-        static void WaitFor(Func<bool> done, int seconds)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(seconds); !done() && DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
-        }
-
         // Answers the dialogs as the user would: yes to every question, then the given password.
         static System.Windows.Forms.Timer Answer(string password)
         {
@@ -52,7 +45,7 @@ namespace RenroVik.Tests
                     if (f is UserQuery) Click(f, "FirstLabel_Click");
                     if (f is Password)
                     {
-                        ((Control)typeof(Password).GetField("tbpassword", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).Text = password;
+                        ((Control)Field(f, "tbpassword")).Text = password;
                         Click(f, "Button_Accept_Click");
                     }
                 }
@@ -69,7 +62,7 @@ namespace RenroVik.Tests
             mip.currentuser.username = user;
             if (connect) Click(mip, "Connect_Button_Click");
             Click(mip, "Firmware_Button_Click");
-            WaitFor(() => mip.myFirmwarePanel.fvlist.Count > 0, 30);
+            Until(() => mip.myFirmwarePanel.fvlist.Count > 0, 30);
             return mip;
         }
 
@@ -88,7 +81,7 @@ namespace RenroVik.Tests
                     {
                         Assert.Equal(Bus.ConnectionState.BOOTLOADER, mip.myBus.MetatronConnectionState);
                         Click(mip.myFirmwarePanel, "Testrelease_Click");
-                        WaitFor(() => mip.myFirmwarePanel.Label_Done.Enabled, 120);
+                        Until(() => mip.myFirmwarePanel.Label_Done.Enabled, 120);
                         Assert.True(mip.myFirmwarePanel.burnsuccessful, mip.myFirmwarePanel.burncode + " " + mip.myBus.MetatronConnectionState + " " + mip.myFirmwarePanel.Label_Done.Enabled);
                     }
                     finally

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 using PulserServer;
 using RenreTix;
 using Xunit;
+using static RenroVik.Tests.Ui;
 
 namespace RenroVik.Tests
 {
@@ -44,15 +45,13 @@ namespace RenroVik.Tests
             Directory.Delete(dir, true);
         }
 
-        static object Field(object o, string name) => o.GetType().GetField(name, Private).GetValue(o);
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
-        static void Click(object o, string name) => Call(o, name, null, EventArgs.Empty);
 
-        // Pumps the UI thread (the workers Invoke the status bar) until the condition holds.
-        static void Until(Func<bool> done, int seconds = 60)
+        // Pumps the UI thread (the workers Invoke the status bar) until the workers are done.
+        void UntilSavedAndUploaded()
         {
-            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); Thread.Sleep(50); }
-            Assert.True(done(), "timed out");
+            var logs = mip.myLogsPanel;
+            Assert.True(Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy, 60), "timed out");
         }
 
         // Answers the next TimeSet popup: moves its date by a day and saves.
@@ -92,7 +91,7 @@ namespace RenroVik.Tests
         {
             var logs = mip.myLogsPanel;
             Call(logs, "bgwDownload_DoWork", new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(pc));
-            Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy);
+            UntilSavedAndUploaded();
         }
 
         object[] Sql(string sql) { using (var c = new SqlConnection(mip.myServer.connectionstring)) { c.Open(); var r = new SqlCommand(sql, c).ExecuteReader(); r.Read(); var v = new object[r.FieldCount]; r.GetValues(v); return v; } }
@@ -123,7 +122,7 @@ namespace RenroVik.Tests
         {
             var logs = mip.myLogsPanel;
             Call(logs, "bgwDownloadAll_DoWork", new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(null));
-            Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy);
+            UntilSavedAndUploaded();
             for (int pc = 0; pc < 3; pc++)
             {
                 Assert.True(bus.Metatron_Statistics[pc].downloaded);
@@ -164,7 +163,7 @@ namespace RenroVik.Tests
             Answer();
             CommandCell("start time", 2);
             // the main form's save names the job file under $HOME/Contoso
-            Until(() => !bus.savefilename.StartsWith(dir) && File.Exists(bus.savefilename) && !File.Exists(bus.savefilename + ".tmp"));
+            Assert.True(Until(() => !bus.savefilename.StartsWith(dir) && File.Exists(bus.savefilename) && !File.Exists(bus.savefilename + ".tmp"), 60), "timed out");
             File.Delete(bus.savefilename);
             Assert.Equal(start.AddDays(1), bus.Metatron_Statistics[2].starttime);
             Assert.Equal(first.AddDays(1), bus.rtloglist.First(r => r.powercycle == 2).logtime);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static RenroVik.Tests.Ui;
 
 namespace RenroVik.Tests
 {
@@ -16,9 +17,6 @@ namespace RenroVik.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly Type SettingsType = typeof(MIP).Assembly.GetType("RenroVik.Properties.Settings");
         static readonly string[] Names = { "EnergyUnits", "TemperatureUnits", "CSVDirectory", "SendDataToServer" };
-
-        static object Field(object o, string name) => o.GetType().GetField(name, All).GetValue(o);
-        static void Click(object o, string handler, object sender = null) => o.GetType().GetMethod(handler, All).Invoke(o, new[] { sender, EventArgs.Empty });
 
         [Fact]
         public void SavedSettingsSurviveARestartAndPlaceTheNextJobFile()

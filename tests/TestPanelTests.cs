@@ -5,6 +5,7 @@ using System.Reflection;
 using GaltaVio;
 using RenreTix;
 using Xunit;
+using static RenroVik.Tests.Ui;
 
 namespace RenroVik.Tests
 {
@@ -40,10 +41,7 @@ namespace RenroVik.Tests
             Assert.True(panel.CleanOpen());
         }
 
-        internal static void Click(TestPanel panel, string handler) =>
-            typeof(TestPanel).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, EventArgs.Empty });
-        internal static string Text(TestPanel panel, string control) =>
-            ((System.Windows.Forms.Control)typeof(TestPanel).GetField(control, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel)).Text;
+        internal static string Text(TestPanel panel, string control) => ((System.Windows.Forms.Control)Field(panel, control)).Text;
 
         uint Pulses() => ToolStandIn.Image.Load(tool.Tool.Data).Eeprom[MemoryAddresses.LIFETIME_NUM_PULSES];
 
@@ -104,8 +102,8 @@ namespace RenroVik.Tests
                 TestPanel panel = mip.myTestPanel;
                 Assert.True(panel.CleanOpen());
                 foreach (var box in new[] { "TB_SimGX=0.1", "TB_SimGY=-0.2", "TB_SimGZ=0.97", "TB_SimHX=0.3", "TB_SimHY=0.1", "TB_SimHZ=-0.4" })
-                    ((System.Windows.Forms.TextBox)typeof(TestPanel).GetField(box.Split('=')[0], BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel)).Text = box.Split('=')[1];
-                try { TestPanelTests.Click(panel, "hitport_Tick"); }
+                    ((System.Windows.Forms.TextBox)Field(panel, box.Split('=')[0])).Text = box.Split('=')[1];
+                try { Click(panel, "hitport_Tick"); }
                 finally { panel.CleanClose(); }
 
                 var packets = TestPanelTests.Text(panel, "textBox_simhistory").Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries)
