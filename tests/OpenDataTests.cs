@@ -22,6 +22,9 @@ namespace RenroVik.Tests
         // The main window runs on its own UI thread as Program.MainForm.
         public OpenDataTests(SqlStandIn standin)
         {
+            // Mono's WinForms delivers timers and posted messages through the thread that first set
+            // it up; that must be the tests' thread, not this class's UI thread, which ends.
+            new WindowsFormsSynchronizationContext();
             MIP made = null;
             var shown = new ManualResetEventSlim();
             ui = new Thread(() =>
