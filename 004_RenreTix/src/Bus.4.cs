@@ -281,9 +281,9 @@ namespace RenreTix
             if (MetatronConnectionState == ConnectionState.CONNECTED)
             {
                 scanfordevices = false;
+                SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, DeviceCommands.METATRON_SHOCK_SHOCKX);
 
-                // Reads whatever reply is pending and parses it like the vibration reply: two
-                // 4-digit hex fields.
+                // The axial shock reply: two 4-digit hex fields, the 20 G then the 10 G count.
                 if (BUSMESSAGEACK)
                 {
                     Port.NewLine = "\r";
