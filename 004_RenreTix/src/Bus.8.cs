@@ -768,8 +768,6 @@ namespace RenreTix
             }
 
             string tosend = "R";
-            // The address is halved here as well. ReadAndWriteBootloader already passes hf.address
-            // / 2, so that call path ends up halving the address twice.
             tosend += (address / 2).ToString("X6");
             tosend += '\r';
             Port.Write(tosend);
@@ -786,7 +784,7 @@ namespace RenreTix
 
         public void ReadAndWriteBootloader(hexfile hf, int hfindex)
         {
-            string temp2 = ReadBootloader(hf.address / 2);
+            string temp2 = ReadBootloader(hf.address);
             if (temp2.Length == 0)
             {
                 return;
