@@ -259,9 +259,8 @@ namespace RenreTix
 							Metatron_EEProm[I].Data.asLong = BUSMESSAGEDATABUFFER.asLong;
 
 							// A used slot (first byte not 0xFF) enables the next slot, so a chain
-							// of entries is followed until an unused slot appears. Entry I+1 must
-							// exist past the last one looked at.
-							if (Metatron_EEProm[I].Data.Byte0 != 0xFF)
+							// of entries is followed until an unused slot appears.
+							if (Metatron_EEProm[I].Data.Byte0 != 0xFF && I + 1 < EEPROM.Length)
 								Metatron_EEProm[I + 1].Download = true;
 
 							j = 0;
