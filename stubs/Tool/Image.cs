@@ -20,7 +20,7 @@ namespace ToolStandIn
         public long ClockOffset;                         // tool clock minus the host's, in seconds
         public float Temperature = 23.8f, Voltage = 28.4f; // what DTG and DVG measure (degrees C, volts)
         public bool Flow;                                // what DFF reports
-        public uint Gamma;                               // counts since DGZ
+        public uint Gamma = 1375;                        // counts since DGZ
         public List<int> Program = new List<int>();      // bootloader: word address, word, word address, ...
 
         public static Image Load(string path)

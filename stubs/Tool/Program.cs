@@ -23,7 +23,7 @@ namespace ToolStandIn
         Image img;
         string data, port;
         Stream input, output;
-        bool boot, keyed;
+        bool boot, keyed, lastCr;
         int corrupt = -1, streamAt = -1, streamEnd, telleLioGood, telleLioBad;
         readonly StringBuilder line = new StringBuilder();
 
@@ -168,13 +168,14 @@ namespace ToolStandIn
             }
             else if (s.StartsWith(DeviceCommands.BAUD) && s.Length == 2 && char.IsDigit(s[1])) Send("#");
             else if (new[] { DeviceCommands.METATRON_RESET_REFRESH, DeviceCommands.METATRON_RESET_REFRESHTENSOR, DeviceCommands.METATRON_RESET_PROGRAM,
-                             DeviceCommands.RESETENERGYCOUNT, DeviceCommands.METATRON_TEMPERATURE_TAKEMEASUREMENT, DeviceCommands.METATRON_VOLTAGE_TAKEMEASUREMENT }.Contains(s)) Send("#");
+                             DeviceCommands.METATRON_TEMPERATURE_TAKEMEASUREMENT, DeviceCommands.METATRON_VOLTAGE_TAKEMEASUREMENT }.Contains(s)) Send("#");
             else if (s == DeviceCommands.METATRON_RESET_DISCONNECT) { keyed = false; Send("#"); }
             else if (s == DeviceCommands.METATRON_FLOW_FLOWSTATUS) Send(img.Flow ? "#1" : "#0");
             else if (s == DeviceCommands.METATRON_TEMPERATURE_GETMEASUREMENT) Send("#" + Image.FloatBits(img.Temperature * 9 / 5 + 32).ToString("X8") + "\r");   // the bus reads degrees F
             else if (s == DeviceCommands.METATRON_VOLTAGE_GETMEASUREMENT) Send("#" + Image.FloatBits(img.Voltage * 10).ToString("X8") + "\r");
             else if (s == DeviceCommands.METATRON_GETGAMMACOUNTS) Send("#" + img.Gamma.ToString("X8") + "\r");
             else if (s == DeviceCommands.METATRON_ZEROGAMMACOUNTS) { img.Gamma = 0; Save(); Send("#"); }
+            else if (s == DeviceCommands.RESETENERGYCOUNT) { img.Eeprom[MemoryAddresses.JOB_ENERGY_USED] = 0; Save(); Send("#"); }
             else if (s == DeviceCommands.LOADENERGYCOUNT) Send("#" + img.Eeprom[MemoryAddresses.JOB_ENERGY_USED].ToString("X8") + "\r");
             else if (s == DeviceCommands.METATRON_VIBRATION_VIBBOTH || s == DeviceCommands.METATRON_VIBRATION_VIBX || s == DeviceCommands.METATRON_VIBRATION_VIBY)
                 Send("#" + (stat(38) << 8 | stat(39)).ToString("X4") + (stat(52) << 8 | stat(53)).ToString("X4") + "\r");
@@ -251,6 +252,9 @@ namespace ToolStandIn
         // carriage returns are dropped and each command is taken once it has its full length.
         void BootCommand(char c)
         {
+            bool twice = c == '\r' && lastCr;
+            lastCr = c == '\r';
+            if (twice && line.Length == 7 + 32 * 6 && line[0] == 'W') WriteProgram(line.ToString(), 32, 6, 7, true);   // legacy W: no checksum, ends with two carriage returns
             if (c == '\r' || c == '\n') return;
             if (line.Length == 0 && "RWPSKQTM".IndexOf(c) < 0) return;
             line.Append(c);
@@ -285,13 +289,14 @@ namespace ToolStandIn
             return 0xFFFFFF;
         }
 
-        // Letter, word address (6 hex), [count,] words from dataAt, checksum of the hex pairs after the letter.
-        void WriteProgram(string s, int count, int width, int dataAt)
+        // Letter, word address (6 hex), [count,] words from dataAt, checksum of the hex pairs after the letter
+        // (none in the legacy W).
+        void WriteProgram(string s, int count, int width, int dataAt, bool legacy = false)
         {
             line.Clear();
             int sum = 0;
             for (int i = 1; i + 2 < s.Length; i += 2) sum += (int)Hex(s.Substring(i, 2));
-            if (sum % 256 != Hex(s.Substring(s.Length - 2))) { Send(Bootloader.Replies.NACK + "\r"); return; }
+            if (!legacy && sum % 256 != Hex(s.Substring(s.Length - 2))) { Send(Bootloader.Replies.NACK + "\r"); return; }
             int a = (int)Hex(s.Substring(1, 6));
             for (int i = 0; i < count; i++)
             {
@@ -301,7 +306,7 @@ namespace ToolStandIn
                 img.Program[at + 1] = (int)Hex(s.Substring(dataAt + i * width, width));
             }
             Save();
-            Send(Bootloader.Replies.ACK + "\r");
+            Send(legacy ? "1" : Bootloader.Replies.ACK + "\r");   // the legacy write is answered '1' (Bus.ReadAndWriteBootloader)
         }
     }
 }
