@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using BrameNex;
 using Xunit;
@@ -73,6 +74,34 @@ namespace RenroVik.Tests
             string text = qMWD.GenerateConfigText(type, "x.cfg");
             Assert.Contains(modnLine, text);
             Assert.Contains("Loc" + (type == FileTypes.Tolteq || type == FileTypes.Pason ? ":" : "=") + "\"Pad 7\"", text);
+        }
+
+        // Each of the six file types under its default name; the lines as DataToConfigFileString writes them.
+        [Fact]
+        public void CreateConfigFileWritesEachTypeUnderItsDefaultName()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "bramenex-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                Parameters.DwnL.Value = true;
+                Parameters.IncT.Value = 2.5f;
+                foreach (FileTypes type in Enum.GetValues(typeof(FileTypes)))
+                {
+                    string file = Path.Combine(dir, qMWD.DefaultFileName(type));
+                    qMWD.CreateConfigFile(type, file);
+                    Assert.Equal(type == FileTypes.Pason ? ".MWD" : ".CFG", Path.GetExtension(file));
+                    Assert.StartsWith(type == FileTypes.Pason ? "mwd files (*.mwd)|*.mwd" : "cfg files (*.cfg)|*.cfg", qMWD.OutputSaveDialogFilter(type));
+                    string text = File.ReadAllText(file);
+                    string key = (string)typeof(Parameters.IncT).GetProperty(type.ToString()).GetValue(null);
+                    Assert.Contains(Parameters.DataToConfigFileString(type, Parameters.IncT.OutputType, key, 2.5f, Parameters.IncT.StringFormat), text);
+                    key = (string)typeof(Parameters.DwnL).GetProperty(type.ToString()).GetValue(null);
+                    Assert.Contains(Parameters.DataToConfigFileString(type, Parameters.DwnL.OutputType, key, true), text);
+                }
+                Assert.Contains("DwnL:\"Enable\"\r\r\n", File.ReadAllText(Path.Combine(dir, "Pason.MWD")));
+                Assert.Contains("IncT: 2.5\r\n", File.ReadAllText(Path.Combine(dir, "Tolteq.CFG")));
+            }
+            finally { Directory.Delete(dir, true); }
         }
     }
 }
