@@ -41,15 +41,25 @@ sealed class TdsSession
                 if (msg == null) return;
                 if ((status & 0x08) != 0) { state.FmtOnly = false; state.BulkTable = null; } // reset connection
                 var resp = new Resp();
-                switch (type)
+                try
                 {
-                    case 0x12: Send(0x04, Prelogin()); continue;
-                    case 0x10: Login(msg, resp); break;
-                    case 0x01: engine.Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), null, state, resp, false); break;
-                    case 0x03: Rpc(msg, resp); break;
-                    case 0x07: engine.BulkLoad(msg, state, resp); break;
-                    case 0x06: resp.Done(0xFD, 0x20, 0, 0); break;
-                    default: resp.Error("stand-in: TDS message type 0x" + type.ToString("X2") + " is not supported"); resp.Done(0xFD, 0x02, 0, 0); break;
+                    switch (type)
+                    {
+                        case 0x12: Send(0x04, Prelogin()); continue;
+                        case 0x10: Login(msg, resp); break;
+                        case 0x01: engine.Execute(Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), null, state, resp, false); break;
+                        case 0x03: Rpc(msg, resp); break;
+                        case 0x07: engine.BulkLoad(msg, state, resp); break;
+                        case 0x06: resp.Done(0xFD, 0x20, 0, 0); break;
+                        default: resp.Error("stand-in: TDS message type 0x" + type.ToString("X2") + " is not supported"); resp.Done(0xFD, 0x02, 0, 0); break;
+                    }
+                }
+                catch (Exception e) when (!(e is IOException))
+                {
+                    // A request it cannot read (e.g. a datetime of 0001-01-01) gets an error, as SQL Server answers; the session goes on.
+                    resp = new Resp();
+                    resp.Error("The incoming tabular data stream (TDS) protocol stream is incorrect (stand-in: " + e.Message + ")");
+                    resp.Done(0xFD, 0x02, 0, 0);
                 }
                 Send(0x04, resp.ToArray());
             }
