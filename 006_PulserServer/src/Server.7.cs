@@ -222,7 +222,7 @@ namespace PulserServer
                         }
 
                         //check for last item
-                        if (i == values.Count() - 1 && inserttext != string.Empty)
+                        if (i == values.Count() - 1 && inserttext != insertstatement)
                         {
                             //remove trailing character and execute
                             inserttext = inserttext.Remove(inserttext.Length - 1);
