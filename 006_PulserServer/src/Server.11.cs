@@ -250,7 +250,7 @@ namespace PulserServer
                     index++;
                     note.notes = reader.GetString(index);
                     index++;
-                    note.powercycle = Convert.ToByte(reader.GetInt32(index));
+                    note.powercycle = Convert.ToByte(reader.GetInt64(index));
                     index++;
 
                     notelist.Add(note);
