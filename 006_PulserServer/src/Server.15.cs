@@ -287,7 +287,7 @@ namespace PulserServer
                 }
         }
         
-        public void GetLastKnownCirculatingHours()
+        public DataTable GetLastKnownCirculatingHours()
         {
 
             string sqlstr1 = "";
@@ -317,6 +317,7 @@ namespace PulserServer
             sqlstr1 += " \tWHERE DeviceTypes.DeviceName IS NOT NULL ";
             sqlstr1 += "      ORDER BY DeviceTypes.DeviceName, SerialNumber ";
 
+            return ExecuteDataTable(sqlstr1);
         }
 
 
