@@ -74,7 +74,7 @@ namespace PulserServer
             {
                 // Contains is used instead of an exact match, so any subfolder path containing the
                 // asset path text counts as the new layout.
-                if (directory.Contains(assetpath))
+                if ((directory + @"\").Contains(assetpath))
                 {
                     needsmajorcleanup = false;
                     break;
@@ -93,7 +93,7 @@ namespace PulserServer
             foreach (string filename in Directory.GetFiles(defaultpath + companypath))
             {
                 //getting the filename as string
-                string filetomove = filename.Replace(defaultpath + companypath, "");
+                string filetomove = Path.GetFileName(filename);
 
                 //getting words in the filename as string array
                 string[] words;
@@ -264,7 +264,7 @@ namespace PulserServer
                     // Only subfolders whose names parse entirely as a number are treated as
                     // serial-number folders. Any other folder stays, to be moved along with the
                     // leftovers below.
-                    string singlepath = oldsinglepath.Replace(oldfullpath, "");
+                    string singlepath = Path.GetFileName(oldsinglepath);
 
                     long serialnumber = 0;
                     if (long.TryParse(singlepath, out serialnumber))
