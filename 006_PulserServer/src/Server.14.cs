@@ -1035,7 +1035,7 @@ namespace PulserServer
         public bool IsSerialNumberFileUploaded(int devicetype, int serialnumber, string filename)
         {
             //step 1 in upload procedure,
-            string remotepath = (defaultpath + companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\");
+            string remotepath = (companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\");
 
             return IsFileUploaded(remotepath,  filename);
         }
@@ -1043,7 +1043,7 @@ namespace PulserServer
         //step 2 in upload procedure
         public bool IsSerialNumberFileUploaded(int devicetype, int serialnumber, DateTime datetimefolder, string filename)
         {
-            string remotepath = defaultpath + companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\" + datetimefolder.ToString("yyyy-MM-dd");
+            string remotepath = companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\" + datetimefolder.ToString("yyyy-MM-dd");
 
             return IsFileUploaded(remotepath, filename);
         }
