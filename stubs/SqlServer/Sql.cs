@@ -196,16 +196,28 @@ static class Sql
         var b = new StringBuilder();
         string limit = null;
         int depth = 0;
+        var selectList = new HashSet<int>(); // depths inside a SELECT's column list
         for (int i = 0; i < t.Count; i++)
         {
             var k = t[i];
             string prev = i > 0 ? t[i - 1].Text : "";
             if (k.IsOp("(")) depth++;
-            if (k.IsOp(")")) depth--;
+            if (k.IsOp(")")) selectList.Remove(depth--);
+            if (k.Is("SELECT")) selectList.Add(depth);
+            if (k.Is("FROM")) selectList.Remove(depth);
             if (k.IsName && i + 1 < t.Count && t[i + 1].IsOp(".") &&
                 (k.Text.Equals("RemoteRealTimeLog", StringComparison.OrdinalIgnoreCase) || k.Text.Equals("dbo", StringComparison.OrdinalIgnoreCase)))
             {
                 while (i + 1 < t.Count && t[i + 1].IsOp(".")) i++;
+                continue;
+            }
+            // SQL Server names an unaliased column a.b "b", so ORDER BY b finds it; SQLite needs the alias.
+            if (selectList.Contains(depth) && k.IsName && i + 3 < t.Count && t[i + 1].IsOp(".") && t[i + 2].IsName && (t[i + 3].IsOp(",") || t[i + 3].Is("FROM"))
+                && (prev == "," || t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT")))
+            {
+                string col = t[i + 2].Kind == Tk.Ident ? Quote(t[i + 2].Text) : t[i + 2].Text;
+                b.Append(k.Kind == Tk.Ident ? Quote(k.Text) : k.Text).Append('.').Append(col).Append(" AS ").Append(col).Append(' ');
+                i += 2;
                 continue;
             }
             if (k.Is("INFORMATION_SCHEMA") && i + 2 < t.Count && t[i + 1].IsOp(".") && t[i + 2].IsName)
