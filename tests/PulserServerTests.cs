@@ -1,14 +1,63 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Xunit;
+using Bus = PulserBus.Bus;
+using EEPROM = PulserBus.EEPROM;
 using PulserServer;
 
 namespace RenroVik.Tests
 {
-    // 006: the server's rules that need no database (illegal words, vault, settings XML, paths).
-    public class PulserServerTests
+    // The SQL stand-in, and the FTP and SMTP stand-ins (stubs/Ftp, stubs/Smtp) on their default folders
+    // unless they already listen (.ci/run starts them).
+    public sealed class ServerStandIns : IDisposable
     {
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../.."));
+        readonly SqlStandIn sql = new SqlStandIn();
+        readonly List<int> pids = new List<int>();
+
+        public ServerStandIns() { Start("Ftp", 21); Start("Smtp", 587); }
+
+        void Start(string name, int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return; } catch (SocketException) { }
+            var start = Process.Start(new ProcessStartInfo("bash", "stubs/" + name + "/start.sh") { WorkingDirectory = Root, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string err = start.StandardError.ReadToEnd();
+            string output = start.StandardOutput.ReadToEnd();
+            start.WaitForExit();
+            Assert.True(start.ExitCode == 0, name + " stand-in did not start: " + err);
+            pids.Add(int.Parse(output.Trim()));
+        }
+
+        public void Dispose()
+        {
+            foreach (int pid in pids) { var p = Process.GetProcessById(pid); p.Kill(); p.WaitForExit(); }
+            sql.Dispose();
+        }
+    }
+
+    // SendEmail's host name must be mapped to this machine (/etc/hosts, as .ci/run does).
+    public sealed class SmtpHostFactAttribute : FactAttribute
+    {
+        public SmtpHostFactAttribute()
+        {
+            try { if (!Dns.GetHostAddresses("smtp.1and1.com").Any(IPAddress.IsLoopback)) Skip = "smtp.1and1.com is not mapped to 127.0.0.1"; }
+            catch (SocketException) { Skip = "smtp.1and1.com is not mapped to 127.0.0.1"; }
+        }
+    }
+
+    // 006: the server's rules that need no database (illegal words, vault, settings XML, paths), and its
+    // jobs that RenroVik.exe never calls (examples/PulserServerExample) against the stand-ins.
+    public class PulserServerTests : IClassFixture<ServerStandIns>
+    {
+        public PulserServerTests(ServerStandIns standins) { }
+
         // Mono reads HOME once at start-up, so the Documents root cannot be moved in-process: the
         // company path climbs out of it into a fresh temp folder (MONO_IOMAP=all maps the '\').
         static Server NewServer(out string root)
@@ -97,6 +146,209 @@ namespace RenroVik.Tests
                 Assert.True(Directory.Exists(Path.Combine(root, "Contoso/Assets/Metatron/1234/2020-01-02")));
             }
             finally { Directory.Delete(root, true); }
+        }
+
+        static readonly Random random = new Random();
+        static readonly DateTime connect = new DateTime(2026, 3, 4, 5, 6, 7);
+
+        static Server SqlServer()
+        {
+            var server = new Server();
+            server.PulserServer();
+            return server;
+        }
+
+        // A pulser's EEPROM from 005's own defaults, and one power cycle's statistics, pushed.
+        static int PushPulser(Server server, int eraseid)
+        {
+            int serial = random.Next(10000, 100000000);
+            Bus bus = server.myPulserBusp;
+            for (int i = 0; i < bus.Pulser_EEProm.Length; i++)
+                bus.Pulser_EEProm[i].Data = bus.Pulser_EEProm[i].Default;
+            bus.Pulser_EEProm[EEPROM.SerialNum].Data.asLong = (uint)serial;
+            bus.Pulser_EEProm[EEPROM.EraseID].Data.asLong = (uint)eraseid;
+            bus.Pulser_EEProm[EEPROM.DeviceType].Data.asLong = (uint)DeviceTypes.Slick;
+            bus.Pulser_EEProm[EEPROM.FirmwareRev].Data.asfloat = 5.8f;
+            bus.Pulser_EEProm[EEPROM.HardwareRev].Data.asfloat = 238004f;
+            Assert.True(server.PushPulserEEPROMData(bus.Pulser_EEProm, connect, connect));
+            Assert.True(server.PushStatistics(new List<Bus.Statistics> { new Bus.Statistics { exists = true, serialnumber = serial, powercycle = 1, numpulses = 42,
+                starttime = connect.AddHours(-1), VibAxial = new ushort[7], VibLateral = new ushort[7], EraseId = eraseid, ConnectionTime = connect } }));
+            return serial;
+        }
+
+        static int Count(Server server, string fromwhere) => Convert.ToInt32(server.ExecuteScalar("SELECT COUNT(*) FROM " + fromwhere));
+
+        [Fact]
+        public void PushStoresEepromStatisticsAndThePowerCyclesLogInTheMonthsTable()
+        {
+            var server = SqlServer();
+            int serial = PushPulser(server, 5);
+            Bus bus = server.myPulserBusp;
+            for (byte cycle = 1; cycle <= 2; cycle++)
+                bus.rtloglist.Add(new Bus.RealTimeLog { powercycle = cycle, memorytype = 1, message = "pulse", logtime = connect.AddMinutes(-cycle), checksumcorrect = true });
+            Assert.True(server.PushAllLogs(bus, 1, serial, 5, connect));
+
+            Assert.Equal(1, Count(server, "[PulserEEPROM] WHERE [SerialNumber] = " + serial + " AND [EraseID] = 5 AND [DeviceType] = 8"));
+            Assert.Equal(1, Count(server, "[Statistics] WHERE [SerialNumber] = " + serial + " AND [NumPulses] = 42"));
+            Assert.Equal(1, Count(server, "[" + server.GetRealTimeLogTableName(connect) + "] WHERE [SerialNumber] = " + serial + " AND [PowerCycle] = 1"));
+        }
+
+        [Fact]
+        public void PullReadsBackTheEepromStatisticsAndNotes()
+        {
+            var server = SqlServer();
+            int eraseid = random.Next(1000, 1000000);
+            int serial = PushPulser(server, eraseid);
+            using (var con = new SqlConnection(server.connectionstring))
+            using (var cmd = new SqlCommand("INSERT INTO [RealTimeLogNotes] ([SerialNumber],[EraseID],[PowerCycle],[Note]) VALUES (@s,@e,3,'seal')", con))
+            {
+                cmd.Parameters.AddWithValue("@s", serial);
+                cmd.Parameters.AddWithValue("@e", eraseid);
+                con.Open();
+                cmd.ExecuteNonQuery();
+            }
+            Assert.True(server.PushDeviceNotes(new DeviceNotes { SerialNumber = serial, DeviceTypeInt = 8, NotesTime = connect, Notes = "checked in" }, SQLType.Add));
+
+            Assert.Equal(serial, server.PullPulserEEPROMData(serial, (long)eraseid).Single()[EEPROM.SerialNum].Data.asSignedLong);
+            Assert.Equal(42u, server.PullPulserStatistics(serial, (long)eraseid).Single().numpulses);
+            Bus.RealTimeNotes note = server.GetNotesFromSQL((uint)eraseid).Single();
+            Assert.Equal(3, note.powercycle);
+            Assert.Equal("seal", note.notes);
+            Assert.Equal("checked in", server.PullDeviceNotes(serial, 8).Single().Notes);
+        }
+
+        [Fact]
+        public void MarkTransferFlagsTheRowsOfTheWhereClause()
+        {
+            var server = SqlServer();
+            int serial = PushPulser(server, 6);
+            string where = " WHERE [SerialNumber] = " + serial;
+            Assert.True(server.PulserEEPROMMarkTransfer(where));
+            Assert.True(server.PulserStatisticsMarkTransfer(where));
+            Assert.Equal(1, Count(server, "[PulserEEPROM]" + where + " AND [Transferred] = 1"));
+            Assert.Equal(1, Count(server, "[Statistics]" + where + " AND [Transferred] = 1"));
+        }
+
+        [Fact]
+        public void ReferenceDataFindsTheCustomerAndLastKnownCirculatingHours()
+        {
+            var server = SqlServer();
+            int serial = PushPulser(server, 7);
+            int customer = random.Next(10000, 100000000);
+            Assert.True(server.PushCustomer(new Customer { CustomerNumber = customer, CustomerName = "Acme " + customer, Active = true, CustomerNotes = "" }, SQLType.Add, ""));
+            Assert.True(server.PushSerialNumbers(new SerialNumbers { SerialNumber = serial, CustomerID = customer, DeviceType = DeviceTypes.Slick, ManufactureDate = connect, Notes = "" }, SQLType.Add));
+            server.ExecuteSql("INSERT INTO [DeviceTypes] ([DeviceType],[DeviceName]) SELECT 8, 'Slick' WHERE NOT EXISTS (SELECT 1 FROM [DeviceTypes] WHERE [DeviceType] = 8)");
+
+            Assert.Equal(customer, server.GetCustomerIDFromSerialNumber(serial));
+            DataRow row = server.GetLastKnownCirculatingHours().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["SerialNumber"]) == serial);
+            Assert.Equal("Slick", row["DeviceName"]);
+            Assert.Equal("Acme " + customer, row["CustomerName"]);
+        }
+
+        [Fact]
+        public void ExecuteSqlInsertsAWholeNumberOfBatches()
+        {
+            var server = SqlServer();
+            int first = random.Next(10000, 100000000);
+            var values = Enumerable.Range(first, 100).Select(n => "(" + n + ", 'batch')").ToList();
+            Assert.True(server.ExecuteSql(" INSERT INTO [Customers] ([CustomerNumber],[CustomerName]) VALUES ", values));
+            Assert.Equal(100, Count(server, "[Customers] WHERE [CustomerNumber] BETWEEN " + first + " AND " + (first + 99)));
+        }
+
+        [Fact]
+        public void FtpUploadMakesTheFoldersListsChecksDownloadsAndDeletes()
+        {
+            var server = SqlServer();
+            int serial = random.Next(10000, 100000000), type = (int)DeviceTypes.Slick;
+            string folder = server.GetCurrentFolder(serial, type, connect);
+            File.WriteAllText(folder.Replace('\\', '/') + "/job.txt", "job");
+            var file = new DataFile { FileName = "job.txt", RemoteDirectory = "Contoso/Assets/Slick/" + serial + "/2026-03-04", LocalPath = Path.GetTempFileName() };
+            try
+            {
+                server.CreateFTPFolder("", server.companypath);
+                server.CreateFTPFolder(server.companypath, server.assetpath);
+                Assert.True(server.FileFTPUploadAndAddFoldersIfNecessary(new DataFile { FileName = "job.txt", LocalPath = folder + @"\job.txt" }, type, serial));
+
+                Assert.Equal("job.txt", server.GetFTPFilesFromSerialNumber(type, serial, connect).Single().FileName);
+                Assert.True(server.IsSerialNumberFileUploaded(type, serial, connect, "job.txt"));
+                Assert.True(server.DownloadFTPFile(file).downloaded);
+                Assert.Equal("job", File.ReadAllText(file.LocalPath));
+                server.DeleteFTPFile(file.RemoteDirectory, file.FileName);
+                Assert.False(server.IsFileUploaded(file.RemoteDirectory, file.FileName));
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(folder.Replace('\\', '/')), true);
+                File.Delete(file.LocalPath);
+            }
+        }
+
+        [Fact]
+        public void FolderCleanUpMovesTheOldLayoutIntoAssets()
+        {
+            string root;
+            var server = NewServer(out root);
+            try
+            {
+                server.MakeAssetsFolder();
+                string company = Path.Combine(root, "Contoso/");
+                File.WriteAllText(company + "Pulser 1234 report.pdf", "r");
+                Directory.CreateDirectory(company + "Pulser Files/2345");
+                File.WriteAllText(company + "Pulser Files/2345/log.txt", "l");
+                Assert.False(server.CheckIfRimeFolderNeedsMajorCleanUp());
+                Assert.True(server.CheckIfRimeFolderNeedsMinorCleanUp());
+
+                server.MovePulserFiles();
+                server.MovePulserFolders();
+                Assert.True(File.Exists(company + "Assets/Direct/1234/Pulser 1234 report.pdf"));
+                Assert.True(File.Exists(company + "Assets/Slick/2345/log.txt"));
+                Assert.False(server.CheckIfRimeFolderNeedsMinorCleanUp());
+                Assert.False(server.CheckIfPulserFoldersNeedToMove());
+            }
+            finally { Directory.Delete(root, true); }
+        }
+
+        [Fact]
+        public void SettingsSaversWriteWhatTheReadersFind()
+        {
+            string root;
+            var server = NewServer(out root);
+            try
+            {
+                server.CreateSettingsXMLFile();
+                server.SaveSaveDirectoryToXML("/data/jobs");
+                server.SaveUploadToServerToXML(false);
+                server.SaveUploadRealTimeLogToServerToXML(false);
+                server.SaveSyncFilesWithServerToXML(true);
+                Assert.Equal("/data/jobs", server.ReadSaveDirectoryFromXML());
+                Assert.False(server.ReadUploadToServerFromXML());
+                Assert.False(server.ReadUploadRealTimeLogToServerFromXML());
+                Assert.True(server.ReadSyncFilesWithServerFromXML());
+            }
+            finally { Directory.Delete(root, true); }
+        }
+
+        [Fact]
+        public void MultiplePagePdfPutsTheRowsOnPagesWithHeaderAndFooter()
+        {
+            RenroVik.PdfFontResolver.Install();
+            var rows = Enumerable.Range(1, 120).Select(i => new List<string> { i.ToString(), "row " + i }).ToList();
+            var document = new Server().MultiplePagePdf("Statistics", new System.Drawing.Bitmap(60, 20), new List<string> { "No", "Text" }, rows,
+                new List<int> { 100, 300 }, Enumerable.Repeat(PdfSharp.Drawing.XStringFormats.CenterLeft, 2).ToList());
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
+            document.Save(file);
+            Assert.InRange(document.PageCount, 2, 10);
+            Assert.StartsWith("%PDF", File.ReadAllText(file).Substring(0, 4));
+            File.Delete(file);
+        }
+
+        [SmtpHostFact]
+        public void SendEmailReachesTheMailServer()
+        {
+            string subject = "test " + Guid.NewGuid().ToString("N");
+            Assert.True(new Server().SendEmail("ann@example.com", subject, "<p>hello</p>"));
+            string maildir = Path.Combine(ServerStandIns.Root, "stubs/Smtp/data/new");
+            Assert.Contains(Directory.GetFiles(maildir), f => File.ReadAllText(f).Contains("Subject: " + subject));
         }
     }
 }
