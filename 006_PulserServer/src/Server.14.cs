@@ -74,7 +74,7 @@ namespace PulserServer
             {
                 // Contains is used instead of an exact match, so any subfolder path containing the
                 // asset path text counts as the new layout.
-                if (directory.Contains(assetpath))
+                if ((directory + @"\").Contains(assetpath))
                 {
                     needsmajorcleanup = false;
                     break;
@@ -93,7 +93,7 @@ namespace PulserServer
             foreach (string filename in Directory.GetFiles(defaultpath + companypath))
             {
                 //getting the filename as string
-                string filetomove = filename.Replace(defaultpath + companypath, "");
+                string filetomove = Path.GetFileName(filename);
 
                 //getting words in the filename as string array
                 string[] words;
@@ -264,7 +264,7 @@ namespace PulserServer
                     // Only subfolders whose names parse entirely as a number are treated as
                     // serial-number folders. Any other folder stays, to be moved along with the
                     // leftovers below.
-                    string singlepath = oldsinglepath.Replace(oldfullpath, "");
+                    string singlepath = Path.GetFileName(oldsinglepath);
 
                     long serialnumber = 0;
                     if (long.TryParse(singlepath, out serialnumber))
@@ -1035,7 +1035,7 @@ namespace PulserServer
         public bool IsSerialNumberFileUploaded(int devicetype, int serialnumber, string filename)
         {
             //step 1 in upload procedure,
-            string remotepath = (defaultpath + companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\");
+            string remotepath = (companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\");
 
             return IsFileUploaded(remotepath,  filename);
         }
@@ -1043,7 +1043,7 @@ namespace PulserServer
         //step 2 in upload procedure
         public bool IsSerialNumberFileUploaded(int devicetype, int serialnumber, DateTime datetimefolder, string filename)
         {
-            string remotepath = defaultpath + companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\" + datetimefolder.ToString("yyyy-MM-dd");
+            string remotepath = companypath + assetpath + Server.DeviceTypeToString((DeviceTypes)(devicetype)) + @"\" + serialnumber.ToString() + @"\" + datetimefolder.ToString("yyyy-MM-dd");
 
             return IsFileUploaded(remotepath, filename);
         }
