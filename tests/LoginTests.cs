@@ -81,6 +81,31 @@ namespace RenroVik.Tests
             Assert.False(login.Login());
         }
 
+        // J2 saved credentials: a login with "save password" ticked is the one the next start reads.
+        [Fact]
+        public void ASavedLoginLogsInAtTheNextStartAnUnsavedOneDoesNot()
+        {
+            string xml = server.GetSettingsXMLFile();
+            byte[] saved = File.Exists(xml) ? File.ReadAllBytes(xml) : null;
+            try
+            {
+                if (File.Exists(xml)) File.Delete(xml);
+                Assert.True(new LoginScreen { username = user, password = "right" }.Login());
+                Assert.False(new LoginScreen().LoginBasedOnSavedCredentials());
+
+                var login = new LoginScreen { username = user, password = "right" };
+                ((System.Windows.Forms.CheckBox)Ui.Field(login, "CB_SavePassword")).Checked = true;
+                Assert.True(login.Login());
+                var next = new LoginScreen();
+                Assert.True(next.LoginBasedOnSavedCredentials());
+                Assert.Equal(new object[] { user, customer }, new object[] { next.currentuser.username, next.currentuser.CustomerID });
+            }
+            finally
+            {
+                if (saved != null) File.WriteAllBytes(xml, saved); else if (File.Exists(xml)) File.Delete(xml);
+            }
+        }
+
         [Fact]
         public void PasswordResetRequestMarksTheUsersRow()
         {

@@ -162,10 +162,8 @@ namespace RenroVik
                     }
                     else if (CB_SavePassword.Checked)
                     {
-                        Settings.Default.SaveCredentials = true;
-                        Settings.Default.Username = username;
-                        Settings.Default.Password = myServer.Encrypt(password);
-                        Settings.Default.Save();
+                        currentuser.savecredentials = true;
+                        myServer.SaveCredentialsToXML(currentuser);
                     }
                     return true;
                 }
