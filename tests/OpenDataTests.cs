@@ -79,6 +79,9 @@ namespace RenroVik.Tests
             Assert.True((bool)mip.Invoke(done), what + " " + error);
         }
 
+        // The data panel's tool info caption, which names the connect time.
+        string Caption() => (string)mip.Invoke(new Func<string>(() => Field<Control>(Field<object>(mip, "myDataPanel"), "groupBox_toolinfo").Text));
+
         static RBus ToolData(int serial)
         {
             var bus = new RBus();
@@ -115,6 +118,7 @@ namespace RenroVik.Tests
 
                 Assert.Equal(4242u, mip.myBus.Metatron_EEProm[REEPROM.SerialNum].Data.asLong);
                 Assert.Equal("4242", mip.Invoke(new Func<string>(() => Field<Control>(Field<object>(mip, "myDataPanel"), "lbldatasn").Text)));
+                Assert.Equal("tool info - connected at " + mip.myBus.ParsedFile.DownloadTime.ToString("yyyy-MM-dd HH:mm:ss"), Caption());
                 Assert.Equal(2, mip.myBus.MAXPOWERCYCLECOUNT);
                 Assert.Equal(101u, mip.myBus.Metatron_Statistics[1].poweredontime);
                 Assert.False((bool)mip.Invoke(new Func<bool>(() => Field<Control>(mip, "Connect_Button").Enabled)));
@@ -172,6 +176,7 @@ namespace RenroVik.Tests
             Assert.Same(mip.myServer.myMetatronBusp, mip.myBus);
             Assert.Equal((uint)serial, mip.myBus.Metatron_EEProm[REEPROM.SerialNum].Data.asLong);
             Assert.Equal(connect, mip.ConnectTime);
+            Assert.Equal("tool info - connected at 2026-03-04 05:06:07", Caption());
             Assert.Equal(2, mip.myBus.MAXPOWERCYCLECOUNT);
             Assert.Equal(101u, mip.myBus.Metatron_Statistics[1].poweredontime);
         }

@@ -187,7 +187,7 @@ namespace RenroVik
             }
             loadeepromdataintodatapanel();
             // The caption shows the time the tool was connected, not the current time.
-            groupBox_toolinfo.Text = "tool info - connected at " + Program.MainForm.myBus.ConnectTime.ToString("yyyy-MM-dd HH:mm:ss");
+            groupBox_toolinfo.Text = "tool info - connected at " + Program.MainForm.ConnectTime.ToString("yyyy-MM-dd HH:mm:ss");
             groupBox6.Visible = true;
             groupBox7.Visible = true;
             radPageView1.SelectedPage = chart;
