@@ -198,6 +198,33 @@ namespace RenroVik.Tests
             Assert.Equal("ACME 7", panel.buttondatacustsn.Text);
         }
 
+        // J32 in the panel: the temperature unit saved in the settings is the one the panel draws its
+        // peaks and bins (chart, data report) in; the panel's own C/F button still flips it.
+        [SocatFact]
+        public void TheSavedTemperatureUnitIsShownAndTheButtonFlipsIt()
+        {
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(MIP).Assembly.GetType("RenroVik.Properties.Settings").GetProperty("Default").GetValue(null);
+            object old = settings["TemperatureUnits"];
+            uint peak = mip.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Data.asLong;
+            try
+            {
+                settings["TemperatureUnits"] = "F";
+                mip.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Data.asfloat = 212f;   // kept in °F
+                panel.CleanOpen();
+                Assert.Equal("212.0°F", panel.buttondatajobhighesttemp.Text);
+                Assert.Equal(Bus.EEPromType.Temperature_Fahrenheit, mip.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type);
+                new User().Run(panel, "buttondatajobhighesttemp_Click");
+                Assert.Equal("100.0°C", panel.buttondatajobhighesttemp.Text);
+                Assert.Equal(Bus.EEPromType.Temperature_Celsius, mip.myBus.Metatron_EEProm[EEPROM.TemperatureSetF].Type);
+            }
+            finally
+            {
+                settings["TemperatureUnits"] = old;
+                mip.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Data.asLong = peak;
+                panel.CleanOpen();
+            }
+        }
+
         [SocatFact]
         public void LoggingIsSwitchedOnAndOff()
         {

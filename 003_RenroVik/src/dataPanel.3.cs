@@ -177,12 +177,14 @@ namespace RenroVik
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
                     buttondatalifetimehighesttemp.Text = "C";
                     buttondatajobhighesttemp.Text = "C";
+                    currentdisplayunits = DisplayUnits.Celsius;
                     break;
                 case "F":
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
                     buttondatalifetimehighesttemp.Text = "F";
                     buttondatajobhighesttemp.Text = "F";
+                    currentdisplayunits = DisplayUnits.Farenheit;
                     break;
             }
             loadeepromdataintodatapanel();
