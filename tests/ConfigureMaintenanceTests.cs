@@ -92,6 +92,28 @@ namespace RenroVik.Tests
             }
         }
 
+        // A customer's user sees the notes shown to customers of the customer's own Metatron tools.
+        [Fact]
+        public void MaintenanceShowsACustomerTheNotesOfItsTool()
+        {
+            int serial = new Random().Next(100000, 900000), customer = serial + 7;
+            var mip = Main();
+            Exec(mip, "INSERT INTO [SerialNumbers] ([SerialNumber],[CustomerID],[DeviceType],[ManufactureDate]) VALUES (" + serial + "," + customer + ",25,'2020-01-02');"
+                    + "INSERT INTO [DeviceNotes] ([SerialNumber],[DeviceType],[UserID],[NotesTime],[Notes],[ShowToCustomer]) VALUES (" + serial + ",25,1,'" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "','seals replaced',1)");
+            try
+            {
+                mip.currentuser = new Users { UserID = 1, CustomerID = customer };
+                mip.GrabData(true);
+                mip.myBus.Metatron_EEProm[EEPROM.SerialNum].Data.asLong = (uint)serial;
+                Assert.Equal(new[] { "seals replaced" }, mip.myMaintenancePanel.NoteRows().Select(r => r[3]));
+            }
+            finally
+            {
+                Exec(mip, "DELETE FROM [DeviceNotes] WHERE [SerialNumber] = " + serial + ";DELETE FROM [SerialNumbers] WHERE [SerialNumber] = " + serial);
+                mip.Dispose();
+            }
+        }
+
         static void Exec(MIP mip, string sql)
         {
             using (var con = new SqlConnection(mip.myServer.connectionstring))

@@ -1195,7 +1195,7 @@ namespace RenroVik
             // this pattern.
             if (allSerialNumbers == null | forcerefresh)
             {
-                allSerialNumbers = myServer.GetCustomersSerialNumbersForPip(currentuser.CustomerID);
+                allSerialNumbers = myServer.GetCustomersSerialNumbersForMip(currentuser.CustomerID);
             }
         }
 
