@@ -72,6 +72,39 @@ namespace RenroVik.Tests
             }
         }
 
+        // J5 with no server at the start: the statistics go to an XML backup, which the next start
+        // with the server reachable puts into the Statistics table and removes.
+        [SocatFact]
+        public void OfflineStatisticsBackupReachesTheServerAtTheNextOnlineStart()
+        {
+            using (var tool = new ToolTests.StandIn())
+            using (var mip = ConnectedTool.Main(new MIP()))
+            {
+                long serial = ToolStandIn.Image.Load(tool.Data).Eeprom[MemoryAddresses.SERIAL_NUM];
+                int statisticsRows = Rows(mip, "Statistics", serial);
+                mip.internetAccess = false;   // what the startup ping gives with no server
+                Click(mip, "Connect_Button_Click");
+                Bus connected = mip.myBus;
+                string backup = mip.myServer.tmpFolder + "Statistics " + mip.ConnectTime.ToString("yyyy-MM-dd HHmmss") + ".xml";
+                try
+                {
+                    var worker = (System.ComponentModel.BackgroundWorker)Field(mip, "bgwStatisticsUploadToSQL");
+                    Assert.True(Until(() => !worker.IsBusy, 30) && File.Exists(backup), "no backup " + backup);
+                    Assert.Equal(statisticsRows, Rows(mip, "Statistics", serial));
+                    using (new MIP())   // the next start: its ping finds the server
+                        Assert.True(Until(() => !File.Exists(backup), 30), "the backup was not uploaded");
+                    Assert.Equal(statisticsRows + connected.Metatron_Statistics.Count(s => s.exists), Rows(mip, "Statistics", serial));
+                }
+                finally
+                {
+                    mip.CleanCloseandOpen();
+                    File.Delete(backup);
+                    Until(() => File.Exists(connected.savefilename), 10);
+                    if (connected.savefilename != null) File.Delete(connected.savefilename);
+                }
+            }
+        }
+
         // The stand-in stops answering: the heartbeat misses pile up, the watchdog turns the window
         // back to not connected and a new bus replaces the lost one.
         [SocatFact]

@@ -370,6 +370,7 @@ namespace RenroVik
             }
             else
             {
+                myServer.myMetatronBusp = myBus;
                 myServer.BackupAllDataToXML(ConnectTime);
             }
         }

@@ -541,9 +541,9 @@ namespace PulserServer
         }
 
         /// <summary>
-        /// Writes myPulserBusp.Pulser_Statistics to "Statistics yyyy-MM-dd HHmmss.xml" in
-        /// tmpFolder, with the name taken from ConnectTime. It returns true when SendData is false
-        /// and false on any error.
+        /// Writes the existing entries of myMetatronBusp.Metatron_Statistics to "Statistics
+        /// yyyy-MM-dd HHmmss.xml" in tmpFolder, with the name taken from ConnectTime. It returns
+        /// true when SendData is false and false on any error.
         /// </summary>
         public bool BackupStatisticsToXML(DateTime ConnectTime)
         {
@@ -553,13 +553,13 @@ namespace PulserServer
             bool returnvalue = false;
             try
             {
-                XmlSerializer x = new XmlSerializer(typeof(PulserBus.Bus.Statistics[]));
+                XmlSerializer x = new XmlSerializer(typeof(RenreTix.Bus.Statistics[]));
 
                 //creates a [datetime].xml in the temp directory
                 StreamWriter writer = new StreamWriter(tmpFolder + "Statistics " + ConnectTime.ToString("yyyy-MM-dd HHmmss") + ".xml");
                 // This serializes the member array, not whatever was passed to
-                // PushMetatronStatistics.
-                x.Serialize(writer, myPulserBusp.Pulser_Statistics);
+                // PushMetatronStatistics; as there, entries whose exists flag is false are skipped.
+                x.Serialize(writer, myMetatronBusp.Metatron_Statistics.Where(s => s.exists).ToArray());
                 writer.Close();
                 returnvalue = true;
             }
