@@ -370,6 +370,7 @@ namespace RenroVik
             }
             else
             {
+                myServer.myMetatronBusp = myBus;
                 myServer.BackupAllDataToXML(ConnectTime);
             }
         }
@@ -1195,7 +1196,7 @@ namespace RenroVik
             // this pattern.
             if (allSerialNumbers == null | forcerefresh)
             {
-                allSerialNumbers = myServer.GetCustomersSerialNumbersForPip(currentuser.CustomerID);
+                allSerialNumbers = myServer.GetCustomersSerialNumbersForMip(currentuser.CustomerID);
             }
         }
 

@@ -177,17 +177,19 @@ namespace RenroVik
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Celsius;
                     buttondatalifetimehighesttemp.Text = "C";
                     buttondatajobhighesttemp.Text = "C";
+                    currentdisplayunits = DisplayUnits.Celsius;
                     break;
                 case "F":
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
                     Program.MainForm.myBus.Metatron_EEProm[EEPROM.JobHighestTemperature].Type = Bus.EEPromType.Temperature_Fahrenheit;
                     buttondatalifetimehighesttemp.Text = "F";
                     buttondatajobhighesttemp.Text = "F";
+                    currentdisplayunits = DisplayUnits.Farenheit;
                     break;
             }
             loadeepromdataintodatapanel();
             // The caption shows the time the tool was connected, not the current time.
-            groupBox_toolinfo.Text = "tool info - connected at " + Program.MainForm.myBus.ConnectTime.ToString("yyyy-MM-dd HH:mm:ss");
+            groupBox_toolinfo.Text = "tool info - connected at " + Program.MainForm.ConnectTime.ToString("yyyy-MM-dd HH:mm:ss");
             groupBox6.Visible = true;
             groupBox7.Visible = true;
             radPageView1.SelectedPage = chart;
