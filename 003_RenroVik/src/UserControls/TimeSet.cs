@@ -276,6 +276,7 @@ namespace RenroVik.UserControls
                         }
                         break;
                     case HourFunction.ampm:
+                        ampm = cmboAMPM.Text;
                         break;
                 }
 
