@@ -9,12 +9,12 @@ namespace RenreTix
 {
     public partial class Bus
     {
-        // renames all start times
+        // renames the start times of one power cycle
         public void UpdateStartTime(byte powercycle, DateTime newstarttime)
         {
-            // The shift is measured from the cycle's old start time, so every log entry below
-            // moves by the same amount. A correction from 10:00 to 10:05 adds five minutes to each
-            // timestamp.
+            // The shift is measured from the cycle's old start time, so every log entry of that
+            // cycle below moves by the same amount; other cycles' entries keep their times. A
+            // correction from 10:00 to 10:05 adds five minutes to each of the cycle's timestamps.
             TimeSpan delta = new TimeSpan();
             DateTime oldstarttime = Metatron_Statistics[powercycle].starttime;
             delta = newstarttime - oldstarttime;
@@ -46,7 +46,7 @@ namespace RenreTix
                 // rtl refers to, not on a fresh object.
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
 
                 // Memory type 2 marks entries read from the instrument's flash. Only those are
                 // filtered here.
@@ -77,7 +77,7 @@ namespace RenreTix
                 RealTimeMemory temp = new RealTimeMemory();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtmemorylist.Add(temp);
             }
 
@@ -90,7 +90,7 @@ namespace RenreTix
                 RealTimePowerCycle temp = new RealTimePowerCycle();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtpowercyclelist.Add(temp);
             }
 
@@ -103,7 +103,7 @@ namespace RenreTix
                 RealTimeTime temp = new RealTimeTime();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprttimelist.Add(temp);
             }
 
@@ -116,7 +116,7 @@ namespace RenreTix
                 RealTimePulse temp = new RealTimePulse();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtpulselist.Add(temp);
             }
 
@@ -129,7 +129,7 @@ namespace RenreTix
                 RealTimeFlow temp = new RealTimeFlow();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtflowlist.Add(temp);
             }
 
@@ -142,7 +142,7 @@ namespace RenreTix
                 RealTimeTemperature temp = new RealTimeTemperature();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprttemperaturelist.Add(temp);
             }
 
@@ -155,7 +155,7 @@ namespace RenreTix
                 RealTimeFlowValues temp = new RealTimeFlowValues();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtflowvalueslist.Add(temp);
             }
 
@@ -168,7 +168,7 @@ namespace RenreTix
                 RealTimeVoltage temp = new RealTimeVoltage();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtvoltagelist.Add(temp);
             }
 
@@ -181,7 +181,7 @@ namespace RenreTix
                 RealTimeVibration temp = new RealTimeVibration();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtvibrationlist.Add(temp);
             }
 
@@ -194,7 +194,7 @@ namespace RenreTix
                 RealTimeShock temp = new RealTimeShock();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtshocklist.Add(temp);
             }
 
@@ -207,7 +207,7 @@ namespace RenreTix
                 RealTimeGamma temp = new RealTimeGamma();
                 temp = rtl;
                 DateTime existingtime = rtl.logtime;
-                temp.logtime = existingtime.Add(delta);
+                temp.logtime = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprtgammalist.Add(temp);
             }
 
@@ -222,7 +222,7 @@ namespace RenreTix
                 RealTimeCompleteList temp = new RealTimeCompleteList();
                 temp = rtl;
                 DateTime existingtime = rtl.timestamp;
-                temp.timestamp = existingtime.Add(delta);
+                temp.timestamp = rtl.powercycle == powercycle ? existingtime.Add(delta) : existingtime;
                 temprttimestamplist.Add(temp);
             }
 
