@@ -1406,8 +1406,7 @@ namespace RenroVik
                     gfx1.DrawString(tempenergystr, textfont, XBrushes.Black, new XRect(xpos, ystat, 100, 50), XStringFormats.TopLeft);
 
                     xpos = xstartcol;
-                    // "hh" is a 12-hour clock and the pattern has no AM/PM designator.
-                    gfx1.DrawString(Program.MainForm.myBus.Metatron_Statistics[index].starttime.ToString("MM/dd/yy hh:mm:ss"), textfont, XBrushes.Black, new XRect(xpos, ystat, 100, 50), XStringFormats.TopLeft);
+                    gfx1.DrawString(Program.MainForm.myBus.Metatron_Statistics[index].starttime.ToString("MM/dd/yy HH:mm:ss"), textfont, XBrushes.Black, new XRect(xpos, ystat, 100, 50), XStringFormats.TopLeft);
 
 
 
@@ -1700,9 +1699,8 @@ namespace RenroVik
                         }
 
                         statsstring = statsstring + tempenergystr + ",";
-                        // The 12-hour "hh" pattern has no AM/PM designator; every row ends with a
-                        // trailing comma.
-                        statsstring = statsstring + Program.MainForm.myBus.Metatron_Statistics[index].starttime.ToString("MM/dd/yy hh:mm:ss") + ",";
+                        // Every row ends with a trailing comma.
+                        statsstring = statsstring + Program.MainForm.myBus.Metatron_Statistics[index].starttime.ToString("MM/dd/yy HH:mm:ss") + ",";
                         statsstring += "\n";
                     }
 
