@@ -522,6 +522,9 @@ namespace RenroVik {
             powercycledropdownlist.Items.Clear();
 
             ResetGraphButtons();
+            // The chart tab is hidden on every open, before the cycle below is chosen; choosing one
+            // shows it (powercycledropdownlist_SelectedIndexChanged).
+            this.chartviewtab.Item.Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
 
             for (int i = 0; i < Program.MainForm.myBus.MAXPOWERCYCLECOUNT; i++) {
                 string s = "";
@@ -570,8 +573,6 @@ namespace RenroVik {
             // The handler this fires may overwrite pc, so pc is set again on the next line.
             powercycledropdownlist.SelectedIndex = powercycle;
             pc = powercycle;
-            // The chart tab is hidden on every open; it stays hidden until shown elsewhere.
-            this.chartviewtab.Item.Visibility = Telerik.WinControls.ElementVisibility.Collapsed;
             radPageView1.SelectedPage = powercyclesummarytab;
         }
         /// <summary>
@@ -609,6 +610,7 @@ namespace RenroVik {
 
             updategraphs = true;
             updategridview = true;
+            chartviewtab.Item.Visibility = Telerik.WinControls.ElementVisibility.Visible;
 
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
 
