@@ -54,8 +54,8 @@ namespace RenroVik.Tests
             Assert.True(Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy, 60), "timed out");
         }
 
-        // Answers the next TimeSet popup: moves its date by a day and saves.
-        static void Answer()
+        // Answers the next TimeSet popup: edits it and saves.
+        static void Answer(Action<UserControls.TimeSet> edit)
         {
             new Thread(() =>
             {
@@ -64,12 +64,7 @@ namespace RenroVik.Tests
                     {
                         var time = f.Controls.Cast<Control>().SelectMany(Flatten).OfType<UserControls.TimeSet>().FirstOrDefault();
                         if (time == null) continue;
-                        f.BeginInvoke(new Action(() =>
-                        {
-                            var date = (DateTimePicker)Field(time, "dtpDate");
-                            date.Value = date.Value.AddDays(1);
-                            Click(time, "btnSave_Click");
-                        }));
+                        f.BeginInvoke(new Action(() => { edit(time); Click(time, "btnSave_Click"); }));
                         return;
                     }
             }) { IsBackground = true }.Start();
@@ -155,20 +150,109 @@ namespace RenroVik.Tests
             Assert.Equal(bus.rtlcompletelist.Count(r => r.powercycle == 1) + 1, File.ReadAllLines(table).Length);
         }
 
-        [SocatFact]
-        public void StartTimeEditMovesTheCycleOnTheBusAndInSql()
+        // The cycle's start time edited in the grid's popup, saved into the job file.
+        void EditStartTime(int pc, Action<UserControls.TimeSet> edit)
         {
-            Download(2);
-            DateTime start = bus.Metatron_Statistics[2].starttime, first = bus.rtloglist.First(r => r.powercycle == 2).logtime;
-            Answer();
-            CommandCell("start time", 2);
+            Answer(edit);
+            CommandCell("start time", pc);
             // the main form's save names the job file under $HOME/Contoso
             Assert.True(Until(() => !bus.savefilename.StartsWith(dir) && File.Exists(bus.savefilename) && !File.Exists(bus.savefilename + ".tmp"), 60), "timed out");
             File.Delete(bus.savefilename);
+        }
+
+        // J29, J30: a viewed cycle's chart tab can be opened, a series switched off, and the chart
+        // exported as PNG and inside the PDF.
+        [SocatFact]
+        public void ViewedCycleShowsItsChartWhichExportsAsPngAndPdf()
+        {
+            Download(1);
+            CommandCell("view", 1);
+            var reports = mip.myReportsPanel;
+            var chart = (System.Windows.Forms.DataVisualization.Charting.Chart)Field(reports, "myChartView");
+            var tab = (Telerik.WinControls.UI.RadPageViewPage)Field(reports, "chartviewtab");
+            Assert.Equal(Telerik.WinControls.ElementVisibility.Visible, tab.Item.Visibility);
+            ((Telerik.WinControls.UI.RadPageView)Field(reports, "radPageView1")).SelectedPage = tab;
+            Assert.Equal(bus.rtlcompletelist.Count(r => r.powercycle == 1 && r.type == "Pulse Energy"), chart.Series["PulseEnergy"].Points.Count);
+            Click(reports, "Buttons", Field(reports, "btnPulseEnergy"));
+            Assert.Equal(System.Drawing.Color.Transparent, chart.Series["PulseEnergy"].Color);
+            string png = Path.Combine(dir, "chart.png"), pdf = Path.Combine(dir, "chart.pdf");
+            new User().Answer(null, png, "save").Run(reports, "png_Click");
+            using (var image = System.Drawing.Image.FromFile(png)) Assert.Equal(chart.Size, image.Size);
+            PdfFontResolver.Install();
+            new User().Answer(null, pdf, "save").Run(reports, "pdf_Click");
+            var images = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages[0].Resources.Elements.GetDictionary("/XObject").Elements.Values;
+            Assert.Contains(images, i => ((PdfSharp.Pdf.PdfDictionary)((PdfSharp.Pdf.Advanced.PdfReference)i).Value).Elements.GetInteger("/Width") == chart.Width);
+            // Done ends the panel's port-scanning loop; xunit waits for that worker after the test,
+            // and would go on from the worker's thread, where the program's windows get no messages.
+            Click(reports, "done_Click");
+            Assert.True(Until(() => !((BackgroundWorker)Field(reports, "bgwPing")).IsBusy, 10), "ping loop still running");
+        }
+
+        // Another downloaded cycle's records keep their times.
+        [SocatFact]
+        public void StartTimeEditMovesOnlyThatCycleOnTheBusAndInSql()
+        {
+            Download(1);
+            Download(2);
+            DateTime start = bus.Metatron_Statistics[2].starttime, first = bus.rtloglist.First(r => r.powercycle == 2).logtime;
+            DateTime other = bus.rtloglist.First(r => r.powercycle == 1).logtime, otherlisted = bus.rtlcompletelist.First(r => r.powercycle == 1).timestamp;
+            EditStartTime(2, time => { var date = (DateTimePicker)Field(time, "dtpDate"); date.Value = date.Value.AddDays(1); });
             Assert.Equal(start.AddDays(1), bus.Metatron_Statistics[2].starttime);
             Assert.Equal(first.AddDays(1), bus.rtloglist.First(r => r.powercycle == 2).logtime);
+            Assert.Equal(other, bus.rtloglist.First(r => r.powercycle == 1).logtime);
+            Assert.Equal(otherlisted, bus.rtlcompletelist.First(r => r.powercycle == 1).timestamp);
             Assert.Equal(start.AddDays(1), Convert.ToDateTime(Sql("SELECT StartTime FROM [Statistics]" + Where(2))[0]));
             Assert.Equal(first.AddDays(1), Convert.ToDateTime(Sql("SELECT MIN(LogTime) FROM " + Table + Where(2))[0]));
+        }
+
+        // J25 in the dialog's 12-hour mode: 10:15 with pm chosen is 22:15.
+        [SocatFact]
+        public void StartTimeOfTenFifteenPmLandsAsTwentyTwoFifteen()
+        {
+            EditStartTime(0, time =>
+            {
+                ((ComboBox)Field(time, "cmboHours")).SelectedValue = 10;
+                ((ComboBox)Field(time, "cmboMinutes")).SelectedValue = 15;
+                ((ComboBox)Field(time, "cmboAMPM")).SelectedValue = "pm";
+            });
+            DateTime start = bus.Metatron_Statistics[0].starttime;
+            Assert.Equal("22:15", start.ToString("HH:mm"));
+            Assert.Equal(start, Convert.ToDateTime(Sql("SELECT StartTime FROM [Statistics]" + Where(0))[0]));
+        }
+
+        // The text a PDF's pages draw: its fonts write glyph numbers, which their ToUnicode ranges read back.
+        static string PdfText(string file)
+        {
+            var text = new System.Text.StringBuilder();
+            foreach (PdfSharp.Pdf.PdfPage page in PdfSharp.Pdf.IO.PdfReader.Open(file, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).Pages)
+            {
+                var glyphs = new System.Collections.Generic.Dictionary<int, char>();
+                foreach (PdfSharp.Pdf.Advanced.PdfReference font in page.Resources.Elements.GetDictionary("/Font").Elements.Values)
+                    foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(((PdfSharp.Pdf.PdfDictionary)font.Value).Elements.GetDictionary("/ToUnicode").Stream.ToString(), "<(\\w{4})> ?<(\\w{4})> ?<(\\w{4})>"))
+                        for (int g = Convert.ToInt32(m.Groups[1].Value, 16); g <= Convert.ToInt32(m.Groups[2].Value, 16); g++)
+                            glyphs[g] = (char)(Convert.ToInt32(m.Groups[3].Value, 16) + g - Convert.ToInt32(m.Groups[1].Value, 16));
+                foreach (string drawn in Strings(PdfSharp.Pdf.Content.ContentReader.ReadContent(page)))
+                    for (int i = 0; i + 1 < drawn.Length; i += 2) text.Append(glyphs.TryGetValue(drawn[i] << 8 | drawn[i + 1], out char c) ? c : '?');
+            }
+            return text.ToString();
+        }
+
+        static System.Collections.Generic.IEnumerable<string> Strings(PdfSharp.Pdf.Content.Objects.CObject o) =>
+            o is PdfSharp.Pdf.Content.Objects.CString s ? new[] { s.Value } :
+            o is PdfSharp.Pdf.Content.Objects.COperator op ? Strings(op.Operands) :
+            o is PdfSharp.Pdf.Content.Objects.CSequence q ? Enumerable.Range(0, q.Count).SelectMany(i => Strings(q[i])) : new string[0];
+
+        // J27: the summary CSV and PDF print a start time on the 24-hour clock.
+        [SocatFact]
+        public void SummaryPrintsAnEveningStartTimeAsTwentyOneHundredHours()
+        {
+            bus.Metatron_Statistics[1].starttime = new DateTime(2020, 3, 5, 21, 5, 0);
+            string csv = Path.Combine(dir, "summary.csv"), pdf = Path.Combine(dir, "summary.pdf");
+            new User().Answer(null, csv, "save").Run(mip.myLogsPanel, "Button_ExportCSV_Click");
+            Assert.Contains(File.ReadAllLines(csv), l => l.StartsWith("1,") && l.EndsWith(" 21:05:00,"));
+            PdfFontResolver.Install();
+            new User().Answer(null, pdf, "save").Run(mip.myLogsPanel, "Button_ExportPDF_Click");
+            Assert.Contains(" 21:05:00", PdfText(pdf));
         }
     }
 }
