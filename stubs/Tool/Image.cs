@@ -22,6 +22,9 @@ namespace ToolStandIn
         public bool Flow;                                // what DFF reports
         public uint Gamma;                               // counts since DGZ
         public List<int> Program = new List<int>();      // bootloader: word address, word, word address, ...
+        public uint[] Live;                              // pulser mode: live settings (Pulser.cs)
+        public bool HallsOn;                             // pulser mode: what DHN/DHF switched
+        public uint PulseTimes;                          // pulser mode: close and open time of the last pulse (ms)
 
         public static Image Load(string path)
         {

@@ -6,9 +6,11 @@
 // EEPROM R/W/E/X, the L flash stream of statistics and real-time log pages, erase, clock, the P
 // heartbeat, the D getters and the bootloader, all from the memory image in its data file (Image.cs).
 // As the box it also takes the APS sensor packets (GaltaVio.TelleLio), checks their CRC and logs them.
-// Usage: ToolStandIn --port PTY --data FILE [--boot] [--corrupt-block N]
+// With --pulser it is the PIP box and a pulser tool instead (Pulser.cs).
+// Usage: ToolStandIn --port PTY --data FILE [--boot] [--corrupt-block N] [--pulser]
 //   --boot              the tool starts in its bootloader
 //   --corrupt-block N   the first time flash packet N is streamed its checksum is wrong
+//   --pulser            the PIP box and a pulser tool (005_PulserBus) answer
 using System;
 using System.Globalization;
 using System.IO;
@@ -18,7 +20,7 @@ using RenreTix;
 
 namespace ToolStandIn
 {
-    public class Program
+    public partial class Program
     {
         Image img;
         string data, port;
@@ -36,10 +38,11 @@ namespace ToolStandIn
                 else if (args[i] == "--port" && i + 1 < args.Length) p.port = args[++i];
                 else if (args[i] == "--boot") p.boot = true;
                 else if (args[i] == "--corrupt-block" && i + 1 < args.Length) p.corrupt = int.Parse(args[++i]);
+                else if (args[i] == "--pulser") p.pulser = true;
                 else p.data = null;
             }
-            if (p.data == null || p.port == null) { Console.Error.WriteLine("usage: ToolStandIn --port PTY --data FILE [--boot] [--corrupt-block N]"); return 2; }
-            p.img = Image.Load(p.data);
+            if (p.data == null || p.port == null) { Console.Error.WriteLine("usage: ToolStandIn --port PTY --data FILE [--boot] [--corrupt-block N] [--pulser]"); return 2; }
+            p.img = p.pulser ? LoadPulser(p.data) : Image.Load(p.data);
             p.input = new FileStream(p.port, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
             p.output = new FileStream(p.port, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             Console.Error.WriteLine("tool stand-in ready: serial " + p.img.Eeprom[MemoryAddresses.SERIAL_NUM] + (p.boot ? ", in bootloader" : "") + ", data " + Path.GetFullPath(p.data));
@@ -106,6 +109,7 @@ namespace ToolStandIn
                 if (again) { streamAt = streamEnd = (int)Hex(s.Substring(1, 4)); Block(streamAt); return; }  // the last page asked for again
                 if (s + "\r" == GlobalSubCommands.LongRead.Stop) return;
             }
+            if (pulser && PulserCommand(s)) return;
             if (s.StartsWith(GlobalCommands.MIPBOXESCAPECHAR)) Box(s.Substring(1));
             else if (s == GlobalCommands.PING) Send("#");
             else if (s.StartsWith(GlobalCommands.KEY) && s.Length > 1) KeyCommand(s.Substring(1));
@@ -248,10 +252,12 @@ namespace ToolStandIn
         static DateTime Unpack(uint v) { return new DateTime((int)(v >> 26) + 2013, (int)(v >> 22 & 15), (int)(v >> 17 & 31), (int)(v >> 12 & 31), (int)(v >> 6 & 63), (int)(v & 63)); }
 
         // Bootloader (Bootloader.cs): commands arrive in chunks split by carriage returns, so the
-        // carriage returns are dropped and each command is taken once it has its full length.
+        // carriage returns are dropped and each command is taken once it has its full length; a letter
+        // that is no hex digit ends the pending command and may start the next.
         void BootCommand(char c)
         {
             if (c == '\r' || c == '\n') return;
+            if (line.Length > 0 && !Uri.IsHexDigit(c)) { line.Clear(); Send(Bootloader.Replies.NACK + "\r"); }   // not hex: the command is dropped
             if (line.Length == 0 && "RWPSKQTM".IndexOf(c) < 0) return;
             line.Append(c);
             string s = line.ToString();
