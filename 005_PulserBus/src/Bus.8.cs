@@ -458,6 +458,7 @@ namespace PulserBus
             savefile.PulserEEPROMList = new List<ShortEEPromData>();
             savefile.PulserStatisticsList = new List<Statistics>();
             savefile.RealTimeLogList = new List<RealTimeLog>();
+            savefile.RealTimeNotesList = new List<RealTimeNotes>();
             savefile.SerialNumber = Pulser_EEProm[(int)EEPROM.SerialNum].Data.asLong.ToString();
             savefile.CustomerSerialNumber = GetCustomerSerialNum();
             savefile.JobStartTime = GetEraseID();
@@ -480,8 +481,6 @@ namespace PulserBus
             }
             foreach (RealTimeNotes notes in rtnoteslist)
             {
-                // The notes list of the save file is never created here, so this step relies on
-                // XMLLog setting it up itself.
                 savefile.RealTimeNotesList.Add(notes);
             }
             try
