@@ -153,8 +153,7 @@ namespace PulserBus
             if (PulserConnectionState == ConnectionState.CONNECTED)
             {
                 scanfordevices = false;
-                // No command is sent here, so this reads whatever acknowledgement and reply the
-                // previous exchange left behind.
+                SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, DeviceCommands.DEVICE_SHOCK_SHOCKX);
                 if (BUSMESSAGEACK == true)
                 {
                     Port.NewLine = "\r";
