@@ -641,11 +641,11 @@ namespace PulserBus
         /// <summary>
         /// Builds a "W" write from hf using the device's readback to fill the rest of the row. Each
         /// 4-byte group goes out as three bytes, high first, and the fourth (phantom) byte is
-        /// dropped. hf.address is halved both for the read and again inside ReadBootloader.
+        /// dropped.
         /// </summary>
         public void ReadAndWriteBootloader(hexfile hf, int hfindex)
         {
-            string compareresult = ReadBootloader(hf.address / 2u);
+            string compareresult = ReadBootloader(hf.address);
             if (compareresult.Length == 0)
                 return;
             string writestringp = "W";
