@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using Xunit;
 using PBus = PulserBus.Bus;
@@ -6,9 +7,39 @@ using PEEPROM = PulserBus.EEPROM;
 
 namespace RenroVik.Tests
 {
-    // 005: the pulser bus as the server and the panels use it, without a serial port.
+    // 005: the pulser bus as the server and the panels use it, without a serial port, and its jobs
+    // through the PIP box against the pulser mode of the tool stand-in (stubs/Tool --pulser).
     public class PulserBusTests
     {
+        const string Pulser = " --pulser";
+
+        static PBus Connect()
+        {
+            var bus = NewBus();
+            Assert.Equal(PBus.ConnectToPortStatus.ConnectedToTool, bus.ConnectToPort());
+            bus.DownloadPulserEEPromSingleRead();
+            return bus;
+        }
+
+        static uint[] Eeprom(ToolTests.StandIn tool) => ToolStandIn.Image.Load(tool.Data).Eeprom;
+
+        [SocatFact]
+        public void ConnectThroughThePipBoxDownloadsTheEepromAndStampsTheDate()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                var eeprom = Eeprom(tool);
+                Assert.Equal(2.16f, bus.DongleVersion.FirmwareVersion);
+                for (int i = 0; i < PEEPROM.Notes; i++)
+                    if (i != PEEPROM.DateCommunicated) Assert.Equal(eeprom[bus.Pulser_EEProm[i].Location], bus.Pulser_EEProm[i].Data.asLong);
+                Assert.Equal((uint)PulserBus.DeviceTypes.Slick, bus.Pulser_EEProm[PEEPROM.DeviceType].Data.asLong);
+                Assert.Equal(Convert.ToUInt32(bus.DateToEEPROM(DateTime.Today), 16), eeprom[PEEPROM.DateCommunicated]);
+                bus.Disconnect();
+                Assert.Equal(PBus.ConnectionState.NOTCONNECTED, bus.PulserConnectionState);
+            }
+        }
+
         static PBus NewBus()
         {
             var bus = new PBus();
@@ -141,6 +172,172 @@ namespace RenroVik.Tests
                 bus.GetDeviceShockAndVibeAxesNumber(0, metal, PBus.MinimumFWVersionREVG.SCALESDEVICE8));
             Assert.Equal(PBus.ShockAndVibeNumberOfAxes.ShockAndVibe3Axis,
                 bus.GetDeviceShockAndVibeAxesNumber((int)PulserBus.DeviceTypes.PLASTIC_PULSER_2T22A, metal, 0f));
+        }
+
+        // A write counts only once the tool reads the same word back.
+        [SocatFact]
+        public void EepromWriteIsReadBackFromTheTool()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                Assert.True(bus.WriteToToolEEPROM(bus.Pulser_EEProm[PEEPROM.FullOpenPosition].Location, "000004D2"));
+                Assert.Equal(1234u, Eeprom(tool)[bus.Pulser_EEProm[PEEPROM.FullOpenPosition].Location]);
+                Assert.True(bus.WriteToPartSerialNum("PS-24118", PEEPROM.Part1SerialNumber0, false));
+                bus.InitPulserEEProm();
+                bus.InitDeviceTypeEEProm((uint)PulserBus.DeviceTypes.Slick);
+                bus.DownloadPulserPartSerialNumberEEProm();
+                Assert.Equal("PS-24118", bus.GetPartSerialNum(PEEPROM.Part1SerialNumber0));
+            }
+        }
+
+        [SocatFact]
+        public void LiveReadingsComeFromTheTool()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                var image = ToolStandIn.Image.Load(tool.Data);
+                Assert.Equal(image.Temperature, bus.GetTemperature());
+                Assert.Equal(image.Voltage, bus.GetVoltage(), 3);
+                Assert.Equal(image.Eeprom[PEEPROM.JobEnergyUsed] & 0xFFFF, bus.GetEnergyCount());
+                int last = (int)image.Eeprom[PEEPROM.PowerCycle] - 1;
+                Func<int, int> word = at => image.Flash[last * 88 + at] << 8 | image.Flash[last * 88 + at + 1];
+                Assert.Equal(new[] { (ushort)word(68), (ushort)word(72) }, bus.GetShockValues());
+                Assert.Equal(word(38) / 4, bus.GetShockandVibrationValues().vibrationaxial);
+                Assert.True(bus.SetTime());
+                Assert.InRange(bus.GetTime(), DateTime.Now.AddSeconds(-5), DateTime.Now.AddSeconds(1));
+                Assert.Equal(image.BoxCurrent, bus.GetUncalibratedCurrentByComboard());
+            }
+        }
+
+        // Open and close limits share one EEPROM word: open in the low half, close in the high half.
+        [SocatFact]
+        public void MotorSettingsWrittenAreReadBackAndBurnt()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                bus.SetAbsolutePosition(300);
+                bus.RotateMotorDistance(1, 25, 5, 1);
+                Assert.Equal(325, bus.GetAbsolutePosition());
+                Assert.True(bus.SetOpenAccelerationStallLimit(40, true) && bus.SetCloseAccelerationStallLimit(45, true));
+                Assert.Equal(40, bus.GetOpenAccelerationStallLimit());
+                Assert.Equal(45, bus.GetCloseAccelerationStallLimit());
+                Assert.Equal(0x002D0028u, Eeprom(tool)[bus.Pulser_EEProm[PEEPROM.OpenStallCountAcceleration].Location]);
+                Assert.True(bus.SetPulseMode(PBus.PulseMode.TimingMode));
+                Assert.Equal(PBus.PulseMode.TimingMode, bus.GetPulseMode());
+                bus.SetHallAlive(new PBus.Halls { HallA = true, HallC = true });
+                var alive = bus.GetHallAlive();
+                Assert.True(alive.HallA && !alive.HallB && alive.HallC);
+            }
+        }
+
+        [SocatFact]
+        public void FlowSwitchSettingsLandInTheTool()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                Assert.True(bus.SetFlowXThreshold(420) && bus.SetFlowUse(5));
+                var eeprom = Eeprom(tool);
+                Assert.Equal(420u, eeprom[bus.Pulser_EEProm[PEEPROM.FlowXThreshold].Location]);
+                Assert.Equal(5u, eeprom[bus.Pulser_EEProm[PEEPROM.FlowUseAxes].Location]);
+                Assert.True(bus.SetFlowState(PBus.FlowState.On));
+                Assert.Equal((int)PBus.FlowState.On, bus.GetFlowState());
+            }
+        }
+
+        [SocatFact]
+        public void PulsesAreCountedByTheToolAndDebugFlagsAcknowledged()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                uint before = bus.Pulser_EEProm[PEEPROM.JobNumPulses].Data.asLong;
+                bus.SetOpenPosition(120, false);
+                bus.SetClosePosition(80, false);
+                bus.PulseByBusCommand();
+                Assert.Equal(before + 1, Eeprom(tool)[bus.Pulser_EEProm[PEEPROM.JobNumPulses].Location]);
+                var times = bus.GetPulseTimes();
+                Assert.Equal(120, times.timetoopen);
+                Assert.Equal(80, times.timetoclose);
+                bus.MemoryDebugFlagOn();
+                Assert.True(bus.BUSMESSAGEACK);
+                bus.AllDebugFlagOff();
+                Assert.True(bus.BUSMESSAGEACK);
+            }
+        }
+
+        // Statistics come from the L stream; the log pages they point at parse with good checksums.
+        [SocatFact]
+        public void StatisticsAndLogComeFromTheFlash()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                bus.PopulateStatistics(bus.ConnectTime, 3);
+                var flash = ToolStandIn.Image.Load(tool.Data).Flash;
+                Assert.Equal((int)bus.Pulser_EEProm[PEEPROM.PowerCycle].Data.asLong, bus.MAXPOWERCYCLECOUNT);
+                var s = bus.Pulser_Statistics[bus.MAXPOWERCYCLECOUNT - 1];
+                Assert.True(s.exists && s.checksumcorrect && s.EraseId == 3);
+                int at = (bus.MAXPOWERCYCLECOUNT - 1) * 88;
+                Assert.Equal((uint)(flash[at + 9] << 24 | flash[at + 10] << 16 | flash[at + 11] << 8 | flash[at + 12]), s.numpulses);
+                var log = flash.Skip((int)s.startbyte).Take((int)s.bytelength).ToArray();
+                bus.ParseRealTimeLog(log, s.powercycle, log.Length, false, s.starttime);
+                Assert.NotEmpty(bus.rttemperaturelist);
+                Assert.All(bus.rtloglist, l => Assert.True(l.checksumcorrect));
+            }
+        }
+
+        [SocatFact]
+        public void ErasingThePagesStampsTheEraseIdAndClearsThePowerCycles()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser))
+            {
+                var bus = Connect();
+                Assert.True(bus.EraseMemory(1));
+                var eeprom = Eeprom(tool);
+                Assert.Equal(0u, eeprom[bus.Pulser_EEProm[PEEPROM.PowerCycle].Location]);
+                Assert.Equal(bus.Pulser_EEProm[PEEPROM.EraseID].Data.asLong, eeprom[bus.Pulser_EEProm[PEEPROM.EraseID].Location]);
+                Assert.InRange(bus.GetEraseID(), DateTime.Now.AddMinutes(-1), DateTime.Now);
+            }
+        }
+
+        [Fact]
+        public void JobFileWithANoteOpensAgain()
+        {
+            var bus = NewBus();
+            bus.Pulser_EEProm[PEEPROM.SerialNum].Data.asLong = 24118;
+            bus.rtnoteslist.Add(new PBus.RealTimeNotes { ID = 1, logtime = new DateTime(2026, 1, 2), notes = "valve checked" });
+            string dir = Path.Combine(Path.GetTempPath(), "pulser-" + Guid.NewGuid().ToString("N")), file = Path.Combine(dir, "job.pulser");
+            try
+            {
+                Assert.True(bus.SaveFile(file));
+                var opened = NewBus();
+                Assert.True(opened.OpenFile(file));
+                Assert.Equal(24118u, opened.Pulser_EEProm[PEEPROM.SerialNum].Data.asLong);
+                Assert.Equal("valve checked", Assert.Single(opened.rtnoteslist).notes);
+            }
+            finally { Directory.Delete(dir, true); }
+        }
+
+        [SocatFact]
+        public void BootloaderBurnsTheHexFileIntoProgramMemory()
+        {
+            using (var tool = new ToolTests.StandIn(Pulser + " --boot"))
+            {
+                var bus = NewBus();
+                Assert.Equal(PBus.ConnectToPortStatus.DeviceIsInBootloaderMode, bus.ConnectToPort());
+                bus.ImportHexFileForBootloaderFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/firmware.hex"));
+                Assert.True(bus.ConnectToBootloader() && bus.PushBootloaderData());
+                var first = bus.ParsedHex.First(h => h.tt == 0);
+                Assert.StartsWith(first.hex[2].ToString("X2") + first.hex[1].ToString("X2") + first.hex[0].ToString("X2"), bus.ReadBootloader(first.address));
+                var program = ToolStandIn.Image.Load(tool.Data).Program;
+                Assert.Equal(first.hex[2] << 16 | first.hex[1] << 8 | first.hex[0], program[program.IndexOf((int)first.address / 2) + 1]);
+                bus.BootProgramBootloader();
+                Assert.True(bus.DisconnectFromBootloader());
+            }
         }
     }
 }
