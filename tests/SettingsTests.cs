@@ -31,7 +31,7 @@ namespace RenroVik.Tests
             typeof(MIP).Assembly.GetType("RenroVik.Program").GetField("MainForm").SetValue(null, mip);
             try
             {
-                // Saving the login alone (LoginScreen's saved credentials) keeps the units at their defaults.
+                // Saving another setting alone keeps the units at their defaults.
                 var login = (ApplicationSettingsBase)Activator.CreateInstance(SettingsType, true);
                 login["Username"] = "ann";
                 login.Save();
