@@ -18,6 +18,7 @@ case "${1:-test}" in
     total=$(grep -o 'Total: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0)
     failed=$(( $(grep -o 'Failed: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0) + $(grep -o 'Errors: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0) ))
     skipped=$(grep -o 'Skipped: [0-9]*' "$out" | tail -1 | grep -o '[0-9]*' || echo 0)
+    grep -A8 '\[FAIL\]' "$out" || true   # the failures again at the end, where a log's tail shows them
     echo "$(( total - failed - skipped )) passed, $failed failed, $skipped skipped"
     [ "$total" -gt 0 ] && exit $rc || exit 1
     ;;

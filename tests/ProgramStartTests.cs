@@ -15,6 +15,7 @@ namespace RenroVik.Tests
         // that window and waits for Main to return; gives the window's type.
         static Type FirstWindow()
         {
+            new WindowsFormsSynchronizationContext();   // WinForms set up on the tests' thread first, as in OpenDataTests
             MethodInfo main = typeof(MIP).Assembly.GetType("RenroVik.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             Exception error = null;
             var ui = new Thread(() => { try { main.Invoke(null, null); } catch (Exception e) { error = e; } });
@@ -24,7 +25,7 @@ namespace RenroVik.Tests
             for (int i = 0; i < 900 && shown == null && ui.IsAlive; i++)
             {
                 Thread.Sleep(100);
-                shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is Loader2));
+                shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.IsHandleCreated && !(f is Loader2));
             }
             Assert.True(shown != null, "no window opened: " + error);
             shown.BeginInvoke(new Action(shown.Close));

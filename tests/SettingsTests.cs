@@ -82,6 +82,7 @@ namespace RenroVik.Tests
             File.WriteAllText(version, "4.1.0");
             MIP mip = null;
             var shown = new ManualResetEventSlim();
+            new WindowsFormsSynchronizationContext();   // WinForms set up on the tests' thread first, as in OpenDataTests
             var ui = new Thread(() =>
             {
                 mip = new MIP();
