@@ -47,11 +47,12 @@ namespace RenroVik.Tests
 
         static void Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Private).Invoke(o, args);
 
-        // Pumps the UI thread (the workers Invoke the status bar) until the workers are done.
+        // Pumps the UI thread (the workers Invoke the status bar) until the workers are done, the
+        // status loop too: xunit waits for a worker left running and goes on from its thread.
         void UntilSavedAndUploaded()
         {
             var logs = mip.myLogsPanel;
-            Assert.True(Until(() => !((BackgroundWorker)Field(logs, "bgwSaveFile")).IsBusy && !((BackgroundWorker)Field(logs, "bgwUploadToSQL")).IsBusy, 60), "timed out");
+            Assert.True(Until(() => new[] { "bgwSaveFile", "bgwUploadToSQL", "bgwUpdateGui" }.All(w => !((BackgroundWorker)Field(logs, w)).IsBusy), 60), "timed out");
         }
 
         // Answers the next TimeSet popup: edits it and saves.
