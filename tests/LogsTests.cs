@@ -31,6 +31,7 @@ namespace RenroVik.Tests
             Directory.CreateDirectory(dir);
             mip.currentuser = new Users { SecurityClearance = SecurityClearance.Admin };
             mip.myServer.SetupConnectionStringToNewDatabase();
+            Thread.Sleep(1000 - DateTime.Now.Millisecond);   // a second of its own: Where tells this test's rows from the last test's
             mip.ConnectTime = DateTime.Now;
             bus.PopulateStatistics(mip.ConnectTime, bus.Metatron_EEProm[EEPROM.EraseID].Data.asSignedLong);
             for (byte pc = 0; pc < 3; pc++) { bus.RemovePowerCycleFromMemoryLog(pc); bus.Metatron_Statistics[pc].downloaded = bus.Metatron_Statistics[pc].uploaded = false; }
@@ -91,7 +92,7 @@ namespace RenroVik.Tests
         }
 
         object[] Sql(string sql) { using (var c = new SqlConnection(mip.myServer.connectionstring)) { c.Open(); var r = new SqlCommand(sql, c).ExecuteReader(); r.Read(); var v = new object[r.FieldCount]; r.GetValues(v); return v; } }
-        string Where(int pc) => " WHERE SerialNumber = 24117 AND PowerCycle = " + pc + " AND ConnectionTime BETWEEN '" + mip.ConnectTime.AddSeconds(-1).ToString("yyyy-MM-dd HH:mm:ss") + "' AND '" + mip.ConnectTime.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
+        string Where(int pc) => " WHERE SerialNumber = 24117 AND PowerCycle = " + pc + " AND ConnectionTime BETWEEN '" + mip.ConnectTime.ToString("yyyy-MM-dd HH:mm:ss") + "' AND '" + mip.ConnectTime.AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss") + "'";
         string Table => "[" + mip.myServer.GetRealTimeLogTableName(mip.ConnectTime) + "]";
 
         [SocatFact]
