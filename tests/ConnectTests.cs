@@ -73,7 +73,7 @@ namespace RenroVik.Tests
         }
 
         // J5 with no server at the start: the statistics go to an XML backup, which the next start
-        // with the server reachable puts into the Statistics table and removes.
+        // with the server reachable puts into the Statistics table and removes; J7 opens it.
         [SocatFact]
         public void OfflineStatisticsBackupReachesTheServerAtTheNextOnlineStart()
         {
@@ -94,6 +94,13 @@ namespace RenroVik.Tests
                     using (new MIP())   // the next start: its ping finds the server
                         Assert.True(Until(() => !File.Exists(backup), 30), "the backup was not uploaded");
                     Assert.Equal(statisticsRows + connected.Metatron_Statistics.Count(s => s.exists), Rows(mip, "Statistics", serial));
+                    // J7: the remote open of that connection reads the replayed rows back, as OpenRemoteData does.
+                    var remote = new PulserServer.Server { myMetatronBusp = new Bus() };
+                    remote.SetupConnectionStringToNewDatabase();
+                    remote.myMetatronBusp.Initialize();
+                    var row = remote.GetAvailableMetatronLogs(serial, null, new System.Collections.Generic.List<long> { serial }).Rows[0];
+                    remote.PullMetatronStatistics((int)serial, Convert.ToDateTime(row["Connect Time"]));
+                    Assert.Equal(connected.Metatron_Statistics.Where(s => s.exists).Select(s => s.powercycle), remote.myMetatronBusp.Metatron_Statistics.Where(s => s.exists).Select(s => s.powercycle));
                 }
                 finally
                 {

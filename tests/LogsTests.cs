@@ -222,6 +222,25 @@ namespace RenroVik.Tests
             Assert.Equal(start, Convert.ToDateTime(Sql("SELECT StartTime FROM [Statistics]" + Where(0))[0]));
         }
 
+        // J25 across the dialog's modes: an hour picked in 24-hour mode keeps its half of the day
+        // when the dialog goes back to am-pm, whatever the am/pm box said before.
+        [SocatFact]
+        public void HoursPickedInTwentyFourHourModeKeepAmOrPmAfterTheSwitch()
+        {
+            foreach (var hour in new[] { Tuple.Create(21, "am"), Tuple.Create(9, "pm") })
+            {
+                EditStartTime(0, time =>
+                {
+                    ((ComboBox)Field(time, "cmboAMPM")).SelectedValue = hour.Item2;
+                    Click(time, "rb_24hour_Click");
+                    ((ComboBox)Field(time, "cmboHours")).SelectedValue = hour.Item1;
+                    ((ComboBox)Field(time, "cmboMinutes")).SelectedValue = 58;
+                    Click(time, "rb_AMPM_Click");
+                });
+                Assert.Equal(hour.Item1.ToString("00") + ":58", bus.Metatron_Statistics[0].starttime.ToString("HH:mm"));
+            }
+        }
+
         // The text a PDF's pages draw: its fonts write glyph numbers, which their ToUnicode ranges read back.
         static string PdfText(string file)
         {

@@ -198,6 +198,7 @@ namespace RenroVik.Tests
             {
                 var bus = Connect();
                 var image = ToolStandIn.Image.Load(tool.Data);
+                Assert.Equal(image.Gamma, bus.GetGamma());   // first, with the line end a connect leaves
                 Assert.Equal(image.Temperature, bus.GetTemperature());
                 Assert.Equal(image.Voltage, bus.GetVoltage(), 3);
                 Assert.Equal(image.Eeprom[PEEPROM.JobEnergyUsed] & 0xFFFF, bus.GetEnergyCount());
@@ -218,6 +219,8 @@ namespace RenroVik.Tests
             using (var tool = new ToolTests.StandIn(Pulser))
             {
                 var bus = Connect();
+                bus.TurnHallsOn();
+                Assert.Contains((byte)1, bus.GetHalls());   // first, with the line end a connect leaves
                 bus.SetAbsolutePosition(300);
                 bus.RotateMotorDistance(1, 25, 5, 1);
                 Assert.Equal(325, bus.GetAbsolutePosition());

@@ -245,14 +245,18 @@ namespace RenroVik.Tests
             Assert.Equal("Acme " + customer, row["CustomerName"]);
         }
 
+        // ExecuteSql's batches of 100 rows and the typed pushes' batches of 1000, each a whole number of batches.
         [Fact]
-        public void ExecuteSqlInsertsAWholeNumberOfBatches()
+        public void BatchedInsertsOfAWholeNumberOfBatchesAnswerTrue()
         {
             var server = SqlServer();
             int first = random.Next(10000, 100000000);
             var values = Enumerable.Range(first, 100).Select(n => "(" + n + ", 'batch')").ToList();
             Assert.True(server.ExecuteSql(" INSERT INTO [Customers] ([CustomerNumber],[CustomerName]) VALUES ", values));
             Assert.Equal(100, Count(server, "[Customers] WHERE [CustomerNumber] BETWEEN " + first + " AND " + (first + 99)));
+            var records = Enumerable.Range(0, 1000).Select(i => new Bus.RealTimeTemperature { powercycle = 1, logtime = connect.AddSeconds(i), temperature = 20, checksumcorrect = true }).ToList();
+            Assert.True(server.PushRealTimeLogTemperature(records, first, 9, connect));
+            Assert.Equal(1000, Count(server, "[RealTimeLogTemperature] WHERE [SerialNumber] = " + first));
         }
 
         [Fact]
@@ -273,8 +277,9 @@ namespace RenroVik.Tests
                 Assert.True(server.IsSerialNumberFileUploaded(type, serial, connect, "job.txt"));
                 Assert.True(server.DownloadFTPFile(file).downloaded);
                 Assert.Equal("job", File.ReadAllText(file.LocalPath));
-                server.DeleteFTPFile(file.RemoteDirectory, file.FileName);
+                Assert.True(server.DeleteFTPFile(file.RemoteDirectory, file.FileName));
                 Assert.False(server.IsFileUploaded(file.RemoteDirectory, file.FileName));
+                Assert.False(server.DeleteFTPFile(file.RemoteDirectory, file.FileName));
             }
             finally
             {

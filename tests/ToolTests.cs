@@ -141,9 +141,10 @@ namespace RenroVik.Tests
             using (var tool = new StandIn())
             {
                 var bus = Connect();
-                Assert.True(bus.WriteToToolNotes("Seal replaced"));
+                string note = "Seal replaced" + new string('.', 247);   // 260 characters
+                Assert.True(bus.WriteToToolNotes(note));
                 Assert.Equal(0x5365616Cu, ToolStandIn.Image.Load(tool.Data).Eeprom[768]);   // "Seal"
-                Assert.Equal("Seal replaced", bus.ReadToolNotes());
+                Assert.Equal(note, bus.ReadToolNotes());
             }
         }
 

@@ -1182,7 +1182,7 @@ namespace RenreTix
             // The words are laid out as in WriteStringToEEPROM. The word after the text is written
             // as well, so an 0xFF byte always ends the note, unless the note ends exactly on a
             // word boundary, in which case that word is all 0xFF.
-            for (int i = 0; i < data.Length + 1; i++)
+            for (int i = 0; i < Math.Min(data.Length + 1, 1024 / 4); i++)
             {
                 string eepromString = "";
                 eepromString += databytes[4 * i].ToString("X2");

@@ -381,6 +381,7 @@ namespace PulserBus
             System.Threading.Thread.Sleep(100);
             if (BUSMESSAGEACK == true)
             {
+                Port.NewLine = "\r";
                 try
                 {
                     // Byte0 to Byte2 overlap asLong in BusBuffer, so they must be read after
@@ -411,6 +412,7 @@ namespace PulserBus
             SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, DeviceCommands.PULSER_GETGAMMACOUNTS);
             if (BUSMESSAGEACK == true)
             {
+                Port.NewLine = "\r";
                 try
                 {
                     uint temp = Convert.ToUInt32(Port.ReadLine(), 16);

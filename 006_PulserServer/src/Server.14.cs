@@ -835,9 +835,9 @@ namespace PulserServer
                 request.Method = WebRequestMethods.Ftp.DeleteFile;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 Console.WriteLine("Delete status: {0}", response.StatusDescription);
-                // Only a CommandOK reply counts as deleted. Any other reply or exception returns
-                // false.
-                if (response.StatusCode == FtpStatusCode.CommandOK)
+                // A CommandOK or FileActionOK (250, the usual DELE reply) counts as deleted. Any
+                // other reply or exception returns false.
+                if (response.StatusCode == FtpStatusCode.CommandOK || response.StatusCode == FtpStatusCode.FileActionOK)
                 {
                     response.Close();
                     return result = true;

@@ -73,7 +73,7 @@ namespace PulserServer
                         // The last record sends whatever rows have built up since the previous
                         // batch.
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -173,7 +173,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -257,7 +257,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -340,7 +340,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -418,7 +418,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -499,7 +499,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -579,7 +579,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;
@@ -666,7 +666,7 @@ namespace PulserServer
                             values = preamble;
                         }
                         if (i == rtl.Count() - 1) {
-                            if (values != String.Empty) {
+                            if (values != preamble) {
                                 values = values.Remove(values.Length - 1);
                                 if (ExecuteSql(values) == false)
                                     result = false;

@@ -208,8 +208,8 @@ namespace PulserServerExample
             data = server.DownloadFTPFile(data);
             fails += Check(data.downloaded && File.ReadAllBytes(data.LocalPath).SequenceEqual(File.ReadAllBytes(file)), "DownloadFTPFile to " + data.LocalPath);
             fails += Check(server.CreateFTPFolder(type, serial + 1), "CreateFTPFolder " + (serial + 1));
-            server.DeleteFTPFile(data.RemoteDirectory, data.FileName);
-            return fails + Check(!server.IsFileUploaded(data.RemoteDirectory, data.FileName), "DeleteFTPFile: gone from the server");
+            fails += Check(server.DeleteFTPFile(data.RemoteDirectory, data.FileName), "DeleteFTPFile");
+            return fails + Check(!server.IsFileUploaded(data.RemoteDirectory, data.FileName), "gone from the server");
         }
 
         // g: the company folder's old layout (loose files, "Pulser Files") moved into Assets.

@@ -187,6 +187,11 @@ namespace RenroVik.UserControls
                     }
                     break;
                 case HourFunction.ampm:
+                    // Coming from the 24-hour list, the hour itself sets the am/pm box: 21 is pm.
+                    if (!cmboAMPM.Visible && hrs != "")
+                    {
+                        cmboAMPM.SelectedValue = origval >= 12 ? "pm" : "am";
+                    }
                     lblAMPM.Visible = true;
                     cmboAMPM.Visible = true;
                     // Puts 12 first, so the list reads 12, 1, 2 … 11.
