@@ -80,7 +80,7 @@ namespace Directional
             float G = CalculateTotalGravityField(GX, GY, GZ);
             float H = CalculateTotalMagneticField(HX, HY, HZ);
 
-            float sin_delta = (HX*GX - HY*GY + HZ*GZ)/G;
+            float sin_delta = (HX*GX + HY*GY + HZ*GZ)/G;
             float delta;
             delta = (float)Math.Atan2(sin_delta, Math.Sqrt(H*H-sin_delta*sin_delta));
             delta = (float)radtodeg * delta;
