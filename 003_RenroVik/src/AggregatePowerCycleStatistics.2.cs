@@ -285,9 +285,9 @@ namespace RenroVik
                 offset_x = justify;
                 gfx.DrawString("Minimum Temperature", fontMediumBold, XBrushes.Black,
                    new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
-                // The "#.##" format has no required digits, so 0 prints as an empty string and 0.5
-                // prints as ".5".
-                strtopass = mintemp.ToString("#.##");
+                // The "0.##" format keeps at least one digit before the point, so 0 prints as "0" and 0.5
+                // prints as "0.5".
+                strtopass = mintemp.ToString("0.##");
                 offset_x = 300 + justify;
                 gfx.DrawString(strtopass, fontMediumRegular, XBrushes.Black,
                     new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
@@ -296,7 +296,7 @@ namespace RenroVik
                 offset_x = justify;
                 gfx.DrawString("Maximum Temperature", fontMediumBold, XBrushes.Black,
                    new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
-                strtopass = maxtemp.ToString("#.##");
+                strtopass = maxtemp.ToString("0.##");
                 offset_x = 300 + justify;
                 gfx.DrawString(strtopass, fontMediumRegular, XBrushes.Black,
                     new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
@@ -305,7 +305,7 @@ namespace RenroVik
                 offset_x = justify;
                 gfx.DrawString("Minimum Voltage", fontMediumBold, XBrushes.Black,
                    new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
-                strtopass = minvoltage.ToString("#.##");
+                strtopass = minvoltage.ToString("0.##");
                 offset_x = 300 + justify;
                 gfx.DrawString(strtopass, fontMediumRegular, XBrushes.Black,
                     new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
@@ -314,7 +314,7 @@ namespace RenroVik
                 offset_x = justify;
                 gfx.DrawString("Maximum Voltage", fontMediumBold, XBrushes.Black,
                    new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
-                strtopass = maxvoltage.ToString("#.##");
+                strtopass = maxvoltage.ToString("0.##");
                 offset_x = 300 + justify;
                 gfx.DrawString(strtopass, fontMediumRegular, XBrushes.Black,
                     new XRect(offset_x, offset_y, 100, 50), XStringFormats.TopLeft);
@@ -655,7 +655,7 @@ namespace RenroVik
                 // Restores the dark display colours (37, 37, 38) for the on-screen view.
                 VibAxialChart.ChartElement.BackColor = System.Drawing.Color.FromArgb((byte)37, (byte)37, (byte)38);
                 VibAxialChart.ChartElement.BorderColor = System.Drawing.Color.FromArgb((byte)37, (byte)37, (byte)38);
-                VibAxialChart.ShowTitle = false;
+                VibAxialChart.ShowTitle = true;
 
                 VibLateralChart.ChartElement.BackColor = System.Drawing.Color.FromArgb((byte)37, (byte)37, (byte)38);
                 VibLateralChart.ChartElement.BorderColor = System.Drawing.Color.FromArgb((byte)37, (byte)37, (byte)38);
@@ -821,6 +821,8 @@ namespace RenroVik
                 // This uses the lateral bitmap captured earlier, while the chart still had the
                 // print colours.
                 gfx.DrawImage(xImageobardisplay_lateral, 125, offset_y);
+                bmobardisplay.Dispose();
+                bmobardisplay_lateral.Dispose();
 
                 printfooter(gfx, offset_x, bottom, newPage, lineinc, justify, fontSmallRegular, timestamp, timestampformatdisplay);
 
