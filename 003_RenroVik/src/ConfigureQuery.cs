@@ -129,6 +129,7 @@ namespace RenroVik {
                     if (this.mytextbox.Text.Length > 0x10) {
                         MessagePanel panel = new MessagePanel("job string is too long. max of 16 characters", "", "OK", "");
                         panel.ShowDialog();
+                        panel.Dispose();
                     } else {
                         this.returnvalue = this.mytextbox.Text;
                         this.Result = ConfigureQuery.QueryResult.OK;
@@ -141,6 +142,7 @@ namespace RenroVik {
                         MessagePanel panel2 = new MessagePanel("location string is too long. max of 16 characters",
                                                                "", "OK", "");
                         panel2.ShowDialog();
+                        panel2.Dispose();
                     } else {
                         this.returnvalue = this.mytextbox.Text;
                         this.Result = ConfigureQuery.QueryResult.OK;
@@ -158,6 +160,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel3 = new MessagePanel("something wrong with pulse width value", "", "OK", "");
                         panel3.ShowDialog();
+                        panel3.Dispose();
                         break;
                     }
                     // Only exact double equality is used, so "0.6", "0.60" and "0.600" all parse
@@ -172,6 +175,7 @@ namespace RenroVik {
                                                                " is not an allowed value.\r\n\r\n only 0.250, 0.375, 0.500, 0.600, 0.800, 1.000, 1.200, 1.500 and 2.000 are allowed",
                                                                "", "OK", "");
                         panel4.ShowDialog();
+                        panel4.Dispose();
                     }
                     break;
                     }
@@ -184,6 +188,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel5 = new MessagePanel("something wrong with txdt value", "", "OK", "");
                         panel5.ShowDialog();
+                        panel5.Dispose();
                         break;
                     }
                     // Both ends are inclusive: "15" and "120" pass, while "14.9" and "120.5" are
@@ -197,6 +202,7 @@ namespace RenroVik {
                                                                " is out of range\r\n\r\n transmit delay needs to be between 15 and 120",
                                                                "", "OK", "");
                         panel6.ShowDialog();
+                        panel6.Dispose();
                     }
                     break;
                     }
@@ -209,6 +215,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel7 = new MessagePanel("something wrong with inc threshold value", "", "OK", "");
                         panel7.ShowDialog();
+                        panel7.Dispose();
                         break;
                     }
                     // The range 0 to 45 is inclusive. Fractions such as "12.5" pass. "-0" parses
@@ -222,6 +229,7 @@ namespace RenroVik {
                                                                " is out of range\r\n\r\n inc threshold needs to be between 0 and 45",
                                                                "", "OK", "");
                         panel8.ShowDialog();
+                        panel8.Dispose();
                     }
                     break;
                     }
@@ -234,6 +242,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel9 = new MessagePanel("something wrong with survey delay time value", "", "OK", "");
                         panel9.ShowDialog();
+                        panel9.Dispose();
                         break;
                     }
                     // Accepts 5 to 60 inclusive, fractions included. For example "4.99" fails and
@@ -247,6 +256,7 @@ namespace RenroVik {
                                                                 " is out of range\r\n\r\n survey delay time needs to be between 5 and 60",
                                                                 "", "OK", "");
                         panel10.ShowDialog();
+                        panel10.Dispose();
                     }
                     break;
                     }
@@ -260,6 +270,7 @@ namespace RenroVik {
                         MessagePanel panel11 =
                             new MessagePanel("something wrong with gamma update rate value", "", "OK", "");
                         panel11.ShowDialog();
+                        panel11.Dispose();
                         break;
                     }
                     if ((num <= 50.0) && (num >= 1.0)) {
@@ -271,6 +282,7 @@ namespace RenroVik {
                                                                 " is out of range\r\n\r\n gamma update rate needs to be between 1 and 50",
                                                                 "", "OK", "");
                         panel12.ShowDialog();
+                        panel12.Dispose();
                     }
                     break;
                     }
@@ -284,6 +296,7 @@ namespace RenroVik {
                         MessagePanel panel13 =
                             new MessagePanel("something wrong with gamma gain value", "", "OK", "");
                         panel13.ShowDialog();
+                        panel13.Dispose();
                         break;
                     }
                     // The lower bound 0.1 is the same double that "0.1" parses to, so "0.1" passes
@@ -297,6 +310,7 @@ namespace RenroVik {
                                                                 " is out of range\r\n\r\n gamma gain needs to be between 0.1 and 20",
                                                                 "", "OK", "");
                         panel14.ShowDialog();
+                        panel14.Dispose();
                     }
                     break;
                     }
@@ -314,6 +328,7 @@ namespace RenroVik {
                         MessagePanel panel15 =
                             new MessagePanel("something wrong with for loop iteration value.", "", "OK", "");
                         panel15.ShowDialog();
+                        panel15.Dispose();
                         break;
                     }
                     // Allows 1 to 255 inclusive, so "0" and "256" are rejected after parsing.
@@ -326,6 +341,7 @@ namespace RenroVik {
                                                                 " is out of range\r\n\r\n for loop iteration value needs to be between 1 and 255",
                                                                 "", "OK", "");
                         panel16.ShowDialog();
+                        panel16.Dispose();
                     }
                     break;
                     }
@@ -340,6 +356,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel17 = new MessagePanel("something wrong with the input string", "", "OK", "");
                         panel17.ShowDialog();
+                        panel17.Dispose();
                         break;
                     }
                     this.returnvalue = this.mytextbox.Text;
@@ -355,6 +372,7 @@ namespace RenroVik {
                     } catch {
                         MessagePanel panel18 = new MessagePanel("something wrong with the input string", "", "OK", "");
                         panel18.ShowDialog();
+                        panel18.Dispose();
                         break;
                     }
                     this.returnvalue = this.mytextbox.Text;
