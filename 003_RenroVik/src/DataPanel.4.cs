@@ -131,12 +131,16 @@ namespace RenroVik
           // serialize Product object in to XML Format.
           XmlSerializer tempser = new XmlSerializer(typeof(RenreTix.Bus.MemoryLog));
           // The chosen file is created, or overwritten if it exists.
-          StreamWriter writer = new StreamWriter(usepath);
-          tempser.Serialize(writer, templog);
-          writer.Close();
+          using (StreamWriter writer = new StreamWriter(usepath))
+          {
+            tempser.Serialize(writer, templog);
+          }
         }
-        catch
+        catch (System.Exception exc)
         {
+          Program.MainForm.SetProgressBarText("data did not save to file. exception: " + exc.Message.ToString());
+          MessagePanel message = new MessagePanel("data did not save to file. exception: " + exc.Message.ToString(), "", "OK", "");
+          message.ShowDialog();
         }
 
       }
