@@ -214,17 +214,26 @@ namespace RenroVik
                 columnLeft = sideMargin;
                 // The same `now` value builds the path for both the save and the load, so the two
                 // calls refer to the same file. The name holds only hour, minute and second.
-                temperaturechart.SaveImage(Path.GetTempPath()+ "temp" + now.ToString("hhmmss") + ".bmp", System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp);
-                XImage img2 = XImage.FromFile(Path.GetTempPath() + "temp" + now.ToString("hhmmss") + ".bmp");
-                // The image is drawn 100 points tall, but the cursor advances 150 + 17 below. The
-                // extra space separates the chart from the band table.
-                gfxtemp.DrawImage(img2, columnLeft, currentLine, pagetemp.Width - sideMargin*2, 100);
+                string tempimage = Path.GetTempPath() + "temp" + now.ToString("hhmmss") + ".bmp";
+                try
+                {
+                    temperaturechart.SaveImage(tempimage, System.Windows.Forms.DataVisualization.Charting.ChartImageFormat.Bmp);
+                    using (XImage img2 = XImage.FromFile(tempimage))
+                    {
+                        // The image is drawn 100 points tall, but the cursor advances 150 + 17 below. The
+                        // extra space separates the chart from the band table.
+                        gfxtemp.DrawImage(img2, columnLeft, currentLine, pagetemp.Width - sideMargin*2, 100);
+                    }
+                }
+                finally
+                {
+                    temperaturechart.BackColor = savecolor;
+                    temperaturechart.ChartAreas[0].BackColor = savecolor2;
+                    temperaturechart.ForeColor = savecolor3;
+                    temperaturechart.BorderlineWidth = borderwidth;
+                    File.Delete(tempimage);
+                }
                 currentLine += 150 + lineheight;
-
-                temperaturechart.BackColor = savecolor;
-                temperaturechart.ChartAreas[0].BackColor = savecolor2;
-                temperaturechart.ForeColor = savecolor3;
-                temperaturechart.BorderlineWidth = borderwidth;
 
                 string highest = Bus.DataToString(Program.MainForm.myBus.Metatron_EEProm[EEPROM.HighestTemperature],2);
                 // Takes the last two characters of the highest-temperature text as the unit suffix
