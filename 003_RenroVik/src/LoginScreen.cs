@@ -77,6 +77,7 @@ namespace RenroVik
                                 NewPassword.myServer = myServer;
                                 NewPassword.currentuser = currentuser;
                                 NewPassword.ShowDialog();
+                                NewPassword.Dispose();
                             }
                             return true;
                         }
@@ -159,6 +160,7 @@ namespace RenroVik
                         NewPassword.currentuser = currentuser;
                         NewPassword.Mode = ChangePasswordScreen.PasswordMode.LoginScreen;
                         NewPassword.ShowDialog();
+                        NewPassword.Dispose();
                     }
                     else if (CB_SavePassword.Checked)
                     {
@@ -214,6 +216,7 @@ namespace RenroVik
                 string message = "If the username exists, an email will be sent to the email entered above in the next few minutes with instructions.  If you do not get an email, please contact westbrook for a username.";
                 query2.Setup(UserQuery.Style.Single, message, "ok");
                 query2.ShowDialog(this);
+                query2.Dispose();
             }
 
         }
