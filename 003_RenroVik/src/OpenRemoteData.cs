@@ -94,6 +94,7 @@ namespace RenroVik
 
             if (pulserlogsdt == null)
             {
+                radGridView1.DataSource = null;
                 radGridView1.CurrentRow = null;
                 
 
@@ -149,16 +150,14 @@ namespace RenroVik
         // Open
         private void Button_Open_Click(object sender, EventArgs e)
         {
-            // Set before the row check, so it stays false even when nothing is selected and the
-            // form stays open.
-            Program.MainForm.FileisOpen = false;
-
-            buttonstate = ButtonStates.Open;
-
             Cursor.Current = Cursors.WaitCursor;
 
             if (radGridView1.SelectedRows.Count > 0)
             {
+                // Set only once a row is selected, so nothing changes while the form stays open.
+                Program.MainForm.FileisOpen = false;
+
+                buttonstate = ButtonStates.Open;
 
                 // Cells are read by column name, so the server table must have SN, EraseID, Logs
                 // Downloaded and Connect Time columns.
