@@ -352,10 +352,10 @@ namespace RenroVik
                   new XRect(xposition, yposition, 100, 50),
                   XStringFormats.TopLeft);
 
-                // With the "#.##" format, a value of exactly zero prints as an empty string, and
-                // values between -1 and 1 lose the leading zero. For example, 0.5 prints as ".5".
+                // With the "0.##" format, zero prints as "0" and values between -1 and 1 keep the
+                // leading zero. For example, 0.5 prints as "0.5".
                 // The vibration rows use "0.00", so they always show digits.
-                stringprint = fltmp1.ToString("#.##");
+                stringprint = fltmp1.ToString("0.##");
 
                 xposition = 300 + xstart;
 
@@ -370,7 +370,7 @@ namespace RenroVik
                   new XRect(xposition, yposition, 100, 50),
                   XStringFormats.TopLeft);
 
-                stringprint = fltmp2.ToString("#.##");
+                stringprint = fltmp2.ToString("0.##");
 
                 xposition = 300 + xstart;
 
@@ -385,7 +385,7 @@ namespace RenroVik
                   new XRect(xposition, yposition, 100, 50),
                   XStringFormats.TopLeft);
 
-                stringprint = fltmp3.ToString("#.##");
+                stringprint = fltmp3.ToString("0.##");
 
                 xposition = 300 + xstart;
 
@@ -400,7 +400,7 @@ namespace RenroVik
                   new XRect(xposition, yposition, 100, 50),
                   XStringFormats.TopLeft);
 
-                stringprint = fltmp4.ToString("#.##");
+                stringprint = fltmp4.ToString("0.##");
 
                 xposition = 300 + xstart;
 
@@ -824,6 +824,7 @@ namespace RenroVik
                 // The image's top-left corner is placed at x = 125, just below the histogram rows.
                 // Nothing checks that the image fits above the footer.
                 gfx.DrawImage(ximage, 125, yposition);
+                bitmap.Dispose();
 
                 // This passes Mypage, not Mypage2, so page 2's footer is placed using the first
                 // page's size and footerstart.
@@ -952,6 +953,7 @@ namespace RenroVik
                 yposition += linespacing;
 
                 gfx.DrawImage(ximage2, 125, yposition);
+                bitmap2.Dispose();
 
                 printfooter(gfx, xposition, footerstart, Mypage, linespacing, xstart, smalltext, mydt, footer_tmm);
 
