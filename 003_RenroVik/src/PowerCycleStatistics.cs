@@ -292,20 +292,21 @@ namespace RenroVik
             lblct.Text = hrs.ToString() + " hrs " + min.ToString() + " min";
             
             lblnumpulses.Text = Stats.numpulses.ToString();
-            // The label starts in mA*s, but energyunits is not reset here. After a reload, the
-            // next click goes on from whatever unit was last chosen rather than from A*s.
+            // The label starts in mA*s, and energyunits is reset here to match. After a reload, the
+            // next click goes on to A*s.
             lblenergyused.Text = Stats.energyused.ToString() + " mA*sec";
+            energyunits = "mas";
 
             lblsa.Text = Stats.startbyte.ToString();
             lblea.Text = Stats.endbyte.ToString();
             lblrl.Text = Stats.bytelength.ToString();
 
-            // The "#.##" format prints nothing for zero and drops the leading zero below one. So 0
-            // shows blank and 0.5 shows ".5".
-            tempmin.Text = Stats.temperaturemin.ToString("#.##");
-            tempmax.Text = Stats.temperaturemax.ToString("#.##");
-            voltmin.Text = Stats.voltagemin.ToString("#.##");
-            voltmax.Text = Stats.voltagemax.ToString("#.##");
+            // The "0.##" format keeps at least one digit before the point. So 0 shows "0" and 0.5
+            // shows "0.5".
+            tempmin.Text = Stats.temperaturemin.ToString("0.##");
+            tempmax.Text = Stats.temperaturemax.ToString("0.##");
+            voltmin.Text = Stats.voltagemin.ToString("0.##");
+            voltmax.Text = Stats.voltagemax.ToString("0.##");
             vibaxialmax.Text = Stats.vibaxialmax.ToString();
             viblateralmax.Text = Stats.viblateralmax.ToString();
             ShockAxial10Gcounts.Text = Stats.ShockAxial10Gcounts.ToString();
@@ -313,12 +314,12 @@ namespace RenroVik
             ShockLateral10Gcounts.Text = Stats.ShockLateral10Gcounts.ToString();
             ShockLateral20Gcounts.Text = Stats.ShockLateral20Gcounts.ToString();
 
-            // With "#.#", a peak of zero prints as an empty label. Negative values keep their
+            // With "0.#", a peak of zero prints as "0". Negative values keep their
             // sign.
-            PeakPositiveAxial.Text = Stats.PeakPositiveAxial.ToString("#.#");
-            PeakNegativeAxial.Text = Stats.PeakNegativeAxial.ToString("#.#");
-            PeakPositiveLateral.Text = Stats.PeakPositiveLateral.ToString("#.#");
-            PeakNegativeLateral.Text = Stats.PeakNegativeLateral.ToString("#.#");
+            PeakPositiveAxial.Text = Stats.PeakPositiveAxial.ToString("0.#");
+            PeakNegativeAxial.Text = Stats.PeakNegativeAxial.ToString("0.#");
+            PeakPositiveLateral.Text = Stats.PeakPositiveLateral.ToString("0.#");
+            PeakNegativeLateral.Text = Stats.PeakNegativeLateral.ToString("0.#");
 
 
             InitAxialChart();
