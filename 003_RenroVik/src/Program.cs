@@ -69,8 +69,14 @@ namespace RenroVik
                             MainForm.customerserialnumbers = MainForm.myServer.GetCustomersSerialNumbersForMip(MainForm.currentuser.CustomerID);
                             MainForm.GrabData(false);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
+                            if (MainForm == null)
+                            {
+                                splash.Close();
+                                return;
+                            }
                         }
 
                         splash.Close();
