@@ -59,14 +59,13 @@ namespace RenroVik
             }
             else
             {
-                // This sentinel is the starting value for the earliest start time. Every
-                // statistics slot up to MAXPOWERCYCLECOUNT is scanned, including slots that were
-                // not downloaded, so a default DateTime in an unused slot would win and be shown.
+                // This sentinel is the starting value for the earliest start time. Only
+                // statistics slots up to MAXPOWERCYCLECOUNT that were downloaded are scanned.
                 DateTime earlytime = new DateTime(2100, 1, 1);
 
                 for (int j = 0; j < Program.MainForm.myBus.MAXPOWERCYCLECOUNT; j++)
                 {
-                    if (Program.MainForm.myBus.Metatron_Statistics[j].starttime < earlytime)
+                    if (Program.MainForm.myBus.Metatron_Statistics[j].downloaded == true && Program.MainForm.myBus.Metatron_Statistics[j].starttime < earlytime)
                     {
                         earlytime = Program.MainForm.myBus.Metatron_Statistics[j].starttime;
                     }
@@ -120,7 +119,7 @@ namespace RenroVik
             else
             {
                 // The sum is a uint, so a very large total would wrap around silently. Only cycles
-                // marked as downloaded are counted, unlike the start-time scan above.
+                // marked as downloaded are counted, as in the start-time scan above.
                 uint totalseconds = 0;
 
                 for (int j = 0; j < Program.MainForm.myBus.MAXPOWERCYCLECOUNT; j++)
