@@ -137,8 +137,8 @@ namespace RenroVik
                 TemperatureFTable.Rows.Add(new object[] { plist[i].timestamp, tf });
 
                 // Fahrenheit to Celsius with 5/9 written as a float, e.g. 212 °F gives (212 - 32)
-                // * 0.5555559, about 100.0 °C, and 32 °F gives 0.
-                float tc = (tf - 32f) * 0.5555559f;
+                // * 0.5555556, about 100.0 °C, and 32 °F gives 0.
+                float tc = (tf - 32f) * 0.5555556f;
 
                 TemperatureCTable.Rows.Add(new object[] { plist[i].timestamp, tc });
                 i += stepsize;
