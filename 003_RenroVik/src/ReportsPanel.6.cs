@@ -83,8 +83,8 @@ namespace RenroVik
 
     #region PlotPulseOpenTime
     /// <summary>
-    /// Same pattern as PlotPulseEnergy for the open time series and btnOpenTime. Only the button's
-    /// own ForeColor is set, not ButtonElement.ForeColor. The chartopentime flag records whether
+    /// Same pattern as PlotPulseEnergy for the open time series and btnOpenTime. The button's own
+    /// ForeColor and ButtonElement.ForeColor are both set. The chartopentime flag records whether
     /// the series is visible.
     /// </summary>
     private void PlotPulseOpenTime(plotstyle ps)
@@ -99,6 +99,7 @@ namespace RenroVik
           PulseOpenTimeSeries.Color = Color.Transparent;
           btnOpenTime.Text = "open time";
           btnOpenTime.ForeColor = Color.DimGray;
+          btnOpenTime.ButtonElement.ForeColor = Color.DimGray;
           chartopentime = false;
           break;
         case plotstyle.line:
@@ -109,6 +110,7 @@ namespace RenroVik
           PulseOpenTimeSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
           btnOpenTime.Text = "<html><b><u>open time</u></b></html>";
           btnOpenTime.ForeColor = ColorPulseOpen;
+          btnOpenTime.ButtonElement.ForeColor = ColorPulseOpen;
           chartopentime = true;
           break;
         default: //points are default
@@ -119,6 +121,7 @@ namespace RenroVik
           PulseOpenTimeSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastPoint;
           btnOpenTime.Text = "<html><b>open time</b></html>";
           btnOpenTime.ForeColor = ColorPulseOpen;
+          btnOpenTime.ButtonElement.ForeColor = ColorPulseOpen;
           chartopentime = true;
           break;
       }
@@ -143,6 +146,7 @@ namespace RenroVik
           PulseCloseTimeSeries.Color = Color.Transparent;
           btnCloseTime.Text = "close time";
           btnCloseTime.ForeColor = Color.DimGray;
+          btnCloseTime.ButtonElement.ForeColor = Color.DimGray;
           chartclosetime = false;
           break;
         case plotstyle.line:
@@ -153,6 +157,7 @@ namespace RenroVik
           PulseCloseTimeSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
           btnCloseTime.Text = "<html><b><u>close time</u></b></html>";
           btnCloseTime.ForeColor = ColorPulseClose;
+          btnCloseTime.ButtonElement.ForeColor = ColorPulseClose;
           chartclosetime = true;
           break;
         default: //points are default
@@ -163,6 +168,7 @@ namespace RenroVik
           PulseCloseTimeSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastPoint;
           btnCloseTime.Text = "<html><b>close time</b></html>";
           btnCloseTime.ForeColor = ColorPulseClose;
+          btnCloseTime.ButtonElement.ForeColor = ColorPulseClose;
           chartclosetime = true;
           break;
       }
@@ -187,6 +193,7 @@ namespace RenroVik
           PulseWidthSeries.Color = Color.Transparent;
           btnPulseWidth.Text = "width";
           btnPulseWidth.ForeColor = Color.DimGray;
+          btnPulseWidth.ButtonElement.ForeColor = Color.DimGray;
           chartpulsewidth = false;
           break;
         case plotstyle.line:
@@ -197,6 +204,7 @@ namespace RenroVik
           PulseWidthSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
           btnPulseWidth.Text = "<html><b><u>width</u></b></html>";
           btnPulseWidth.ForeColor = ColorPulseWidth;
+          btnPulseWidth.ButtonElement.ForeColor = ColorPulseWidth;
           chartpulsewidth = true;
           break;
         default: //points are default
@@ -207,6 +215,7 @@ namespace RenroVik
           PulseWidthSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastPoint;
           btnPulseWidth.Text = "<html><b>width</b></html>";
           btnPulseWidth.ForeColor = ColorPulseWidth;
+          btnPulseWidth.ButtonElement.ForeColor = ColorPulseWidth;
           chartpulsewidth = true;
           break;
       }
@@ -231,6 +240,7 @@ namespace RenroVik
           FlowSeries.Color = Color.Transparent;
           btnFlow.Text = "flow";
           btnFlow.ForeColor = Color.DimGray;
+          btnFlow.ButtonElement.ForeColor = Color.DimGray;
           chartflow = false;
           break;
         case plotstyle.line:
@@ -241,6 +251,7 @@ namespace RenroVik
           FlowSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastLine;
           btnFlow.Text = "<html><b><u>flow</u></b></html>";
           btnFlow.ForeColor = ColorFlow;
+          btnFlow.ButtonElement.ForeColor = ColorFlow;
           chartflow = true;
           break;
         default: //points are default
@@ -251,6 +262,7 @@ namespace RenroVik
           FlowSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastPoint;
           btnFlow.Text = "<html><b>flow</b></html>";
           btnFlow.ForeColor = ColorFlow;
+          btnFlow.ButtonElement.ForeColor = ColorFlow;
           chartflow = true;
           break;
       }
@@ -275,12 +287,14 @@ namespace RenroVik
           GammaSeries.MarkerColor = Color.Transparent;
           GammaSeries.Color = Color.Transparent;
           btnGamma.ForeColor = Color.DimGray;
+          btnGamma.ButtonElement.ForeColor = Color.DimGray;
           chartgamma = false;
           break;
         case plotstyle.line:
           GammaSeries.MarkerSize = 5;
           btnGamma.Text = "<html><b><u>gamma</u></b></html>";
           btnGamma.ForeColor = ColorGamma;
+          btnGamma.ButtonElement.ForeColor = ColorGamma;
           GammaSeries.BorderColor = ColorGamma;
           GammaSeries.MarkerColor = ColorGamma;
           GammaSeries.Color = ColorGamma;
@@ -295,6 +309,7 @@ namespace RenroVik
           GammaSeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.FastPoint;
           btnGamma.Text = "<html><b>gamma</b></html>";
           btnGamma.ForeColor = ColorGamma;
+          btnGamma.ButtonElement.ForeColor = ColorGamma;
           chartgamma = true;
           break;
       }
@@ -530,7 +545,7 @@ namespace RenroVik
     #region PlotLateralVibration
     /// <summary>
     /// Same pattern for the lateral vibration series and btnLateralVibration. The none branch greys
-    /// only the button's ForeColor, while the line and point branches also colour ButtonElement.
+    /// both the button's ForeColor and ButtonElement, as the line and point branches colour both.
     /// The chartvibelat flag records whether the series is visible.
     /// </summary>
     private void PlotLateralVibration(plotstyle ps)
@@ -540,9 +555,10 @@ namespace RenroVik
       {
         case plotstyle.none:
           btnLateralVibration.Text = "lateral vib [G]";
-          // The ButtonElement colour is not reset here, so a colour set earlier by line or point
-          // mode can remain on that element.
+          // The ButtonElement colour is reset here too, so a colour set earlier by line or point
+          // mode does not remain on that element.
           btnLateralVibration.ForeColor = Color.DimGray;
+          btnLateralVibration.ButtonElement.ForeColor = Color.DimGray;
           LateralVibrationSeries.MarkerSize = 5;
           LateralVibrationSeries.BorderColor = Color.Transparent;
           LateralVibrationSeries.MarkerColor = Color.Transparent;
