@@ -220,6 +220,7 @@ namespace RenroVik
                         AxialShockPositiveSeries.Color = ColorAxialShockPositive;
                         AxialShockPositiveSeries.ChartType = SeriesChartType.FastPoint;
                         
+                        btnPeakPositiveAxial.ButtonElement.ForeColor = ColorAxialShockPositive;
                         chartshockspositiveaxial = true;
                         break;
                     }
