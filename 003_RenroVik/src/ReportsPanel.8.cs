@@ -6,7 +6,7 @@
  * serial from Metatron_EEProm and the current time. It then deletes any existing file of that
  * name, writes the file, and mostly opens it through the shell. The routines read shared state
  * through Program.MainForm (myBus, myServer, ConnectTime) and the chart control myChartView, and
- * every exception is swallowed without a message.
+ * nearly every exception is swallowed without a message.
  */
 using System;
 using System.Collections.Generic;
@@ -32,6 +32,7 @@ namespace RenroVik
             export.Visible = true;
             pdf.Visible = false;
             png.Visible = false;
+            allpccsv.Visible = false;
             thispccsv.Visible = false;
             cancel.Visible = false;
             savedataaspdf();
@@ -147,6 +148,8 @@ namespace RenroVik
                         PdfSharp.Drawing.XStringFormats.Center);
 
                         x = (int)(double)page.Width / 2;
+                        gfx.Dispose();
+                        pic2.Dispose();
 
 
 
@@ -161,15 +164,18 @@ namespace RenroVik
                         try
                         {
                             // Opening the viewer and the progress bar message follow Save in the
-                            // same try, so a failed save skips both silently.
+                            // same try, so a failed save skips both and shows the error instead.
                             doc.Save(myDialog.FileName);
                             // ...and start a viewer.
-                            System.Diagnostics.Process.Start(myDialog.FileName);
+                            try { System.Diagnostics.Process.Start(myDialog.FileName); } catch { }
                             Program.MainForm.SetProgressBarText("PDF Saved To " + savedFIleName);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message);
                         }
+                        doc.Dispose();
+                        System.IO.File.Delete(System.IO.Path.GetTempPath() + tasstring.ToString("hhmmss") + ".png");
                     }
                     catch
                     {
@@ -194,6 +200,7 @@ namespace RenroVik
             cancel.Visible = false;
             png.Visible = false;
             pdf.Visible = false;
+            allpccsv.Visible = false;
             savedataaspng();
         }
         /// <summary>
@@ -304,7 +311,7 @@ namespace RenroVik
                                 title += ",";
                                 title += rtlcomplete[i].type.ToString();
                                 title += ",";
-                                title += rtlcomplete[i].message;
+                                title += CsvField(rtlcomplete[i].message);
                                 title += "\n";
                                 // The first flush happens at i 0, then every 1000 rows. For 2500
                                 // rows, the writes are: header plus row 0, then rows 1 to 1000,
@@ -395,7 +402,7 @@ namespace RenroVik
                                 title += ",";
                                 title += rtlcomplete[i].type.ToString();
                                 title += ",";
-                                title += rtlcomplete[i].message;
+                                title += CsvField(rtlcomplete[i].message);
                                 title += "\n";
                                 if (i % 1000 == 0)
                                 {
@@ -409,9 +416,11 @@ namespace RenroVik
                     }
                     catch
                     {
+                        this.Cursor = Cursors.Default;
+                        return;
                     }
-                    // Opens the CSV with its associated program. It sits outside the inner try, so
-                    // it runs even after a write error. Any exception it throws goes to the outer
+                    // Opens the CSV with its associated program. It is reached only when the write
+                    // completed. Any exception it throws goes to the outer
                     // catch, which then skips the cursor reset.
                     System.Diagnostics.Process.Start(myDialog.FileName);
                     this.Cursor = Cursors.Default;
@@ -430,6 +439,12 @@ namespace RenroVik
         {
             byte[] info = new UTF8Encoding(true).GetBytes(value);
             fs.Write(info, 0, info.Length);
+        }
+        private static string CsvField(string value)
+        {
+            if (value == null) return "";
+            if (value.IndexOfAny(new[] { ',', '"', '\n', '\r' }) < 0) return value;
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
         }
         /// <summary>
         /// Returns the panel to showing only the export button without exporting anything.
