@@ -64,9 +64,8 @@ namespace RenroVik
         }
         /// <summary>
         /// Picks the energy unit from the clicked label's Tag, where u1 to u5 match lbl1 to lbl5.
-        /// It paints that label silver and the other four black, and sets both the pending field
-        /// and Properties.Settings.Default.EnergyUnits in memory. Nothing reaches storage until
-        /// Settings.Default.Save runs.
+        /// It paints that label silver and the other four black, and sets only the pending field.
+        /// Nothing reaches the settings until save_Click runs.
         /// </summary>
         private void Label_EnergyUnits_Click(object sender, EventArgs e)
         {
@@ -81,7 +80,6 @@ namespace RenroVik
                     lbl3.ForeColor = Color.Black;
                     lbl4.ForeColor = Color.Black;
                     lbl5.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "mA*s";
                     break;
                 case "u2":
                     energyunitsval = "A*s";
@@ -90,7 +88,6 @@ namespace RenroVik
                     lbl3.ForeColor = Color.Black;
                     lbl4.ForeColor = Color.Black;
                     lbl5.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "A*s";
                     break;
                 case "u3":
                     energyunitsval = "A*min";
@@ -99,7 +96,6 @@ namespace RenroVik
                     lbl2.ForeColor = Color.Black;
                     lbl4.ForeColor = Color.Black;
                     lbl5.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "A*min";
                     break;
                 case "u4":
                     energyunitsval = "A*h";
@@ -108,7 +104,6 @@ namespace RenroVik
                     lbl2.ForeColor = Color.Black;
                     lbl3.ForeColor = Color.Black;
                     lbl5.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "A*h";
                     break;
                 case "u5":
                     energyunitsval = "J";
@@ -117,7 +112,6 @@ namespace RenroVik
                     lbl2.ForeColor = Color.Black;
                     lbl3.ForeColor = Color.Black;
                     lbl4.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "J";
                     break;
                 // Any other tag falls back to mA*s, the same as u1.
                 default:
@@ -127,14 +121,13 @@ namespace RenroVik
                     lbl3.ForeColor = Color.Black;
                     lbl4.ForeColor = Color.Black;
                     lbl5.ForeColor = Color.Black;
-                    Properties.Settings.Default.EnergyUnits = "mA*s";
                     break;
             }
 
         }
         /// <summary>
         /// The F and C labels carry the same tags u1 and u2 as the energy labels, so their Text
-        /// tells them apart here. Text other than F or C changes nothing. Unlike the energy
+        /// tells them apart here. Text other than F or C changes nothing. Like the energy
         /// handler, this does not touch the settings until save_Click.
         /// </summary>
         private void Button_Temperature_Click(object sender, EventArgs e)
@@ -432,6 +425,7 @@ namespace RenroVik
             Form.currentuser = Program.MainForm.currentuser;
             Form.Mode = ChangePasswordScreen.PasswordMode.SettingsScreen;
             Form.ShowDialog();
+            Form.Dispose();
 
         }
         /// <summary>
@@ -495,6 +489,7 @@ namespace RenroVik
                                         {
                                             MessagePanel _Message2 = new MessagePanel(ex.Message, "", "OK", "");
                                             _Message2.ShowDialog();
+                                            _Message2.Dispose();
                                         }
                                         // The cursor is reset after the try and catch, so the wait
                                         // cursor does not stay on after a failed start.
@@ -504,10 +499,12 @@ namespace RenroVik
                                 default:
                                     break;
                             }
+                            _Message.Dispose();
                             break;
                         default:
                             MessagePanel _Message1 = new MessagePanel("No upgrade available at this time.", "", "OK", "");
                             _Message1.ShowDialog();
+                            _Message1.Dispose();
                             break;
                     }
                 }
@@ -516,6 +513,7 @@ namespace RenroVik
             {
                 MessagePanel _Message1 = new MessagePanel("Unable to connect to upgrade server.", "", "OK", "");
                 _Message1.ShowDialog();
+                _Message1.Dispose();
             }
         }
 
