@@ -50,9 +50,10 @@ namespace RenroVik.UserControls
             if (info.Control == sender) return;
 
             DragDropEffects effect = e.Effect;
+            this.BackColor = InitialBackColor;
             if (effect == DragDropEffects.Link)
             {
-                // These early returns skip the color reset at the end, leaving the drag-over color
+                // The color is reset above, so these early returns leave no drag-over color
                 // in place.
                 if (DataContext == null) return;
                 var context = DataContext.Sequence;
@@ -134,6 +135,7 @@ namespace RenroVik.UserControls
                 // A new menu is built on every right click; its only item removes the bound item
                 // from its sequence.
                 menu.ItemClicked += ContexMenu_ItemClicked;
+                menu.Closed += (s, a) => menu.BeginInvoke(new Action(menu.Dispose));
             }
 
         }
