@@ -567,8 +567,8 @@ namespace RenroVik
                 UserQuery.QueryResult result = newhardware.Result;
                 newhardware.Dispose();
 
-                // This starts as the tool's current value. If no known result matches, that
-                // current value is rewritten and hw stays 242000.
+                // This starts as the tool's current value. If no known result matches, nothing
+                // is written.
                 string hardware = Program.MainForm.myBus.Metatron_EEProm[EEPROM.HardwareRev].Data.asLong.ToString("X8");
                 float hw = 242000;
                 if (result == UserQuery.QueryResult.First)
@@ -591,6 +591,10 @@ namespace RenroVik
                 else if (result == UserQuery.QueryResult.Fifth)
                 {
                     hardware = "486C5480"; hw = 242002;
+                }
+                else
+                {
+                    return;
                 }
 
                 bool success = false;
@@ -638,9 +642,14 @@ namespace RenroVik
                 if (datebuiltentry.Result == DataEntryPanel.QueryResult.OK)
                 {
                     Program.MainForm.SetProgressBarText("burning manufacture date");
-                    // DateTime.Parse uses the current culture. The mm/dd/yyyy prompt therefore
-                    // matches only where that culture reads month first.
-                    DateTime tempdate = DateTime.Parse(datebuiltentry.DataEntered);
+                    // The entry is read month first, as the mm/dd/yyyy prompt asks, whatever the
+                    // current culture.
+                    DateTime tempdate;
+                    if (!DateTime.TryParse(datebuiltentry.DataEntered, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out tempdate))
+                    {
+                        Program.MainForm.SetProgressBarText("invalid date");
+                        return;
+                    }
                     Bus.BusBuffer temp = default(Bus.BusBuffer);
                     // asLong is cleared first so that any bytes not covered by the day, month and
                     // year fields are zero in the packed 32-bit value.
