@@ -75,8 +75,8 @@ namespace RenroVik
             #region BOARD TEMPERATURE
 
             #region BOARD TEMPERATURE TABLE
-            // Any parse or chart failure is swallowed, leaving the chart as it was and the table
-            // partly filled; the peak labels above are already updated.
+            // Any parse or chart failure is reported in the progress bar text, leaving the chart as it
+            // was and the table partly filled; the peak labels above are already updated.
             try
             {
                 // A new table each call, so repeated redraws never stack rows from earlier units.
@@ -204,7 +204,7 @@ namespace RenroVik
             }
             catch (Exception)
             {
-
+                Program.MainForm.SetProgressBarText("error reading temperature data");
             }
             #endregion
 
