@@ -15,9 +15,7 @@ namespace RenreTix
 		/// </summary>
 		public void InitMetatronEEProm()
 		{
-			// The bound is Length - 1, so the entry at index Length - 1 gets none of these
-			// baseline values from this loop.
-			for (int i = 0; i < (int)EEPROM.Length - 1; i++)
+			for (int i = 0; i < (int)EEPROM.Length; i++)
 			{
 				// Baseline for every entry. Data starts at 0, the entry is shown and downloaded,
 				// and Default is UInt32.MaxValue (all 32 bits set). An entry that is not given its
@@ -1307,7 +1305,7 @@ namespace RenreTix
         Metatron_EEProm[(int)EEPROM.GUpT].Name = "Gamma Acquisition Counts";
         Metatron_EEProm[(int)EEPROM.GUpT].Location = MemoryAddresses.GUPT;
         Metatron_EEProm[(int)EEPROM.GUpT].Type = EEPromType.SignedInt;
-        Metatron_EEProm[(int)EEPROM.GUpT].Default.asfloat = 10;
+        Metatron_EEProm[(int)EEPROM.GUpT].Default.asLong = 10;
 
         //////////////////////////////////////////////////////////////////////
         //  Page 1.53.0
@@ -1501,15 +1499,15 @@ namespace RenreTix
         Metatron_EEProm[(int)EEPROM.SuDT].Location = MemoryAddresses.SURVEY_DELAY_TIME;
         Metatron_EEProm[(int)EEPROM.SuDT].Type = EEPromType.SignedInt;
         // The survey delay default of 30 and the flow evaluation default of 5 are written through
-        // the float view although the type is SignedInt.
-        Metatron_EEProm[(int)EEPROM.SuDT].Default.asfloat = 30;
+        // the integer view to match the SignedInt type.
+        Metatron_EEProm[(int)EEPROM.SuDT].Default.asLong = 30;
 
         //////////////////////////////////////////////////////////////////////
         //  Page 1.09.0
         Metatron_EEProm[(int)EEPROM.FEvT].Name = "Flow Evaluation Time";
         Metatron_EEProm[(int)EEPROM.FEvT].Location = MemoryAddresses.FLOW_EVAL_TIME;
         Metatron_EEProm[(int)EEPROM.FEvT].Type = EEPromType.SignedInt;
-        Metatron_EEProm[(int)EEPROM.FEvT].Default.asfloat = 5;
+        Metatron_EEProm[(int)EEPROM.FEvT].Default.asLong = 5;
 
 		//////////////////////////////////////////////////////////////////////
 		// Job Name
