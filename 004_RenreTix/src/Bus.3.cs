@@ -494,9 +494,8 @@ namespace RenreTix
 							deviceftw = PingPortLikeRime(ports[i], DeviceCommands.BAUD_9600);
 							if (!deviceftw)
 							{
-								// This result is discarded, so an answer at 115200 alone does not
-								// set deviceftw.
-								PingPortLikeRime(ports[i], DeviceCommands.BAUD_115200);
+								// An answer at 115200 alone also sets deviceftw.
+								deviceftw = PingPortLikeRime(ports[i], DeviceCommands.BAUD_115200);
 							}
 							if (!deviceftw)
 							{
@@ -1015,6 +1014,7 @@ namespace RenreTix
 						}
 						if (Port.IsOpen == false)
 						{
+							scanfordevices = saveScan;
 							return BUSMESSAGEACK;
 						}
 
@@ -1029,6 +1029,7 @@ namespace RenreTix
 							Thread.Sleep(1);
 							if (Port.IsOpen == false)
 							{
+								scanfordevices = saveScan;
 								return BUSMESSAGEACK;
 							}
 						}
