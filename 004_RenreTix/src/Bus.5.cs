@@ -790,9 +790,9 @@ namespace RenreTix
                                     // k is decremented so that the loop's k++ repeats the same
                                     // block index.
                                     k--;  // read block was bad...try again
-                                    if (k == 32) // last block try
+                                    if (k == 6) // last block try
                                     {
-                                        Port.Write(GlobalCommands.LONGREAD + 31.ToString("X4") + 31.ToString("X4") + "\r");
+                                        Port.Write(GlobalCommands.LONGREAD + 7.ToString("X4") + 7.ToString("X4") + "\r");
                                     }
                                     else
                                     {
@@ -940,10 +940,10 @@ namespace RenreTix
                     temp = (templsrpacket << 16) + temploadpointinpacket;
                     Metatron_Statistics[psindex].endaddress = temp;
 
-                    // The difference in packet numbers is multiplied by 264, and the difference in
+                    // The difference in packet numbers is multiplied by 4 * 264, and the difference in
                     // the low words is added to it.
                     Metatron_Statistics[psindex].length = ((Metatron_Statistics[psindex].endaddress & 0xFFFF0000) - (Metatron_Statistics[psindex].startaddress & 0xFFFF0000)) >> 16;
-                    Metatron_Statistics[psindex].length *= 264;
+                    Metatron_Statistics[psindex].length *= 4 * 264;
                     Metatron_Statistics[psindex].length += (Metatron_Statistics[psindex].endaddress & 0x0000FFFF) - (Metatron_Statistics[psindex].startaddress & 0x0000FFFF);
 
                     UInt32 byteaddresssector;
@@ -1129,8 +1129,8 @@ namespace RenreTix
                         int totalcopied = 0;
                         string lastcommand = "";
 
-                        // The loop also stops once ten waits have run out. This uses a counter
-                        // that carries over between pages unless a page misses entirely.
+                        // The counter counts the waits for one page and is reset after every
+                        // page, whether it arrives or misses.
                         for (int j = sector; (j <= endsector) && (copyofsomething < 10); j++)
                         {
                             PageNumber++;
@@ -1156,6 +1156,7 @@ namespace RenreTix
                             if (Port.BytesToRead >= 33 * 32 + 1)
                             {
                                 Port.Read(blockbytes, 0, 33 * 32 + 1);
+                                copyofsomething = 0;
                                 tempchecksum = blockbytes[33 * 32];
 
 
@@ -1176,7 +1177,7 @@ namespace RenreTix
                                     j--;
                                     // The last page is asked for again with a fresh one-page read
                                     // rather than a repeat command.
-                                    if (j == endsector)
+                                    if (j + 1 == endsector)
                                     {
                                         lastcommand = (GlobalCommands.LONGREAD + endsector.ToString("X4") + endsector.ToString("X4") + "\r");
                                         Port.Write(lastcommand);
