@@ -53,9 +53,9 @@ namespace RenreTix
         {
           if (tempreply[byteindex] == 164) //if start byte
           {
-            // This guard compares against replylength, which may already have been decremented. If
-            // the reply ends in a lone A4, the byteindex + 1 read can go past the received data.
-            if (byteindex != replylength)
+            // This guard checks that another received byte follows the A4. A lone A4 at the end of
+            // the reply is copied as-is.
+            if (byteindex < realtimelogarraylength - 1)
             {
               byteindex++;
               // If the byte after A4 is neither 00 nor 01, this slot keeps whatever the buffer
@@ -590,7 +590,7 @@ namespace RenreTix
                 bb.Byte2 = realtimelogarray[byteindex + 3 + 5];
                 Z = bb.asunsignedshort1;
                 Amps =
-                  Convert.ToUInt16(Math.Sqrt((X*X + Y*Y + Z*Z)));
+                  Convert.ToUInt16(Math.Min(ushort.MaxValue, Math.Sqrt(((double) X*X + (double) Y*Y + (double) Z*Z))));
                 // Skipping 6 payload bytes plus 3 header bytes puts the index on the checksum byte
                 // at start + 9.
                 byteindex += (6);
