@@ -402,7 +402,7 @@ namespace RenreTix
                     message = Directional.DirectionalCalculations.CalculateMagneticAzimuth(GX, GY, GZ, HX, HY, HZ).ToString();
                     RealTimeLogCompleteList(logindex, powercycle, logtime, "Azimuth", message, checksumcorrect);
                     logindex++;
-                    message = Directional.DirectionalCalculations.CalculateTotalMagneticField(GX, GY, GZ).ToString();
+                    message = Directional.DirectionalCalculations.CalculateTotalMagneticField(HX, HY, HZ).ToString();
                     RealTimeLogCompleteList(logindex, powercycle, logtime, "Total Magnetic Field", message, checksumcorrect);
                     logindex++;
                     message = Directional.DirectionalCalculations.CalculateDipAngle(GX, GY, GZ, HX, HY, HZ).ToString();
@@ -556,6 +556,8 @@ namespace RenreTix
             rtrotatestatelist.Clear();
             rtrotationalspeedlist.Clear();
             rtnoteslist.Clear();
+            rtlcompletelist.Clear();
+            rtanglevaluelist.Clear();
             try
             {
                 Console.WriteLine("Unzipping");
@@ -755,7 +757,7 @@ namespace RenreTix
 
                 foreach (ShortEEPromData ed in openedlog.tedlist)
                 {
-                    int index = 0;
+                    int index = -1;
                     for (int i = 0; i < this.Metatron_EEProm.Count(); i++)
                     {
                         if (Metatron_EEProm[i].Location == Convert.ToInt32(ed.Location))
@@ -763,6 +765,8 @@ namespace RenreTix
                             index = i;
                         }
                     }
+                    if (index < 0)
+                        continue;
                     Metatron_EEProm[index].Data.asLong = ed.Data;
                     Console.WriteLine(index.ToString() + " " + Metatron_EEProm[index].Location.ToString() + " " + Metatron_EEProm[index].Data.asLong.ToString());
                 }
