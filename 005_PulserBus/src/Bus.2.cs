@@ -12,7 +12,7 @@ namespace PulserBus
         {
             // Gives the entries a common baseline: data 0, shown, written back, and a default of
             // 0xFFFFFFFF. Entries below that never set Default keep 0xFFFFFFFF.
-            for (int x = 0; x < (int)EEPROM.Length - 1; x++)
+            for (int x = 0; x < (int)EEPROM.Length; x++)
             {
                 Pulser_EEProm[x].Data.asLong = 0;
                 Pulser_EEProm[x].Visible = true;
