@@ -434,7 +434,7 @@ namespace PulserBus
         {
             // Every entry is reset to Data 0, visible, downloadable, with Default UInt32.MaxValue.
             // After that only the named fields below get a name, location and type.
-            for (int i = 0; i < COMBOARDEEPROM.Length - 1; i++)
+            for (int i = 0; i < COMBOARDEEPROM.Length; i++)
             {
                 Comboard_EEProm[i].Data.asLong = 0;
                 Comboard_EEProm[i].Visible = true;
