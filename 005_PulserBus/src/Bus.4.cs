@@ -388,7 +388,7 @@ namespace PulserBus
             // address that can be encoded.
             if (address >= 4096)
             {
-                return true; /*(fail) */
+                return false; /*(fail) */
             }
             try
             {
@@ -584,10 +584,10 @@ namespace PulserBus
 
                                 BUSMESSAGEACK = true;
                                 PINGCOUNT = 0;
-                                buffer = new BusBuffer[1024];
+                                buffer = new BusBuffer[Math.Max(1024, (datasize - 2) / 4)];
                                 BusBuffer tempdata1 = new BusBuffer(); ;
                                 int count = 0;
-                                for (int i = 0; i < (datasize - 6 - 8); i += 4)
+                                for (int i = 0; i + 3 < (datasize - 2); i += 4)
                                 {
                                     // Words arrive most significant byte first, so the first byte
                                     // of each group of four goes into Byte3.
@@ -901,8 +901,10 @@ namespace PulserBus
             if (forcerefresh)
             {
                 // pull it from the tool //
-                ReadFromToolEEPROM(Pulser_EEProm[EEPROM.FullOpenPosition].Location);
-                Pulser_EEProm[EEPROM.FullOpenPosition].Data.asunsignedshort0 = BUSMESSAGEDATABUFFER.asunsignedshort0;
+                if (ReadFromToolEEPROM(Pulser_EEProm[EEPROM.FullOpenPosition].Location))
+                {
+                    Pulser_EEProm[EEPROM.FullOpenPosition].Data.asunsignedshort0 = BUSMESSAGEDATABUFFER.asunsignedshort0;
+                }
             }
             return Pulser_EEProm[EEPROM.FullOpenPosition].Data.asunsignedshort0;
         }
