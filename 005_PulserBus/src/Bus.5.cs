@@ -999,7 +999,7 @@ namespace PulserBus
             // Newer firmware gets the value as a single hex digit. Values above 15 produce more
             // digits.
             string dataString = DeviceCommands.PulseMode_Set_PulseLineNormalVoltage + invertnotpulse.ToString("X1");
-            retVal = retVal && SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, dataString);
+            retVal = SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, dataString) && (retVal || burntoeeprom == false);
             return retVal;
 
         }
@@ -2087,8 +2087,8 @@ namespace PulserBus
                     catch
                     {
                     }
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
             return caviinfo;
         }
