@@ -976,7 +976,7 @@ namespace PulserBus
                                     // Decrementing here cancels the loop's increment, so the same
                                     // packet slot is refilled by the repeated packet.
                                     packetnumber--;
-                                    if (packetnumber == 8)
+                                    if (packetnumber == 6)
                                     {
                                         Port.Write(GlobalCommands.LONGREAD + 0x07.ToString("X4") + 0x07.ToString("X4") + "\r");
                                     }
@@ -1017,6 +1017,10 @@ namespace PulserBus
                     }
                     catch (Exception e)
                     {
+                        if (!Port.IsOpen)
+                        {
+                            try { Port.Open(); } catch { }
+                        }
                     }
                     // Restores the caller's timeout. This is reached only when the inner try exits
                     // normally or is caught; the outer catch leaves the 10 s timeout in place.
@@ -1200,7 +1204,7 @@ namespace PulserBus
                     Pulser_Statistics[psindex].endaddress = temp;
 
                     Pulser_Statistics[psindex].length = ((Pulser_Statistics[psindex].endaddress & 0xFFFF0000) - (Pulser_Statistics[psindex].startaddress & 0xFFFF0000)) >> 16;
-                    Pulser_Statistics[psindex].length *= 264;
+                    Pulser_Statistics[psindex].length *= 4 * 264;
                     Pulser_Statistics[psindex].length += (Pulser_Statistics[psindex].endaddress & 0x0000FFFF) - (Pulser_Statistics[psindex].startaddress & 0x0000FFFF);
 
                     // A byte position is page * 1056 plus the low word.
