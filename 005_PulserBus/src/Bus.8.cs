@@ -117,31 +117,31 @@ namespace PulserBus
                     rtpulse.servosweeppulse = true;
                     break;
                 case 0x07:
-                    rtpulse.pulsemode0 = false;
+                    rtpulse.pulsemode0 = true;
                     break;
                 case 0x08:
-                    rtpulse.pulsemode1 = false;
+                    rtpulse.pulsemode1 = true;
                     break;
                 case 0x09:
-                    rtpulse.pulsemode2 = false;
+                    rtpulse.pulsemode2 = true;
                     break;
                 case 0x0A:
-                    rtpulse.energyequal0 = false;
+                    rtpulse.energyequal0 = true;
                     break;
                 case 0x0B:
-                    rtpulse.HallABad = false;
+                    rtpulse.HallABad = true;
                     break;
                 case 0x0C:
-                    rtpulse.HallBBad = false;
+                    rtpulse.HallBBad = true;
                     break;
                 case 0x0D:
-                    rtpulse.HallCBad = false;
+                    rtpulse.HallCBad = true;
                     break;
                 case 0x0E:
-                    rtpulse.HallUnknownBad = false;
+                    rtpulse.HallUnknownBad = true;
                     break;
                 case 0x0F:
-                    rtpulse.MotorInactive = false;
+                    rtpulse.MotorInactive = true;
                     break;
             }
             // RealTimePulse is written back after the change. If it is a struct, the flags set
@@ -547,7 +547,9 @@ namespace PulserBus
             rtflowvalueslist.Clear();
             rtvoltagelist.Clear();
             rtvibrationlist.Clear();
+            rtvibration3axislist.Clear();
             rtshocklist.Clear();
+            rtshock3axislist.Clear();
             rtgammalist.Clear();
             rtgvaluelist.Clear();
             rthvaluelist.Clear();
