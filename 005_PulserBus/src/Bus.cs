@@ -60,7 +60,7 @@ namespace PulserBus
 //===============================================================================
         public void Initialize()
         {
-            PulserConnectionState = ConnectionState.NOTCONNECTED;
+            DongleConnectionState = ConnectionState.NOTCONNECTED;
             PulserConnectionState = ConnectionState.NOTCONNECTED;
 
             // Initialize the binary data structures
