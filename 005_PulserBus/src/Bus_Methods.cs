@@ -15,8 +15,7 @@ namespace PulserBus
             if (PulserConnectionState == ConnectionState.CONNECTED)
             {
                 // Device scanning is paused while this method owns the port and is switched back
-                // on only after the vibration read is acknowledged, so an unacknowledged vibration
-                // command leaves scanning off.
+                // on after the vibration read, acknowledged or not.
                 scanfordevices = false;
                 SendDirectBusCommand(GlobalCommands.DEVICECOMMAND, DeviceCommands.DEVICE_SHOCK_SHOCK_ALL);
                 if (BUSMESSAGEACK == true)
@@ -98,14 +97,14 @@ namespace PulserBus
                         // = 12, Y = 16, Z = 20 give lateral sqrt(144 + 256) / 4 = 5, axial 5 and
                         // total about 7.07.
                         ShockandVibe.vibrationaxial = ((float)z/4);
-                        // x and y are promoted to int before multiplying, so squares up to 65535 *
-                        // 65535 would exceed the int range; the sum is taken unchecked by default.
-                        ShockandVibe.vibrationlateral   = ((float)Math.Sqrt((x * x) + (y * y))/4);
+                        // x and y are widened to double before multiplying, so squares up to 65535 *
+                        // 65535 stay within range.
+                        ShockandVibe.vibrationlateral   = ((float)Math.Sqrt(((double)x * x) + ((double)y * y))/4);
                         ShockandVibe.vibrationtotal     = (float)Math.Sqrt((ShockandVibe.vibrationaxial * ShockandVibe.vibrationaxial) + (ShockandVibe.vibrationlateral * ShockandVibe.vibrationlateral));
                     }
                     catch { }
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
             return ShockandVibe;
         }
@@ -136,8 +135,8 @@ namespace PulserBus
                         vibvalues[1] = axial;
                     }
                     catch { }
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
             return vibvalues;
         }
@@ -167,9 +166,8 @@ namespace PulserBus
                         shockvalues[1] = axial;
                     }
                     catch { }
-                    
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
             return shockvalues;
         }
@@ -980,8 +978,8 @@ namespace PulserBus
             }
             catch
             {
-                // In C# ^ is exclusive or, so 2 ^ 6 is 4, not 64.
-                if (dateyear > (2 ^ 6 + (FLASH.RealTimeLog.Time.StartingYear))) dateyear = (UInt32)FLASH.RealTimeLog.Time.StartingYear;
+                // Year offsets above 64 are replaced by the starting year.
+                if (dateyear > (64 + (FLASH.RealTimeLog.Time.StartingYear))) dateyear = (UInt32)FLASH.RealTimeLog.Time.StartingYear;
                 // Only values above the maximum are replaced by the Starting fields; zeros are
                 // left and fall to the Epoch fallback.
                 if (datemonth > 12) datemonth = (UInt32)FLASH.RealTimeLog.Time.StartingMonth;
