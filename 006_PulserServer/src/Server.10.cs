@@ -406,7 +406,7 @@ namespace PulserServer {
                         tempread++;
 
                         if (myReader.GetInt64(tempread) < 0) {
-                            SLT.length = (SLT.endaddress - SLT.startaddress);
+                            SLT.length = (SLT.endaddress < SLT.startaddress) ? 0u : (SLT.endaddress - SLT.startaddress);
                         }
                         else {
                             SLT.length = Convert.ToUInt32(myReader.GetInt64(tempread));
