@@ -77,7 +77,7 @@ namespace PulserServer
                 {
                     insertCommand = new SqlCommand(query, connection);
                     // The float is widened to double for the parameter. For example, 1.1f is sent
-                    // as 1.10000002384..., so later equality lookups must round before comparing.
+                    // as 1.10000002384..., so later equality lookups must widen the same way.
                     insertCommand.Parameters.AddWithValue("@FirmwareVersion", firmware);
                     insertCommand.Parameters.AddWithValue("@FlashFile2", fi);
                     insertCommand.Parameters.AddWithValue("@FlashNotes", flashnotes);
@@ -208,10 +208,9 @@ namespace PulserServer
                using (SqlCommand selectCommand = new SqlCommand(selectstatement, selectConnection))
                 {
                     selectCommand.CommandType = CommandType.Text;
-                    // Rounding to 3 places turns the widened float back into the decimal it was
-                    // written as. For example, 2.1f widens to 2.09999990463 and is sent as 2.1, so
-                    // an equality match against a stored 2.1 can succeed.
-                    selectCommand.Parameters.AddWithValue("@HardwareVersion", Math.Round((double)hardware, 3));
+                    // The float is widened exactly as PushFirmwareVersion stores it. For example,
+                    // 2.1f widens to 2.09999990463 on both sides, so an equality match can succeed.
+                    selectCommand.Parameters.AddWithValue("@HardwareVersion", (double)hardware);
                     selectCommand.Parameters.AddWithValue("@DeviceType", devicetype);
                     selectCommand.Parameters.AddWithValue("@BetaVersion", beta);
                     // The connection is opened through the command. Fill leaves it open, and the
@@ -243,9 +242,9 @@ namespace PulserServer
                 using (SqlCommand selectCommand = new SqlCommand(selectstatement, selectConnection))
                 {
                     selectCommand.CommandType = CommandType.Text;
-                    // This rounds to 2 places. For example, 1.234f is sent as 1.23 and matches
-                    // only rows stored as exactly 1.23.
-                    selectCommand.Parameters.AddWithValue("@HardwareVersion", Math.Round((double)hardware, 2));
+                    // The float is widened exactly as PushFirmwareVersion stores it, so the same
+                    // hardware value matches the stored rows.
+                    selectCommand.Parameters.AddWithValue("@HardwareVersion", (double)hardware);
                     selectCommand.Parameters.AddWithValue("@DeviceType", devicetype);
                     selectCommand.Connection.Open();
                     DataTable dt = new DataTable();
@@ -450,6 +449,7 @@ namespace PulserServer
             foreach (RealTimePulse r in rtl)
             {
                 Metatron_RealTimePulse nr=new Metatron_RealTimePulse();
+                nr.servosweeppulse = r.servosweeppulse;
                 nr.batteryvoltagemax = r.batteryvoltagemax;
                 nr.batteryvoltagemin = r.batteryvoltagemin;
                 nr.didnotclose = r.didnotclose;
