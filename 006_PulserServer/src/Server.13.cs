@@ -321,15 +321,15 @@ namespace PulserServer
             string SMTP_SERVER = "smtp.1and1.com";
 
 
-            SmtpClient client = new SmtpClient(SMTP_SERVER);
+            using (SmtpClient client = new SmtpClient(SMTP_SERVER))
+            using (MailMessage mail = new MailMessage())
+            {
             client.Host = SMTP_SERVER;
             client.Port = 587;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             client.UseDefaultCredentials = false;
             client.Credentials = new NetworkCredential(from, password);
 
-
-            MailMessage mail = new MailMessage();
 
             mail.IsBodyHtml = true;
 
@@ -349,6 +349,7 @@ namespace PulserServer
             }
             catch (Exception ex)
             { }
+            }
             return status;
         }
         #endregion
@@ -462,7 +463,7 @@ namespace PulserServer
                         {
                             sql += " ("
                                 + devicenoteslist[i].SerialNumber.ToString() + ","
-                                + devicenoteslist[i].DeviceTypeInt.ToString() + ",'" + devicenoteslist[i].NotesTime.ToString() + "',"
+                                + devicenoteslist[i].DeviceTypeInt.ToString() + ",'" + devicenoteslist[i].NotesTime.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',"
                                 + devicenoteslist[i].UserID.ToString() + ",'" + devicenoteslist[i].Notes.ToString().Replace("'","`") + "'"
                                 + ",'" + devicenoteslist[i].CheckedIn.ToString()
                                 + "','" + devicenoteslist[i].CheckedOut.ToString()
@@ -486,7 +487,7 @@ namespace PulserServer
                                 }
                                 sql = sqlinsert;
                             }
-                            if (i == devicenoteslist.Count() - 1 && sql != string.Empty)
+                            if (i == devicenoteslist.Count() - 1 && sql != sqlinsert)
                             {
                                 sql = sql.Remove(sql.Length - 1);
                                 if (ExecuteSql(sql) == false)
@@ -508,7 +509,7 @@ namespace PulserServer
                     }
                     catch
                     {
-
+                        status = false;
                     }
                 }
                 else if (mode == SQLType.Update)
@@ -542,6 +543,7 @@ namespace PulserServer
                     }
                     catch
                     {
+                        status = false;
                     }
                 }
             }
@@ -599,6 +601,29 @@ namespace PulserServer
 
         public void CreateSettingsXMLFile(bool fromoldfile)
         {
+            string username = "";
+            string encryptedpassword = "";
+            string secclear = "";
+            string savecred = "";
+            string SaveDirectory = "";
+            string uploadtoserver = "";
+            string realtime = "";
+            string sync = "";
+
+            if (fromoldfile == true)
+            {
+                realtime = ReadXMLNode("Settings/Data", "UploadRealTimeLogToServer");
+                if (realtime == string.Empty)
+                    realtime = true.ToString();
+                Users user = ReadCredentialsFromXML();
+                username = user.username;
+                encryptedpassword = user.encryptedpassword;
+                secclear = ((int)user.SecurityClearance).ToString();
+                savecred = ReadSaveCredentialsFromXML().ToString();
+                SaveDirectory = ReadSaveDirectoryFromXML().ToString();
+                uploadtoserver = ReadUploadToServerFromXML().ToString();
+                sync = ReadSyncFilesWithServerFromXML().ToString();
+            }
             try
             {
                 if (System.IO.File.Exists(GetSettingsXMLFile()))
@@ -612,28 +637,6 @@ namespace PulserServer
                 }
             }
             catch { }
-
-            string username = "";
-            string encryptedpassword = "";
-            string secclear = "";
-            string savecred = "";
-            string SaveDirectory = "";
-            string uploadtoserver = "";
-            string realtime = "";
-            string sync = "";
-
-            if (fromoldfile == true)
-            {
-                realtime = ReadUploadRealTimeLogToServerFromXML().ToString();
-                Users user = ReadCredentialsFromXML();
-                username = user.username;
-                encryptedpassword = user.encryptedpassword;
-                secclear = ((int)user.SecurityClearance).ToString();
-                savecred = ReadSaveCredentialsFromXML().ToString();
-                SaveDirectory = ReadSaveDirectoryFromXML().ToString();
-                uploadtoserver = ReadUploadToServerFromXML().ToString();
-                sync = ReadSyncFilesWithServerFromXML().ToString();
-            }
             using (System.IO.FileStream output = new System.IO.FileStream(GetSettingsXMLFile(), System.IO.FileMode.Create))
             {
                 using (System.Xml.XmlWriter writer = System.Xml.XmlWriter.Create(output))
