@@ -160,6 +160,8 @@ namespace PulserServer
 
             xgraphic.DrawString(footertext, font, PdfSharp.Drawing.XBrushes.Black, new PdfSharp.Drawing.XRect((double)Pdfxpos, (double)Pdfypos, (double)page.Width - 2 * Pdfhorzmargin, 50), PdfSharp.Drawing.XStringFormats.Center);
 
+            xgraphic.Dispose();
+
             return page;
         }
 
@@ -225,7 +227,7 @@ namespace PulserServer
                             
                             lineheight = lineheight * 17; // line height * linefont size
 
-                            if (lineheight + Pdfypos > newpage.Height - Pdffooterpos) { displayafterheader = false; }
+                            if (lineheight + Pdfypos > newpage.Height - Pdffooterpos && line != datalist[0]) { displayafterheader = false; }
 
                         }
 
@@ -256,7 +258,7 @@ namespace PulserServer
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return document;
         }
@@ -283,7 +285,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-                    return 0;
+                    throw;
                 }
         }
         
