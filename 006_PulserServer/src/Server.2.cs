@@ -117,17 +117,15 @@ namespace PulserServer
                         }
                         // An all-ones counter, UInt32.MaxValue, is capped to Int32.MaxValue
                         // (2147483647) because the value goes into a signed 32-bit parameter. Any
-                        // other value goes through Convert.ToInt32, which throws an
-                        // OverflowException for an unsigned value above Int32.MaxValue. That
-                        // exception is caught by the outer catch, and the method then returns
-                        // false.
+                        // other value is read through the signed view of the word, so a value with
+                        // the top bit set comes through as a negative number.
                         if (eepromdata[(ushort)EEPROM.LifetimeCirculatingTime].Data.asLong == UInt32.MaxValue)
                         {
                             longvalue = Int32.MaxValue;
                         }
                         else
                         {
-                            longvalue = Convert.ToInt32(eepromdata[(ushort)EEPROM.LifetimeCirculatingTime].Data.asLong);
+                            longvalue = Convert.ToInt32(eepromdata[(ushort)EEPROM.LifetimeCirculatingTime].Data.asSignedLong);
                         }
                         command.Parameters.AddWithValue("@LifetimeCirculatingTime", longvalue);
                         // Same cap as above. The non-capped branch reads the signed view of the
@@ -159,9 +157,9 @@ namespace PulserServer
                         {
                             longvalue = Convert.ToInt32(eepromdata[(ushort)EEPROM.LifetimeEnergyUsed].Data.asSignedLong);
                         }
-                        // This parameter takes the signed field directly, not longvalue, so the
-                        // cap computed just above has no effect on what is stored for this column.
-                        command.Parameters.AddWithValue("@LifetimeEnergyUsed", eepromdata[(ushort)EEPROM.LifetimeEnergyUsed].Data.asSignedLong);
+                        // This parameter takes longvalue, so the cap computed just above applies
+                        // to what is stored for this column.
+                        command.Parameters.AddWithValue("@LifetimeEnergyUsed", longvalue);
                         command.Parameters.AddWithValue("@DeviceType", eepromdata[(ushort)EEPROM.DeviceType].Data.assignedshort0);
                         command.Parameters.AddWithValue("@Manufacturer", eepromdata[(ushort)EEPROM.VendorId].Data.assignedshort0);
                         if (eepromdata[(ushort)EEPROM.JobCirculatingTime].Data.asLong == UInt32.MaxValue)
@@ -232,7 +230,7 @@ namespace PulserServer
                         command.Parameters.AddWithValue("@CoastCloseCountsDefault", eepromdata[(ushort)EEPROM.CoastCloseCountsDefault].Data.assignedshort0);
                         command.Parameters.AddWithValue("@CoastCloseCountsMin", eepromdata[(ushort)EEPROM.CoastCloseCountsMin].Data.assignedshort0);
                         command.Parameters.AddWithValue("@CoastCloseCountsMax", eepromdata[(ushort)EEPROM.CoastCloseCountsMax].Data.assignedshort0);
-                        command.Parameters.AddWithValue("@CoastCloseDeltaDefault", eepromdata[(ushort)EEPROM.CoastCloseCountsDefault].Data.assignedshort0);
+                        command.Parameters.AddWithValue("@CoastCloseDeltaDefault", eepromdata[(ushort)EEPROM.CoastCloseDeltaDefault].Data.assignedshort0);
                         command.Parameters.AddWithValue("@FlowSwitchUse", eepromdata[(ushort)EEPROM.FlowUseAxes].Data.assignedshort0);
                         command.Parameters.AddWithValue("@FlowSwitchNumberOfAxes", eepromdata[(ushort)EEPROM.NumberOfAxes].Data.assignedshort0);
                         command.Parameters.AddWithValue("@FlowSwitchOnPeriods", eepromdata[(ushort)EEPROM.FlowOnPeriods].Data.assignedshort0);
