@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.SqlClient;
+using System.Globalization;
 using PulserBus;
 
 
@@ -9,6 +10,16 @@ namespace PulserServer
 {
     public partial class Server
     {
+        private static string SqlDateText(object value)
+        {
+            return string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-ddTHH:mm:ss}", value);
+        }
+
+        private static string SqlNumberText(object value)
+        {
+            return Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
         public Boolean PulserEEPROMMarkTransfer(string whereclause)
         {
             Boolean result = false;
@@ -93,22 +104,22 @@ namespace PulserServer
                               rtl[i].circulatingtime.ToString() + "," + rtl[i].numpulses.ToString() + "," + rtl[i].energyused.ToString() + "," +
                               rtl[i].closeerror.ToString() + "," + rtl[i].openerror.ToString() + "," + rtl[i].pulsewidtherror.ToString() + "," +
                               rtl[i].startaddress.ToString() + "," + rtl[i].endaddress.ToString() + "," + rtl[i].length.ToString() + "," +
-                              rtl[i].checksum.ToString() + ",'" + rtl[i].checksumcorrect.ToString() + "','" + rtl[i].starttime.ToString() + "','" +
+                              rtl[i].checksum.ToString() + ",'" + rtl[i].checksumcorrect.ToString() + "','" + SqlDateText(rtl[i].starttime) + "','" +
                               rtl[i].downloaded.ToString() + "'," +
                               rtl[i].EraseId.ToString() + ",'" +
-                              rtl[i].ConnectionTime.ToString() + "'," +
-                              rtl[i].temperaturemax.ToString() + "," + rtl[i].temperaturemin.ToString() + "," +
-                              rtl[i].voltagemax.ToString() + "," + rtl[i].voltagemin.ToString() + "," +
-                              rtl[i].vibaxialmax.ToString() + "," + rtl[i].viblateralmax.ToString() + "," +
+                              SqlDateText(rtl[i].ConnectionTime) + "'," +
+                              SqlNumberText(rtl[i].temperaturemax) + "," + SqlNumberText(rtl[i].temperaturemin) + "," +
+                              SqlNumberText(rtl[i].voltagemax) + "," + SqlNumberText(rtl[i].voltagemin) + "," +
+                              SqlNumberText(rtl[i].vibaxialmax) + "," + SqlNumberText(rtl[i].viblateralmax) + "," +
                               rtl[i].VibAxial[0] + "," + rtl[i].VibAxial[1] + "," + rtl[i].VibAxial[2] + "," + rtl[i].VibAxial[3] + "," + rtl[i].VibAxial[4] + "," + rtl[i].VibAxial[5] + "," + rtl[i].VibAxial[6] + "," +
                               rtl[i].VibLateral[0] + "," + rtl[i].VibLateral[1] + "," + rtl[i].VibLateral[2] + "," + rtl[i].VibLateral[3] + "," + rtl[i].VibLateral[4] + "," + rtl[i].VibLateral[5] + "," + rtl[i].VibLateral[6] + "," +
                               rtl[i].ShockAxial20Gcounts.ToString() + "," + rtl[i].ShockAxial10Gcounts.ToString() + "," + rtl[i].ShockLateral20Gcounts + "," + rtl[i].ShockLateral10Gcounts.ToString() + "," +
-                              rtl[i].PeakPositiveAxial.ToString() + "," + rtl[i].PeakNegativeAxial.ToString() + "," + rtl[i].PeakPositiveLateral.ToString() + "," + rtl[i].PeakNegativeLateral.ToString() + "";
+                              SqlNumberText(rtl[i].PeakPositiveAxial) + "," + SqlNumberText(rtl[i].PeakNegativeAxial) + "," + SqlNumberText(rtl[i].PeakPositiveLateral) + "," + SqlNumberText(rtl[i].PeakNegativeLateral) + "";
 
                             string TempStr = "";
                             if (rtl[i].UploadTime != new DateTime(1, 1, 1, 0, 0, 0))
                             {
-                                TempStr = buildsql + ",'" + rtl[i].UploadTime.ToString() + "'),";
+                                TempStr = buildsql + ",'" + SqlDateText(rtl[i].UploadTime) + "'),";
                             }
                             else
                             {
@@ -154,7 +165,7 @@ namespace PulserServer
                 }
                 catch
                 {
-
+                    result = false;
                 }
             }
 
@@ -390,16 +401,16 @@ namespace PulserServer
                               rtl[i].serialnumber.ToString() + "," +
                               rtl[i].powercycle.ToString() + "," +
                               rtl[i].second.ToString() + ",'" +
-                              rtl[i].logtime.ToString() + "'," +
+                              SqlDateText(rtl[i].logtime) + "'," +
                               rtl[i].memorytype.ToString() + ",'" +
                               (rtl[i].message ?? "").Replace("'", "''") + "'," +
                               rtl[i].checksum.ToString() + ",'" +
                               rtl[i].checksumcorrect.ToString() + "'," +
                               rtl[i].EraseId.ToString() + ",'" +
-                              rtl[i].ConnectionTime.ToString() + "'";
+                              SqlDateText(rtl[i].ConnectionTime) + "'";
                         if (WriteUploadTime == true)
                         {
-                            sql = sql + ",'" + rtl[i].UploadTime.ToString() + "'";
+                            sql = sql + ",'" + SqlDateText(rtl[i].UploadTime) + "'";
                         }
                         sql = sql + "),";
 
@@ -444,7 +455,7 @@ namespace PulserServer
                 }
                 catch
                 {
-
+                    result = false;
                 }
             }
 
@@ -595,10 +606,10 @@ namespace PulserServer
                     {
                         sql = sql + " (" + serialnumber.ToString() + "," +
                               rtl[i].powercycle.ToString() + ",'" +
-                              rtl[i].logtime.ToString() + "'," +
+                              SqlDateText(rtl[i].logtime) + "'," +
                               rtl[i].code.ToString() + "," +
                               rtl[i].checksum.ToString() + ",'" +
-                              rtl[i].checksumcorrect.ToString() + "'," + EraseId.ToString() + ",'" + ConnectionTime.ToString() + "'),";
+                              rtl[i].checksumcorrect.ToString() + "'," + EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) + "'),";
 
                         if (i % num == (num - 1))
                         {
@@ -638,7 +649,7 @@ namespace PulserServer
                 }
                 catch
                 {
-
+                    result = false;
                 }
             }
 
@@ -683,10 +694,10 @@ namespace PulserServer
                     {
                         sql = sql + "  (" + serialnumber.ToString() + "," +
                               rtl[i].powercycle.ToString() + ",'" +
-                              rtl[i].logtime.ToString() + "'," +
+                              SqlDateText(rtl[i].logtime) + "'," +
                               rtl[i].code.ToString() + "," +
                               rtl[i].checksum.ToString() + ",'" +
-                              rtl[i].checksumcorrect.ToString() + "'," + EraseId.ToString() + ",'" + ConnectionTime.ToString() + "'),";
+                              rtl[i].checksumcorrect.ToString() + "'," + EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) + "'),";
 
                         if (i % num == (num - 1))
                         {
@@ -725,7 +736,7 @@ namespace PulserServer
                 }
                 catch
                 {
-
+                    result = false;
                 }
             }
 
