@@ -93,23 +93,21 @@ namespace PulserServer
                     }
 
                     // An all-ones word (UInt32.MaxValue) is stored as Int32.MaxValue because it
-                    // would not fit the signed column. Any other value above Int32.MaxValue makes
-                    // Convert.ToInt32 throw OverflowException. The outer catch absorbs that, and
-                    // the method returns false with nothing inserted.
+                    // would not fit the signed column. Any other value is taken from the signed
+                    // view of the same entry, as for the sibling counters.
                     if (myMetatronBusp.Metatron_EEProm[EEPROM.LifetimeCirculatingTime].Data.asLong == UInt32.MaxValue)
                     {
                         work = Int32.MaxValue;
                     }
                     else
                     {
-                        work = Convert.ToInt32(myMetatronBusp.Metatron_EEProm[EEPROM.LifetimeCirculatingTime].Data.asLong);
+                        work = Convert.ToInt32(myMetatronBusp.Metatron_EEProm[EEPROM.LifetimeCirculatingTime].Data.asSignedLong);
                     }
 
                     cmd.Parameters.AddWithValue("@LifetimeCirculatingTime", work);
 
                     // The sentinel test reads the unsigned view, while the stored value comes from
-                    // the signed view of the same entry. An overflow in the conversion ends the
-                    // whole push through the outer catch.
+                    // the signed view of the same entry.
                     if (myMetatronBusp.Metatron_EEProm[EEPROM.LifetimePoweredOnTime].Data.asLong == UInt32.MaxValue)
                     {
                         work = Int32.MaxValue;
