@@ -444,6 +444,7 @@ namespace PulserServer
                 }
                 catch (SqlException)
                 {
+                    throw;
                 }
 
             }
