@@ -173,7 +173,7 @@ namespace PulserServer
                         i++;
                         dp.CoastOpenCountsMax = DataReader.GetInt32(i);
                         i++;
-                        dp.CoastOpenCountsDefault = DataReader.GetInt32(i);
+                        dp.CoastOpenDeltaDefault = DataReader.GetInt32(i);
                         i++;
 
                         // Coast Information on Off Time Close
@@ -183,7 +183,7 @@ namespace PulserServer
                         i++;
                         dp.CoastCloseCountsMax = DataReader.GetInt32(i);
                         i++;
-                        dp.CoastCloseCountsDefault = DataReader.GetInt32(i);
+                        dp.CoastCloseDeltaDefault = DataReader.GetInt32(i);
                         i++;
 
                         // Flow Switch Information
