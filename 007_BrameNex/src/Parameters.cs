@@ -63,13 +63,13 @@ namespace BrameNex
         }
 
         /// <summary>
-        /// Float overload. StringFormat is a .NET custom numeric format applied under the current
-        /// thread culture, so the decimal separator follows that culture. Example: NMag 0.5 with
+        /// Float overload. StringFormat is a .NET custom numeric format applied under the invariant
+        /// culture, so the decimal separator is always a period. Example: NMag 0.5 with
         /// "0.000" gives "0.500", so an XXT line reads "NMag=0.500\r\n".
         /// </summary>
         public static string DataToConfigFileString(FileTypes filetype, OutputType outputtype, string valuename, float value, string StringFormat)
         {
-            return DataToConfigFileString(filetype, outputtype, valuename, value.ToString(StringFormat));
+            return DataToConfigFileString(filetype, outputtype, valuename, value.ToString(StringFormat, System.Globalization.CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -213,7 +213,7 @@ namespace BrameNex
             /// time of first use, not the time the file is written.
             /// </summary>
             public static DateTime Default = DateTime.Now;
-            private static DateTime _value;
+            private static DateTime _value = Default;
             public static DateTime Value { get { return _value; } set { _value = value; } }
 
             public static string Description = "Describes the job start date and time";
@@ -2307,12 +2307,12 @@ namespace BrameNex
 
             // Note that mixed lead rotation modes DiTT, mTFA, gTFA, Pason "tstem", Pason "mstem" are always sent
             // Note that pitch shift and roll shift are only sent with nonzero values
-            public static string Default = "DiTT?;Inc?;Azm?;gTFA?;mTFA?;DipA?;MagF?,Grav?;Temp?";
+            public static string Default = "DiTT?;Inc?;Azm?;gTFA?;mTFA?;DipA?;MagF?;Grav?;Temp?";
             public static OutputType OutputType = OutputType.String;
 
             public static Device Device = Device.MPU;
 
-            private static string _value;
+            private static string _value = Default;
             public static string Value { get { return _value; } set { _value = value; } }
         }
 
@@ -2330,7 +2330,7 @@ namespace BrameNex
 
             public static Device Device = Device.SurfaceSystem;
 
-            private static string _value;
+            private static string _value = Default;
             public static string Value { get { return _value; } set { _value = value; } }
         }
 
@@ -2370,7 +2370,7 @@ namespace BrameNex
 
             public static Device Device = Device.SurfaceSystem;
 
-            private static float _value;
+            private static float _value = Default;
             public static float Value { get { return _value; } set { _value = value; } }
         }
 
@@ -2477,7 +2477,7 @@ namespace BrameNex
             public static float MaxDefault = 1E6F;
             public static float Default = 1.0F;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static Device Device = Device.Both;
 
@@ -2949,7 +2949,7 @@ namespace BrameNex
             public static string Default = "Flow?;FDTi?;FUTi?";
             public static OutputType OutputType = OutputType.String;
 
-            private static string _value;
+            private static string _value = Default;
             public static string Value { get { return _value; } set { _value = value; } }
         }
 
@@ -3163,7 +3163,7 @@ namespace BrameNex
             public static OutputType OutputType = OutputType.Float;
             public static string StringFormat = "0.00";
 
-            private static float _value;
+            private static float _value = Default;
             public static float Value { get { return _value; } set { _value = value; } }
         }
 
@@ -3658,7 +3658,7 @@ namespace BrameNex
 
             public static float Default = 0.150f;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static float Value { get; set; } = Default;
         }
@@ -3669,7 +3669,7 @@ namespace BrameNex
 
             public static float Default = 0.000013f;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static float Value { get; set; } = Default;
         }
@@ -4030,7 +4030,7 @@ namespace BrameNex
 
             public static float Default = 0.0f;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static float Value { get; set; } = Default;
         }
@@ -4062,7 +4062,7 @@ namespace BrameNex
 
             public static float Default = 0.0f;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static float Value { get; set; } = Default;
         }
@@ -4094,7 +4094,7 @@ namespace BrameNex
 
             public static float Default = 0.0f;
             public static OutputType OutputType = OutputType.Float;
-            public static string StringFormat = "{0:0.0000000E+00}";
+            public static string StringFormat = "0.0000000E+00";
 
             public static float Value { get; set; } = Default;
         }
