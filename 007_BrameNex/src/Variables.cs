@@ -500,10 +500,10 @@ namespace BrameNex
             static public float MinValue = -1f;
             static public float MaxValue = 1f;
             /// <summary>
-            /// The units are listed as Gee even though the value comes from a magnetometer. Any
+            /// The units are listed as Gauss, as the value comes from a magnetometer. Any
             /// unit display will follow this field.
             /// </summary>
-            static public Units Units = Units.Gee;
+            static public Units Units = Units.Gauss;
             static public string Description = "Corrected Magnetometer X is the temperature and orthogonality corrected and scaled magnetometer axis value.";
             static public VariableLimits VariableLimit = VariableLimits.Inclusive;
             static public int RimeDynamicCode = 18;
@@ -528,7 +528,7 @@ namespace BrameNex
             static public OutputType OutputType = OutputType.Float;
             static public float MinValue = -1f;
             static public float MaxValue = 1f;
-            static public Units Units = Units.Gee;
+            static public Units Units = Units.Gauss;
             static public string Description = "Corrected Magnetometer Y is the temperature and orthogonality corrected and scaled magnetometer axis value.";
             static public VariableLimits VariableLimit = VariableLimits.Inclusive;
             static public int RimeDynamicCode = 19;
@@ -553,7 +553,7 @@ namespace BrameNex
             static public OutputType OutputType = OutputType.Float;
             static public float MinValue = -1f;
             static public float MaxValue = 1f;
-            static public Units Units = Units.Gee;
+            static public Units Units = Units.Gauss;
             static public string Description = "Corrected Magnetometer Z is the temperature and orthogonality corrected and scaled magnetometer axis value.";
             static public VariableLimits VariableLimit = VariableLimits.Inclusive;
             static public int RimeDynamicCode = 20;
