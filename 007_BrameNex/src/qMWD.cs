@@ -180,10 +180,10 @@ namespace BrameNex
                             }
                         }
 
-                        // A third field is accepted only when it reads P, in either case.
+                        // A third field is accepted only when it reads P or ECC, in either case.
                         if (strsplit.Length == 3)
                         {
-                            bool isfunc = strsplit[2].ToLower() == "p";
+                            bool isfunc = strsplit[2].ToLower() == "p" || strsplit[2].ToLower() == "ecc";
                             Valid &= isfunc;
                         }
 
