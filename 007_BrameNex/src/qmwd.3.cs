@@ -128,7 +128,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.GaLogI.OutputType, Parameters.GaLogI.XXT, Parameters.GaLogI.Value, Parameters.GaLogI.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.Gmin.OutputType, Parameters.Gmin.XXT, Parameters.Gmin.Value, Parameters.Gmin.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.Gmax.OutputType, Parameters.Gmax.XXT, (float)Parameters.Gmax.Value, Parameters.Gmax.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.Gsf.OutputType, Parameters.Gsf.XXT, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.Gsf.OutputType, Parameters.Gsf.XXT, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.GaAA.OutputType, Parameters.GaAA.XXT, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.GaAF.OutputType, Parameters.GaAF.XXT, Parameters.GaAF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.XXT, Parameters.Gfmt.OutputType, Parameters.Gfmt.XXT, Parameters.Gfmt.Value);
@@ -307,7 +307,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.GaLogI.OutputType, Parameters.GaLogI.Benchtree, Parameters.GaLogI.Value, Parameters.GaLogI.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.Gmin.OutputType, Parameters.Gmin.Benchtree, Parameters.Gmin.Value, Parameters.Gmin.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.Gmax.OutputType, Parameters.Gmax.Benchtree, (float)Parameters.Gmax.Value, Parameters.Gmax.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.Gsf.OutputType, Parameters.Gsf.Benchtree, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.Gsf.OutputType, Parameters.Gsf.Benchtree, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.GaAA.OutputType, Parameters.GaAA.Benchtree, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.GaAF.OutputType, Parameters.GaAF.Benchtree, Parameters.GaAF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Benchtree, Parameters.Gfmt.OutputType, Parameters.Gfmt.Benchtree, Parameters.Gfmt.Value);
@@ -486,7 +486,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.GaLogI.OutputType, Parameters.GaLogI.Keydrill, Parameters.GaLogI.Value, Parameters.GaLogI.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.Gmin.OutputType, Parameters.Gmin.Keydrill, Parameters.Gmin.Value, Parameters.Gmin.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.Gmax.OutputType, Parameters.Gmax.Keydrill, (float)Parameters.Gmax.Value, Parameters.Gmax.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.Gsf.OutputType, Parameters.Gsf.Keydrill, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.Gsf.OutputType, Parameters.Gsf.Keydrill, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.GaAA.OutputType, Parameters.GaAA.Keydrill, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.GaAF.OutputType, Parameters.GaAF.Keydrill, Parameters.GaAF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Keydrill, Parameters.Gfmt.OutputType, Parameters.Gfmt.Keydrill, Parameters.Gfmt.Value);
@@ -634,7 +634,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.GWuT.OutputType, Parameters.GWuT.Tolteq, Parameters.GWuT.Value, Parameters.GWuT.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.Gmin.OutputType, Parameters.Gmin.Tolteq, Parameters.Gmin.Value, Parameters.Gmin.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.Gmax.OutputType, Parameters.Gmax.Tolteq, (float)Parameters.Gmax.Value, Parameters.Gmax.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.Gsf.OutputType, Parameters.Gsf.Tolteq, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.Gsf.OutputType, Parameters.Gsf.Tolteq, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.GaAA.OutputType, Parameters.GaAA.Tolteq, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.GUpT.OutputType, Parameters.GUpT.Tolteq, (float)Parameters.GUpT.Value, Parameters.GUpT.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.GaAF.OutputType, Parameters.GaAF.Tolteq, Parameters.GaAF.Value);
@@ -661,7 +661,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.SDk3.OutputType, Parameters.SDk3.Tolteq, Parameters.SDk3.Value, Parameters.SDk3.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.SDk4.OutputType, Parameters.SDk4.Tolteq, Parameters.SDk4.Value, Parameters.SDk4.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.STk1.OutputType, Parameters.STk1.Tolteq, Parameters.STk1.Value, Parameters.STk1.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.STk2.OutputType, Parameters.STk2.Tolteq, Parameters.STk2.Value, Parameters.STk1.StringFormat);
+                        data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.STk2.OutputType, Parameters.STk2.Tolteq, Parameters.STk2.Value, Parameters.STk2.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.AvAk.OutputType, Parameters.AvAk.Tolteq, Parameters.AvAk.Value, Parameters.AvAk.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.PAf1.OutputType, Parameters.PAf1.Tolteq, Parameters.PAf1.Value, Parameters.PAf1.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Tolteq, Parameters.PAf2.OutputType, Parameters.PAf2.Tolteq, Parameters.PAf2.Value, Parameters.PAf2.StringFormat);
@@ -924,7 +924,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.GaLogI.OutputType, Parameters.GaLogI.Noralis, Parameters.GaLogI.Value, Parameters.GaLogI.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.Gmin.OutputType, Parameters.Gmin.Noralis, Parameters.Gmin.Value, Parameters.Gmin.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.Gmax.OutputType, Parameters.Gmax.Noralis, (float)Parameters.Gmax.Value, Parameters.Gmax.StringFormat);
-                        data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.Gsf.OutputType, Parameters.Gsf.Noralis, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.Gsf.OutputType, Parameters.Gsf.Noralis, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.GaAA.OutputType, Parameters.GaAA.Noralis, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.GaAF.OutputType, Parameters.GaAF.Noralis, Parameters.GaAF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Noralis, Parameters.Gfmt.OutputType, Parameters.Gfmt.Noralis, Parameters.Gfmt.Value);
@@ -1071,11 +1071,11 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Dfmt.OutputType, Parameters.Dfmt.Pason, Parameters.Dfmt.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.CmTF.OutputType, Parameters.CmTF.Pason, Parameters.CmTF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GSPC.OutputType, Parameters.GSPC.Pason, Parameters.GSPC.Value);
-                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GWuT.OutputType, Parameters.GWuT.Pason, Parameters.GWuT.Value.ToString("0.0"));
+                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GWuT.OutputType, Parameters.GWuT.Pason, Parameters.GWuT.Value.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture));
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GUpT.OutputType, Parameters.GUpT.Pason, Parameters.GUpT.Value.ToString("0"));
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gmin.OutputType, Parameters.Gmin.Pason, Parameters.Gmin.Value.ToString("0"));
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gmax.OutputType, Parameters.Gmax.Pason, Parameters.Gmax.Value.ToString("0"));
-                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gsf.OutputType, Parameters.Gsf.Pason, String.Format(Parameters.Gsf.StringFormat, Parameters.Gsf.Value));
+                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gsf.OutputType, Parameters.Gsf.Pason, Parameters.Gsf.Value, Parameters.Gsf.StringFormat);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GaAA.OutputType, Parameters.GaAA.Pason, Parameters.GaAA.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GaAF.OutputType, Parameters.GaAF.Pason, Parameters.GaAF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gfmt.OutputType, Parameters.Gfmt.Pason, Parameters.Gfmt.Value);
