@@ -20,7 +20,8 @@ namespace RenroVik.Tests
         [InlineData("3{Azm:1", false)]            // unbalanced brace
         [InlineData("1{1{1{1{Azm:1}}}}", false)]  // more than three open loops
         [InlineData("Azm:u1", false)]             // pending-update form
-        [InlineData("Azm:1:X", false)]            // third field other than P
+        [InlineData("Azm:1:X", false)]            // third field other than P or ECC
+        [InlineData("3{Inc:2;gTFA:4:ECC}", true)] // loop end as the decoder writes it
         public void CheckSurveyStringIsValid(string ssq, bool valid)
         {
             Assert.Equal(valid, qMWD.CheckSurveyStringIsValid(ssq));
@@ -74,6 +75,25 @@ namespace RenroVik.Tests
             string text = qMWD.GenerateConfigText(type, "x.cfg");
             Assert.Contains(modnLine, text);
             Assert.Contains("Loc" + (type == FileTypes.Tolteq || type == FileTypes.Pason ? ":" : "=") + "\"Pad 7\"", text);
+        }
+
+        // Floats use a period under any culture; E formats give scientific notation.
+        [Fact]
+        public void ConfigTextFloatsIgnoreCultureAndUseTheirFormats()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Parameters.IncT.Value = 2.5f;
+                Parameters.Gsf.Value = 1.5f;
+                Parameters.STk2.Value = 0.25f;
+                string text = qMWD.GenerateConfigText(FileTypes.Tolteq, "x.cfg");
+                Assert.Contains("IncT: 2.5\r\n", text);
+                Assert.Contains(Parameters.Gsf.Tolteq + ": 1.5000000E+00\r\n", text);
+                Assert.Contains(Parameters.STk2.Tolteq + ": 2.5000000E-01\r\n", text);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         // Each of the six file types under its default name; the lines as DataToConfigFileString writes them.
