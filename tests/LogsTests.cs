@@ -190,6 +190,21 @@ namespace RenroVik.Tests
             Assert.True(Until(() => !((BackgroundWorker)Field(reports, "bgwPing")).IsBusy, 10), "ping loop still running");
         }
 
+        // The reports button's all-cycles summary starts at the earliest downloaded cycle, not at a
+        // cycle that was never downloaded.
+        [SocatFact]
+        public void AllCyclesSummaryStartsAtTheDownloadedCycle()
+        {
+            Download(1);
+            Click(mip, "Reports_Button_Click");
+            var reports = mip.myReportsPanel;
+            var rows = ((Control)Field(reports, "summarygridview")).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>();
+            DateTime s = bus.Metatron_Statistics[1].starttime;
+            Assert.Contains(rows, r => (string)r.Cells[0].Value == "start time" && (string)r.Cells[1].Value == s.ToShortDateString() + " " + s.ToLongTimeString());
+            Click(reports, "done_Click");
+            Assert.True(Until(() => !((BackgroundWorker)Field(reports, "bgwPing")).IsBusy, 10), "ping loop still running");
+        }
+
         // Another downloaded cycle's records keep their times.
         [SocatFact]
         public void StartTimeEditMovesOnlyThatCycleOnTheBusAndInSql()
