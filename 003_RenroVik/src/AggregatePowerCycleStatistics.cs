@@ -354,11 +354,11 @@ namespace RenroVik
                 if (Stats[i].vibaxialmax > max_axial_all) max_axial_all = Stats[i].vibaxialmax;
                 if (Stats[i].viblateralmax > max_lateral_all) max_lateral_all = Stats[i].viblateralmax;
             }
-            // With the "#.##" format, a value of exactly zero prints as an empty string.
-            tempmin.Text = min_temperature_all.ToString("#.##");
-            tempmax.Text = max_temperature_all.ToString("#.##");
-            voltmin.Text = min_voltage_all.ToString("#.##");
-            voltmax.Text = max_voltage_all.ToString("#.##");
+            // With the "0.##" format, a value of exactly zero prints as "0".
+            tempmin.Text = min_temperature_all.ToString("0.##");
+            tempmax.Text = max_temperature_all.ToString("0.##");
+            voltmin.Text = min_voltage_all.ToString("0.##");
+            voltmax.Text = max_voltage_all.ToString("0.##");
             vibaxialmax.Text = max_axial_all.ToString();
             viblateralmax.Text = max_lateral_all.ToString();
 
