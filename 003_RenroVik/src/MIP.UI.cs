@@ -686,6 +686,7 @@ namespace RenroVik
             {
                 MessagePanel mm = new MessagePanel("Are you sure you want to close the file?", "yes", "", "no");
                 mm.ShowDialog();
+                mm.Dispose();
 
                 if (mm.buttonstate == MessagePanel.ButtonStates.First)
                 {
@@ -1481,6 +1482,7 @@ namespace RenroVik
             {
                 MessagePanel mm = new MessagePanel(ex.Message, "", "OK", "");
                 mm.ShowDialog();
+                mm.Dispose();
             }
         }
 
