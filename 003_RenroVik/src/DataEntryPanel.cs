@@ -50,9 +50,9 @@ namespace RenroVik
             switch (datatype) {
                 case DataType.Date:
                     DateTime dt;
-                    // Parsing uses the current culture, so the accepted date formats depend on the
-                    // machine's settings.
-                    if (!DateTime.TryParse(DataEntered, out dt)) {
+                    // Parsing uses the invariant culture, as the caller does, so a date is read
+                    // month first whatever the machine's settings.
+                    if (!DateTime.TryParse(DataEntered, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt)) {
                         MessagePanel mp = new MessagePanel("Data entered did not parse correctly.", "", "OK", "");
                         mp.ShowDialog();
                         return;
