@@ -55,6 +55,9 @@ namespace RenroVik.Tests
         {
             Assert.Equal(90f, CalculateDipAngle(0, 0, 1, 0, 0, 1), 2);
             Assert.Equal(0f, CalculateDipAngle(0, 0, 1, 1, 0, 0), 2);
+            // With Y components: the Y term of the dot product counts like x and z.
+            Assert.Equal(90f, CalculateDipAngle(0, 1, 0, 0, 1, 0), 2);
+            Assert.Equal(0f, CalculateDipAngle(0, 1, 1, 0, 1, -1), 2);
         }
 
         [Fact]
