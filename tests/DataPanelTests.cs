@@ -179,6 +179,20 @@ namespace RenroVik.Tests
                 new[] { panel.buttondatahardware.Text, panel.buttondatadatebuilt.Text, panel.buttondatapoweredontime.Text, panel.buttondatacirculatingtime.Text, panel.buttondatavendorid.Text, panel.buttondatatype.Text });
         }
 
+        // Under a day-first culture the mm/dd/yyyy entry is still read month first: 03/04/2020 is 4 March 2020.
+        [SocatFact]
+        public void DateBuiltIsReadMonthFirstUnderADayFirstCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                new User().Answer("DataEntryPanel", "03/04/2020", "burn").Run(panel, "datebuilt_Click");
+                Assert.Equal(Convert.ToUInt32(mip.myBus.DateToEEPROM(new DateTime(2020, 3, 4)), 16), Word(MemoryAddresses.DATE_BUILT));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
         // The customer serial number is refused over 63 characters, a time that is no number is
         // refused, and a lower clearance gets no dialog for the Admin fields.
         [SocatFact]
