@@ -74,7 +74,7 @@ namespace PulserBus
                 {
                     if (tmpreply[i] == 0xA4)
                     {
-                        if (i != replylength)
+                        if (i < length - 1)
                         {
                             i++;
                             if (tmpreply[i] == 0x00)
