@@ -115,10 +115,9 @@ namespace PulserBus
                 }
                 foreach (ShortEEPromData test in XMLLog.tedlist)
                 {
-                    // If no entry matches the saved Location, index stays 0 and the value
-                    // overwrites entry 0. When several entries share a Location, the last match
-                    // wins.
-                    int index = 0;
+                    // A saved Location that matches no entry is skipped. When several entries
+                    // share a Location, the last match wins.
+                    int index = -1;
                     for (int PEindex = 0; PEindex < Pulser_EEProm.Length; PEindex++)
                     {
                         if (Pulser_EEProm[PEindex].Location == Convert.ToInt32(test.Location))
@@ -126,6 +125,8 @@ namespace PulserBus
                             index = PEindex;
                         }
                     }
+                    if (index < 0)
+                        continue;
                     Pulser_EEProm[index].Data.asLong = test.Data;
                     Console.WriteLine(index.ToString() + ' ' + Pulser_EEProm[index].Location.ToString() + ' ' + Pulser_EEProm[index].Data.asLong.ToString());
                 }
