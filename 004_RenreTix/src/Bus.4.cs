@@ -224,9 +224,8 @@ namespace RenreTix
                     {
 
                     }
-
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
 
             return tr;
@@ -264,9 +263,8 @@ namespace RenreTix
                     {
 
                     }
-
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
 
             return tr;
@@ -301,9 +299,8 @@ namespace RenreTix
                     {
 
                     }
-
-                    scanfordevices = true;
                 }
+                scanfordevices = true;
             }
 
             return tr;
@@ -938,7 +935,7 @@ namespace RenreTix
                 // we don't expect to hit this if the firmware's been working well
                 // but then again, tools and FW are always maturing
                 // Belts and suspenders so as to not lose more hours than have to be lost.
-                if (tyear > (uint)(2 ^ 6 + FLASH.RealTimeLog.Time.StartingYear))
+                if (tyear > (uint)(64 + FLASH.RealTimeLog.Time.StartingYear))
                 {
                     tyear = (uint)FLASH.RealTimeLog.Time.StartingYear;
                 }
