@@ -51,6 +51,9 @@ namespace RenroVik.Tests
             var throat = e[REEPROM.ThroatClearEnable];
             throat.Data.asLong = UInt32.MaxValue;
             Assert.Equal("Default (Disabled)", RBus.DataToString(throat, 4));
+            var delay = e[REEPROM.SuDT];                           // a signed integer default
+            delay.Data.asLong = UInt32.MaxValue;
+            Assert.Equal("Default (30)", RBus.DataToString(delay, 4));
         }
 
         [Fact]
@@ -93,6 +96,11 @@ namespace RenroVik.Tests
             input[87]++;
             bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
             Assert.False(bus.Metatron_Statistics[0].checksumcorrect);
+
+            input[30] = 0x1C;                                      // end two 1056-byte packets on
+            bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
+            Assert.Equal(2115u, bus.Metatron_Statistics[0].bytelength);
+            Assert.Equal(bus.Metatron_Statistics[0].bytelength, bus.Metatron_Statistics[0].length);
         }
 
         // Power cycle 3 on, temperature with payload A5 (sent A4 01), memory with checksum A4
@@ -123,6 +131,8 @@ namespace RenroVik.Tests
             Assert.Equal(start.AddSeconds(2), log[1].logtime);     // log number 8 = second 2
             Assert.Equal(165 * 3.515625f - 58, bus.rttemperaturelist[0].temperature, 3);
             Assert.Equal("Power Cycle 3 Powered ON", bus.rtlcompletelist[0].message);
+
+            bus.ParseRealTimeLog(new byte[] { 0xA4 }, 0, 1, false, start);  // a lone A4 does not throw
         }
 
         [Fact]
