@@ -79,6 +79,8 @@ namespace RenroVik.Tests
             bus.UpdateStartTime(1, start.AddDays(1));
             Assert.Equal(new byte[] { 1, 1, 1, 1, 2 }, bus.rtloglist.Select(l => l.powercycle).ToArray());
             Assert.Equal(first.AddDays(1), bus.rtloglist[0].logtime);
+
+            bus.ParseRealTimeLog(new byte[] { 0xA4 }, 3, 1, false, start);  // a lone A4 does not throw
         }
 
         [Fact]
@@ -116,6 +118,11 @@ namespace RenroVik.Tests
             input[87]++;
             bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
             Assert.False(bus.Pulser_Statistics[0].checksumcorrect);
+
+            input[30] = 0x1C;                                      // end two 1056-byte packets on
+            bus.ParseStatistics(input, new DateTime(2021, 1, 1), 9);
+            Assert.Equal(2115u, bus.Pulser_Statistics[0].bytelength);
+            Assert.Equal(bus.Pulser_Statistics[0].bytelength, bus.Pulser_Statistics[0].length);
         }
 
         [Fact]
@@ -183,6 +190,8 @@ namespace RenroVik.Tests
                 var bus = Connect();
                 Assert.True(bus.WriteToToolEEPROM(bus.Pulser_EEProm[PEEPROM.FullOpenPosition].Location, "000004D2"));
                 Assert.Equal(1234u, Eeprom(tool)[bus.Pulser_EEProm[PEEPROM.FullOpenPosition].Location]);
+                var words = bus.LongReadFromToolEEPROM(0, 4);          // a long read returns every word
+                Assert.Equal(Eeprom(tool).Take(4), words.Take(4).Select(w => w.asLong));
                 Assert.True(bus.WriteToPartSerialNum("PS-24118", PEEPROM.Part1SerialNumber0, false));
                 bus.InitPulserEEProm();
                 bus.InitDeviceTypeEEProm((uint)PulserBus.DeviceTypes.Slick);
