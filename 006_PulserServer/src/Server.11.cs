@@ -103,7 +103,7 @@ namespace PulserServer
                         index++;
                         if (reader.GetInt64(index) < 0)
                         {
-                            myMetatronBusp.Metatron_Statistics[powercyclenumber].length = myMetatronBusp.Metatron_Statistics[powercyclenumber].endaddress - myMetatronBusp.Metatron_Statistics[powercyclenumber].startaddress;
+                            myMetatronBusp.Metatron_Statistics[powercyclenumber].length = (myMetatronBusp.Metatron_Statistics[powercyclenumber].endaddress < myMetatronBusp.Metatron_Statistics[powercyclenumber].startaddress) ? 0u : (myMetatronBusp.Metatron_Statistics[powercyclenumber].endaddress - myMetatronBusp.Metatron_Statistics[powercyclenumber].startaddress);
                         }
                         else
                         {
