@@ -51,12 +51,12 @@ namespace PulserServer
                         values = values +
                             "(" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].code.ToString() + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
 
                         // This fires at i = 999, 1999, and so on. For example, 2500 records give
                         // batches of 1000, 1000 and then the remaining 500.
@@ -99,7 +99,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -150,7 +150,7 @@ namespace PulserServer
                         values = values +
                              "  (" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].energyinpulse.ToString() + "," +
                             rtl[i].timetoopen.ToString() + "," +
                             rtl[i].timetoclose.ToString() + "," +
@@ -163,7 +163,7 @@ namespace PulserServer
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
                         // Sends each full block of 1000 rows: records 0–999, then 1000–1999, and
                         // so on.
                         if (i % size == size-1) {
@@ -196,7 +196,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -241,12 +241,12 @@ namespace PulserServer
                         values = values +
                             "(" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].flowstate.ToString() + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
 
                         // 1000 is the row count per statement. SQL Server accepts at most 1000
                         // rows in a single VALUES list, so a larger batch would be rejected.
@@ -278,7 +278,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -324,7 +324,7 @@ namespace PulserServer
                         values = values +
                             " (" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].variancex.ToString() + "," +
                             rtl[i].variancey.ToString() + "," +
                             rtl[i].variancez.ToString() + "," +
@@ -332,7 +332,7 @@ namespace PulserServer
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
                         if (i % size == size-1) {
                             values = values.Remove(values.Length - 1);
                             if (ExecuteSql(values) == false)
@@ -361,7 +361,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -404,12 +404,12 @@ namespace PulserServer
                         values = values +
                             " (" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].temperature.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].temperature) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
 
                         if (i % size == size-1) {
                             values = values.Remove(values.Length - 1);
@@ -441,7 +441,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -485,12 +485,12 @@ namespace PulserServer
                         values = values +
                             " (" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].batteryvoltage.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].batteryvoltage) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
 
                         if (i % size == size-1) {
                             values = values.Remove(values.Length - 1);
@@ -520,7 +520,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -564,13 +564,13 @@ namespace PulserServer
                         values = values +
                             "(" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].vibaxial.ToString() + "," +
-                            rtl[i].viblateral.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].vibaxial) + "," +
+                            SqlNumberText(rtl[i].viblateral) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
 
                         if (i % size == size-1) {
                             values = values.Remove(values.Length - 1);
@@ -600,7 +600,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
@@ -646,19 +646,19 @@ namespace PulserServer
                         values = values +
                             "(" + serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].shockaxial20G.ToString() + "," +
                             rtl[i].shocklateral20G.ToString() + "," +
                             rtl[i].shockaxial10G.ToString() + "," +
                             rtl[i].shocklateral10G.ToString() + "," +
-                            rtl[i].peakpositiveaxial.ToString() + "," +
-                            rtl[i].peakpositivelateral.ToString() + "," +
-                            rtl[i].peaknegativeaxial.ToString() + "," +
-                            rtl[i].peaknegativelateral.ToString() + "," +
+                            SqlNumberText(rtl[i].peakpositiveaxial) + "," +
+                            SqlNumberText(rtl[i].peakpositivelateral) + "," +
+                            SqlNumberText(rtl[i].peaknegativeaxial) + "," +
+                            SqlNumberText(rtl[i].peaknegativelateral) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
                             EraseId.ToString() + ",'" +
-                            ConnectionTime.ToString() + "'),";
+                            SqlDateText(ConnectionTime) + "'),";
                         if (i % size == size-1) {
                             values = values.Remove(values.Length - 1);
                             if (ExecuteSql(values) == false)
@@ -687,7 +687,7 @@ namespace PulserServer
                 }
                 catch (Exception ex)
                 {
-
+                    result = false;
                 }
             }
 
