@@ -44,18 +44,18 @@ namespace PulserServer
                     // nothing is executed and the method returns true.
                     for (int i = 0; i < rtl.Count(); i++)
                     {
-                        // Each row ends with a comma, which is stripped before execution. Dates,
-                        // numbers and booleans are formatted with the current culture, and the
+                        // Each row ends with a comma, which is stripped before execution. Dates and
+                        // numbers are written culture-invariant, and the
                         // boolean becomes the quoted text 'True' or 'False'.
                         insert +=
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].gammapersecond.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].gammapersecond) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -96,7 +96,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -137,13 +137,13 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].GX.ToString() + "," +
-                            rtl[i].GY.ToString() + "," +
-                            rtl[i].GZ.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].GX) + "," +
+                            SqlNumberText(rtl[i].GY) + "," +
+                            SqlNumberText(rtl[i].GZ) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -179,7 +179,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -219,13 +219,13 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].HX.ToString() + "," +
-                            rtl[i].HY.ToString() + "," +
-                            rtl[i].HZ.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].HX) + "," +
+                            SqlNumberText(rtl[i].HY) + "," +
+                            SqlNumberText(rtl[i].HZ) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -261,7 +261,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -302,16 +302,16 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].GX.ToString() + "," +
-                            rtl[i].GY.ToString() + "," +
-                            rtl[i].GZ.ToString() + "," +
-                            rtl[i].HX.ToString() + "," +
-                            rtl[i].HY.ToString() + "," +
-                            rtl[i].HZ.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].GX) + "," +
+                            SqlNumberText(rtl[i].GY) + "," +
+                            SqlNumberText(rtl[i].GZ) + "," +
+                            SqlNumberText(rtl[i].HX) + "," +
+                            SqlNumberText(rtl[i].HY) + "," +
+                            SqlNumberText(rtl[i].HZ) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -346,7 +346,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -384,11 +384,11 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].PacketsReceived.ToString() + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -423,7 +423,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -461,11 +461,11 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
-                            rtl[i].RotationalSpeed.ToString() + "," +
+                            SqlDateText(rtl[i].logtime) + "'," +
+                            SqlNumberText(rtl[i].RotationalSpeed) + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -499,7 +499,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -539,11 +539,11 @@ namespace PulserServer
                             "(" +
                             serialnumber.ToString() + "," +
                             rtl[i].powercycle.ToString() + ",'" +
-                            rtl[i].logtime.ToString() + "'," +
+                            SqlDateText(rtl[i].logtime) + "'," +
                             rtl[i].rotatestate.ToString() + "," +
                             rtl[i].checksum.ToString() + ",'" +
                             rtl[i].checksumcorrect.ToString() + "'," +
-                             EraseId.ToString() + ",'" + ConnectionTime.ToString() +
+                             EraseId.ToString() + ",'" + SqlDateText(ConnectionTime) +
                             "'),";
 
                         //To avoid cannot batch more than 1000 items in sql
@@ -578,7 +578,7 @@ namespace PulserServer
                         insert = string.Empty;
                     }
                 }
-                catch { }
+                catch { success = false; }
             }
             return success;
         }
@@ -605,9 +605,9 @@ namespace PulserServer
                 " VALUES ";
             // DeviceType is written as the fixed value 2 for every row from this method.
             // UploadTime is the server's local clock when the statement is built, not the tool's
-            // time. Floats and dates are formatted with the current culture.
+            // time. Floats and dates are written culture-invariant.
             insert +=
-                " ('" + connecttime.ToString() + "','" + DateTime.Now.ToString() + "'," + SerialNumber.ToString() + "," + firmware.ToString() + "," + hardware.ToString() + ",'" + DateCommunicated.ToString() + "'," + LifetimeCirculatingTime.ToString() + "," + LifetimePoweredOnTime.ToString() + ",2," + JobCircultingTime.ToString() + "," + JobPoweredOnTime.ToString() + ",'" + JobDateReset.ToString() + "'," + use.ToString() + "," + onperiods.ToString() + "," + offperiods.ToString() + "," + xthreshold.ToString() + "," + ythreshold.ToString() + "," + zthreshold.ToString() + ")";
+                " ('" + SqlDateText(connecttime) + "','" + SqlDateText(DateTime.Now) + "'," + SerialNumber.ToString() + "," + SqlNumberText(firmware) + "," + SqlNumberText(hardware) + ",'" + SqlDateText(DateCommunicated) + "'," + LifetimeCirculatingTime.ToString() + "," + LifetimePoweredOnTime.ToString() + ",2," + JobCircultingTime.ToString() + "," + JobPoweredOnTime.ToString() + ",'" + SqlDateText(JobDateReset) + "'," + use.ToString() + "," + onperiods.ToString() + "," + offperiods.ToString() + "," + xthreshold.ToString() + "," + ythreshold.ToString() + "," + zthreshold.ToString() + ")";
             // The result of ExecuteSql is discarded, so the caller gets no indication of failure.
             this.ExecuteSql(insert);
         }
