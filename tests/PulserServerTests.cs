@@ -347,6 +347,63 @@ namespace RenroVik.Tests
             File.Delete(file);
         }
 
+        [Fact]
+        public void CoastDeltaDefaultsRoundTrip()
+        {
+            var server = SqlServer();
+            int serial = PushPulser(server, 8);
+            Bus bus = server.myPulserBusp;
+            bus.Pulser_EEProm[EEPROM.CoastOpenCountsDefault].Data.assignedshort0 = 1;
+            bus.Pulser_EEProm[EEPROM.CoastOpenDeltaDefault].Data.assignedshort0 = 2;
+            bus.Pulser_EEProm[EEPROM.CoastCloseCountsDefault].Data.assignedshort0 = 3;
+            bus.Pulser_EEProm[EEPROM.CoastCloseDeltaDefault].Data.assignedshort0 = 4;
+            Assert.True(server.PushPulserEEPROMData(bus.Pulser_EEProm, connect, connect));
+            PulserEEPROM dp = server.PullLastKnownEEPROMData(" WHERE LKCirc.SerialNumber = " + serial).Single();
+            Assert.Equal(new[] { 1, 2, 3, 4 }, new[] { dp.CoastOpenCountsDefault, dp.CoastOpenDeltaDefault, dp.CoastCloseCountsDefault, dp.CoastCloseDeltaDefault });
+        }
+
+        [Fact]
+        public void PushStatisticsUnderADecimalCommaCultureStoresTheNumbers()
+        {
+            var server = SqlServer();
+            int serial = random.Next(10000, 100000000);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.True(server.PushStatistics(new List<Bus.Statistics> { new Bus.Statistics { exists = true, serialnumber = serial, powercycle = 1, temperaturemax = 1.5f,
+                    PeakPositiveAxial = 2.5f, starttime = connect, VibAxial = new ushort[7], VibLateral = new ushort[7], ConnectionTime = connect } }));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.Equal(1, Count(server, "[Statistics] WHERE [SerialNumber] = " + serial + " AND [TemperatureMax] = 1.5 AND [PeakPositiveAxial] = 2.5"));
+        }
+
+        [Fact]
+        public void RebuildingTheSettingsXmlKeepsTheUsername()
+        {
+            string root;
+            var server = NewServer(out root);
+            try
+            {
+                server.CreateSettingsXMLFile();
+                server.SaveCredentialsToXML(new Users { username = "bob", encryptedpassword = "x", SecurityClearance = SecurityClearance.Admin, savecredentials = true });
+                server.CreateSettingsXMLFile(true);
+                Assert.Equal("bob", server.ReadCredentialsFromXML().username);
+            }
+            finally { Directory.Delete(root, true); }
+        }
+
+        [Fact]
+        public void MultiplePagePdfWithARowTallerThanAPageFinishes()
+        {
+            RenroVik.PdfFontResolver.Install();
+            var rows = new List<List<string>> { new List<string> { "1", string.Join(" ", Enumerable.Repeat("word", 3000)) }, new List<string> { "2", "short" } };
+            var job = System.Threading.Tasks.Task.Run(() => new Server().MultiplePagePdf("Statistics", new System.Drawing.Bitmap(60, 20), new List<string> { "No", "Text" }, rows,
+                new List<int> { 100, 300 }, Enumerable.Repeat(PdfSharp.Drawing.XStringFormats.CenterLeft, 2).ToList()));
+            Assert.True(job.Wait(60000), "MultiplePagePdf did not finish");
+            Assert.InRange(job.Result.PageCount, 1, 10);
+        }
+
         [SmtpHostFact]
         public void SendEmailReachesTheMailServer()
         {
