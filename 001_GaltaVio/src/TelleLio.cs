@@ -1,7 +1,7 @@
 /*
  * The APS sensor packet protocol, sent to the tool line through the MIP interface box's serial
  * port. A packet on the line is SOT, code (TelleLioCodes), payload, CRC-16 high byte first, SOT,
- * EOT, the closing SOT EOT as in the APS key probe (RenreTix Bus.3.cs). Every 0x06 between the
+ * EOT, the closing SOT EOT as in the APS key probe (RenreTix Bus.ConnectionAndEEPromIO.cs). Every 0x06 between the
  * opening SOT and the closing pair is sent twice, so only SOT EOT ends a packet. The CRC is
  * CRC-16/XMODEM (0x1021, start 0) over code and payload, so over code, payload and CRC it is 0.
  * Values are big-endian 16-bit integers, scaled like the test frame in TestPanel's constructor
