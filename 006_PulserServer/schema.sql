@@ -1,7 +1,7 @@
 -- Database RemoteRealTimeLog (SQL Server, schema dbo): the tables and columns 006_PulserServer reads and
 -- writes, typed for its readers (GetInt32 int, GetInt64 bigint, GetDouble float, GetBoolean bit,
 -- GetDateTime datetime). Users has no SQL in the code: its columns follow the Users struct (Structs.cs).
--- Monthly [RealTimeLogYYYY-MM] tables are made by the code itself (CreateRealTimeLogTable, Server.3.cs).
+-- Monthly [RealTimeLogYYYY-MM] tables are made by the code itself (CreateRealTimeLogTable, Server.PushStatisticsAndLogs.cs).
 
 CREATE TABLE [Users] (
     [ID] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -146,7 +146,7 @@ CREATE TABLE [MetatronEEPROM] (
     [Transferred] bit NOT NULL DEFAULT (0)
 )
 GO
--- Column names keep the case SqlBulkCopy's mappings use (Server.7.cs WriteToDatabase), which match by case.
+-- Column names keep the case SqlBulkCopy's mappings use (Server.SqlExecutionAndBackup.cs WriteToDatabase), which match by case.
 CREATE TABLE [Statistics] (
     [id] int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [SerialNumber] bigint, [PowerCycle] bigint,

@@ -213,7 +213,7 @@ sealed class Engine
     }
 
     // ALTER TABLE x ADD [CONSTRAINT c] DEFAULT (e) FOR [col] after CREATE TABLE x in one batch
-    // (Server.3.cs CreateRealTimeLogTable): SQLite cannot add a default later, so it goes into the CREATE.
+    // (Server.PushStatisticsAndLogs.cs CreateRealTimeLogTable): SQLite cannot add a default later, so it goes into the CREATE.
     static void MergeDefaults(List<Stmt> stmts)
     {
         var creates = new Dictionary<string, Stmt>(StringComparer.OrdinalIgnoreCase);
