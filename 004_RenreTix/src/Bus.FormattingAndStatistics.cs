@@ -1125,13 +1125,13 @@ namespace RenreTix
 
                         int copypos = 0;
                         int copiedsomething = 0;
-                        int copyofsomething = 0;
+                        int pagewaits = 0;
                         int totalcopied = 0;
                         string lastcommand = "";
 
                         // The counter counts the waits for one page and is reset after every
                         // page, whether it arrives or misses.
-                        for (int j = sector; (j <= endsector) && (copyofsomething < 10); j++)
+                        for (int j = sector; (j <= endsector) && (pagewaits < 10); j++)
                         {
                             PageNumber++;
                             
@@ -1143,10 +1143,10 @@ namespace RenreTix
                                 System.Threading.Thread.Sleep(150);
                                 if (Port.BytesToRead < 33 * 32 + 1)
                                 {
-                                    copyofsomething++;
+                                    pagewaits++;
                                     Port.Write(lastcommand);
                                     System.Threading.Thread.Sleep(100);
-                                    if (copyofsomething >= 10)
+                                    if (pagewaits >= 10)
                                     {
                                         break;  // we've tried 10 times and something bad has happened
                                     }
@@ -1156,7 +1156,7 @@ namespace RenreTix
                             if (Port.BytesToRead >= 33 * 32 + 1)
                             {
                                 Port.Read(blockbytes, 0, 33 * 32 + 1);
-                                copyofsomething = 0;
+                                pagewaits = 0;
                                 tempchecksum = blockbytes[33 * 32];
 
 
@@ -1276,7 +1276,7 @@ namespace RenreTix
                             {
                                 // The wait counter is reset after a page that never arrived. The
                                 // loop moves on to the next page without copying anything.
-                                copyofsomething = 0;  // reset to zero because packet was bad
+                                pagewaits = 0;  // reset to zero because packet was bad
                             }
                         }
 

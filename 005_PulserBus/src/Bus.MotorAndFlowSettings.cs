@@ -1039,20 +1039,20 @@ namespace PulserBus
 
             if (BUSMESSAGEACK)
             {
-                int foo = 0;
+                int reply = 0;
                 try
                 {
                     // The reply is a single byte, not a line. 48 and 49 are the ASCII digits '0'
                     // and '1'. A failed read leaves 0, which falls through to ERROR.
-                    foo = Port.ReadByte();
+                    reply = Port.ReadByte();
                 }
                 catch
                 {
                 }
 
-                if (foo == 48)
+                if (reply == 48)
                     return (int)FlowState.Off;
-                else if (foo == 49)
+                else if (reply == 49)
                     return (int)FlowState.On;
                 else
                     return (int)FlowState.Undefined;
