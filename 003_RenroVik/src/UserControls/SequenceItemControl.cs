@@ -74,8 +74,6 @@ namespace RenroVik.UserControls
                 var i = context as Sequence;
                 if (i != null) { var index = i.IndexOf(DataContext); if (index >= 0) i.ReplaceAt(index, info.Data); }
             }                        
-
-            this.BackColor = InitialBackColor;
         }
 
         public virtual bool CanDrop(ISequenceItem data, SequenceOperation operation)
