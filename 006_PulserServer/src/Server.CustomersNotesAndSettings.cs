@@ -463,7 +463,7 @@ namespace PulserServer
                         {
                             sql += " ("
                                 + devicenoteslist[i].SerialNumber.ToString() + ","
-                                + devicenoteslist[i].DeviceTypeInt.ToString() + ",'" + devicenoteslist[i].NotesTime.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "',"
+                                + devicenoteslist[i].DeviceTypeInt.ToString() + ",'" + SqlDateText(devicenoteslist[i].NotesTime) + "',"
                                 + devicenoteslist[i].UserID.ToString() + ",'" + devicenoteslist[i].Notes.ToString().Replace("'","`") + "'"
                                 + ",'" + devicenoteslist[i].CheckedIn.ToString()
                                 + "','" + devicenoteslist[i].CheckedOut.ToString()
