@@ -1071,7 +1071,7 @@ namespace BrameNex
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Dfmt.OutputType, Parameters.Dfmt.Pason, Parameters.Dfmt.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.CmTF.OutputType, Parameters.CmTF.Pason, Parameters.CmTF.Value);
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GSPC.OutputType, Parameters.GSPC.Pason, Parameters.GSPC.Value);
-                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GWuT.OutputType, Parameters.GWuT.Pason, Parameters.GWuT.Value.ToString("0.0", System.Globalization.CultureInfo.InvariantCulture));
+                        data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GWuT.OutputType, Parameters.GWuT.Pason, Parameters.GWuT.Value, "0.0");
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.GUpT.OutputType, Parameters.GUpT.Pason, Parameters.GUpT.Value.ToString("0"));
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gmin.OutputType, Parameters.Gmin.Pason, Parameters.Gmin.Value.ToString("0"));
                         data += Parameters.DataToConfigFileString(FileTypes.Pason, Parameters.Gmax.OutputType, Parameters.Gmax.Pason, Parameters.Gmax.Value.ToString("0"));
