@@ -621,7 +621,7 @@ namespace PulserServer
             {
                 using (WebClient request = new WebClient())
                 {
-                    request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                    request.Credentials = ftpcredentials;
                     byte[] fileData = request.DownloadData(uploaddata.RemotePath);
 
                     using (FileStream file = System.IO.File.Create(uploaddata.LocalPath))
@@ -667,7 +667,7 @@ namespace PulserServer
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(uploaddata.RemotePath);
                 request.Method = WebRequestMethods.Ftp.UploadFile;
 
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
 
                 //Specify data transfer type.
                 request.UseBinary = true;
@@ -796,7 +796,7 @@ namespace PulserServer
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create(remotepath);
                 request.Method = WebRequestMethods.Ftp.MakeDirectory;
 
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
 
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
 
@@ -831,7 +831,7 @@ namespace PulserServer
             try
             {
                 FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://" + dnsipaddress + @"/" + directory + @"/" + filename);
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
                 request.Method = WebRequestMethods.Ftp.DeleteFile;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
                 Console.WriteLine("Delete status: {0}", response.StatusDescription);
@@ -895,7 +895,7 @@ namespace PulserServer
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
 
                 //Specify username and  password
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
 
                 //Specify to always close the connection when finish
                 request.KeepAlive = false;
@@ -962,7 +962,7 @@ namespace PulserServer
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
 
                 //Specify username and  password
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
 
 
                 //Make a FTP request and get the response
@@ -1012,7 +1012,7 @@ namespace PulserServer
             {
                 WebRequest request = WebRequest.Create("ftp://" + dnsipaddress + @"/" + directory + @"/" + filename);
 
-                request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+                request.Credentials = ftpcredentials;
 
                 request.Method = System.Net.WebRequestMethods.Ftp.GetDateTimestamp;
                 request.Proxy = null;
@@ -1058,7 +1058,7 @@ namespace PulserServer
             remotepath = @"ftp://" + remotepath;
 
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create(remotepath);
-            request.Credentials = new NetworkCredential("Administrator", "FTP_PASSWORD");
+            request.Credentials = ftpcredentials;
             // A GetFileSize request is used only to probe for existence. Any WebException,
             // including a missing file, means not uploaded.
             request.Method = WebRequestMethods.Ftp.GetFileSize;

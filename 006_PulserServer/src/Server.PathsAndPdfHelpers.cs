@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
+using System.Net;
 
 namespace PulserServer
 {
@@ -13,6 +14,10 @@ namespace PulserServer
         public bool SyncFilesToServer = true;
 
         public string dnsipaddress = "";
+        // The FTP account of every FTP call; RENROVIK_FTP_USER and RENROVIK_FTP_PASSWORD, when set, replace the built-in one.
+        public NetworkCredential ftpcredentials = new NetworkCredential(
+            Environment.GetEnvironmentVariable("RENROVIK_FTP_USER") ?? "Administrator",
+            Environment.GetEnvironmentVariable("RENROVIK_FTP_PASSWORD") ?? "FTP_PASSWORD");
 
         public string defaultpath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
         public string companypath = @"\Contoso\";
