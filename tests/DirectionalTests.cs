@@ -35,10 +35,10 @@ namespace RenroVik.Tests
         }
 
         [Fact]
-        public void TrueAzimuthKeepsTheSignOfANegativeSum()
+        public void TrueAzimuthWrapsIntoZeroTo360()
         {
-            // 90 + (-100) stays at -10: the code's % keeps the dividend's sign.
-            Assert.Equal(-10f, CalculateTrueAzimuth(1, 0, 0, 0, 1, 0, -100), 2);
+            // 90 + (-100) is -10, which points at 350.
+            Assert.Equal(350f, CalculateTrueAzimuth(1, 0, 0, 0, 1, 0, -100), 2);
             Assert.Equal(10f, CalculateTrueAzimuth(1, 0, 0, 0, 1, 0, 280), 2);
         }
 

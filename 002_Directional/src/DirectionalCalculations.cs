@@ -68,9 +68,8 @@ namespace Directional
         /// </summary>
         public static float CalculateTrueAzimuth(float GX, float GY, float GZ, float HX, float HY, float HZ, float Declination)
         {
-            // C# % keeps the sign of the dividend, so a negative sum stays negative. For example
-            // 10 + (-20) gives -10, not 350.
-            return (CalculateMagneticAzimuth(GX, GY, GZ, HX, HY, HZ) + Declination) % 360.0f;
+            // C# % keeps the sign of the dividend, so 360 is added first: 10 + (-20) gives 350.
+            return (CalculateMagneticAzimuth(GX, GY, GZ, HX, HY, HZ) + Declination + 360.0f) % 360.0f;
         }
         /// <summary>
         /// Calculate dip angle.
