@@ -81,6 +81,11 @@ namespace RenroVik.Tests
             Assert.Equal(first.AddDays(1), bus.rtloglist[0].logtime);
 
             bus.ParseRealTimeLog(new byte[] { 0xA4 }, 3, 1, false, start);  // a lone A4 does not throw
+
+            // A three-axis shock's lateral peaks keep their fractions in the two-axis record.
+            bus.RealTimeLogShock3Axis(1, start, 0, 0, 0, 0, 0, 0, 0.3f, 0.4f, 0, -0.3f, -0.4f, 0, 0, true);
+            Assert.Equal(0.5f, bus.rtshocklist.Last().peakpositivelateral, 3);
+            Assert.Equal(0.5f, bus.rtshocklist.Last().peaknegativelateral, 3);
         }
 
         [Fact]

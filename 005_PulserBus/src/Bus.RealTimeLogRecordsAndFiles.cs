@@ -312,11 +312,10 @@ namespace PulserBus
             newlog.shockaxial10G = shockz10G;
             newlog.shocklateral10G = (int)Math.Sqrt(shockx10G * shockx10G + shocky10G * shocky10G);
             newlog.peakpositiveaxial = peakpositivez;
-            // The peak lateral values are cut down to whole numbers even though the fields are
-            // floats. For example, 1.2 and 1.6 give 2.0.
-            newlog.peakpositivelateral = (int)Math.Sqrt(peakpositivex * peakpositivex + peakpositivey * peakpositivey);
+            // The peak lateral values keep their fractions: 0.3 and 0.4 give 0.5.
+            newlog.peakpositivelateral = (float)Math.Sqrt(peakpositivex * peakpositivex + peakpositivey * peakpositivey);
             newlog.peaknegativeaxial = peaknegativez;
-            newlog.peaknegativelateral = (int)Math.Sqrt(peaknegativex * peaknegativex + peaknegativey * peaknegativey);
+            newlog.peaknegativelateral = (float)Math.Sqrt(peaknegativex * peaknegativex + peaknegativey * peaknegativey);
             newlog.shockx20G = shockx20G;
             newlog.shocky20G = shocky20G;
             newlog.shockz20G = shockz20G;
