@@ -36,6 +36,7 @@ namespace RenroVik.Tests
             Assert.Equal(unchecked((int)0xFE030002), words[1]);
             Assert.Equal((1 << 24) | (1 << 16) | (0x53 << 8) | (int)qMWD.CPPControlByte0.CPP_COMMAND, words[0]);
             Assert.Equal(Survey, qMWD.EEPromValuesToSurveyString(words));
+            Assert.Equal(words, qMWD.SurveyStringToEEPromValues("Azm:i5.-3 3 { Inc:2;gTFA:4:P} Temp:1"));
             Assert.Empty(qMWD.SurveyStringToEEPromValues("Foo:1"));
         }
 

@@ -218,9 +218,11 @@ namespace BrameNex
                 return EEPromValues;
             }
             // Unlike the validator, this split keeps braces inside tokens so that a loop opener
-            // can be recognized. For 3{A:1;B:2} the tokens are 3{A:1 and B:2}.
+            // can be recognized. For 3{A:1;B:2} the tokens are 3{A:1 and B:2}; white space between
+            // a loop count and its brace, or after the brace, is dropped first, so 3 { A:1;B:2}
+            // gives the same tokens.
             char[] delim = { ';', ' ' };
-            string[] answer = ssq.Split(delim, StringSplitOptions.RemoveEmptyEntries);
+            string[] answer = System.Text.RegularExpressions.Regex.Replace(ssq, @"(?<=(?:^|[;\s])\d+)\s+(?=\{)|(?<=\{)\s+", "").Split(delim, StringSplitOptions.RemoveEmptyEntries);
             for (int j = 0; j < answer.Length; j++)
             {
                 // Each token produces one entry word, plus a header word written just before it
