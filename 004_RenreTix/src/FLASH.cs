@@ -28,10 +28,10 @@ namespace RenreTix
                 public const byte MessageLength = 1;
 
                 /// <summary>
-                /// Erased and OverFlowed both return 0, so this value alone cannot tell them apart.
+                /// Erased is 0 and OverFlowed 1, the code the log parser shows as "Memory Full".
                 /// </summary>
                 public static int Erased { get { return 0; } }
-                public static int OverFlowed { get { return 0; } }
+                public static int OverFlowed { get { return 1; } }
             }
             public struct PowerCycle
             {

@@ -33,7 +33,7 @@ namespace PulserBus
                 }
                 public static int OverFlowed
                 {
-                    get { return 0; }
+                    get { return 1; }
                 }
             }
             public struct PowerCycle
