@@ -338,14 +338,19 @@ namespace RenroVik
 				}
 				
 				// Tries ChangeGotoAddressBootload(4096) up to 10 times until one call returns
-				// true; BootProgramBootloader runs afterwards whether or not any attempt
-				// succeeded.
+				// true; when none does, the burn is reported unsuccessful and the program is not
+				// booted.
 				bool addressChanged = false;
 				int attempts = 0;
 				while (!addressChanged && attempts < 10)
 				{
 					addressChanged = Program.MainForm.myBus.ChangeGotoAddressBootload(4096);
 					attempts++;
+				}
+				if (!addressChanged)
+				{
+					this.burncode = FirmwarePanel.BurnStatus.connectedtobootloaderbutunsuccessfulburn;
+					return;
 				}
 				Program.MainForm.myBus.BootProgramBootloader();
 				if (Program.MainForm.myBus.DisconnectFromBootloader())
