@@ -118,8 +118,15 @@ namespace RenroVik.Tests
         public void DownloadAllFetchesEveryCycleIntoTheMonthlyTable()
         {
             var logs = mip.myLogsPanel;
-            Call(logs, "bgwDownloadAll_DoWork", new BackgroundWorker { WorkerReportsProgress = true }, new DoWorkEventArgs(null));
+            bus.MAXPOWERCYCLECOUNT++;      // and a slot with no record, as a gap in the tool's list leaves
+            bus.Metatron_Statistics[bus.MAXPOWERCYCLECOUNT - 1].exists = false;
+            logs.CleanOpen();
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            var codes = new System.Collections.Generic.List<int>();
+            worker.ProgressChanged += (s, e) => codes.Add(e.ProgressPercentage);
+            Call(logs, "bgwDownloadAll_DoWork", worker, new DoWorkEventArgs(null));
             UntilSavedAndUploaded();
+            Assert.Equal(10, codes.Last());   // success
             for (int pc = 0; pc < 3; pc++)
             {
                 Assert.True(bus.Metatron_Statistics[pc].downloaded);
@@ -201,6 +208,10 @@ namespace RenroVik.Tests
             var rows = ((Control)Field(reports, "summarygridview")).Controls.OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>();
             DateTime s = bus.Metatron_Statistics[1].starttime;
             Assert.Contains(rows, r => (string)r.Cells[0].Value == "start time" && (string)r.Cells[1].Value == s.ToShortDateString() + " " + s.ToLongTimeString());
+            // the dropdown's last entry, "all", picks the same all-cycles summary
+            var list = (ComboBox)Field(reports, "powercycledropdownlist");
+            list.SelectedIndex = list.Items.Count - 1;
+            Assert.Contains(rows, r => (string)r.Cells[0].Value == "powercycle #" && (string)r.Cells[1].Value == "all");
             Click(reports, "done_Click");
             Assert.True(Until(() => !((BackgroundWorker)Field(reports, "bgwPing")).IsBusy, 10), "ping loop still running");
         }
@@ -222,18 +233,26 @@ namespace RenroVik.Tests
             Assert.Equal(first.AddDays(1), Convert.ToDateTime(Sql("SELECT MIN(LogTime) FROM " + Table + Where(2))[0]));
         }
 
-        // J25 in the dialog's 12-hour mode: 10:15 with pm chosen is 22:15.
+        // J25 in the dialog's 12-hour mode: 10:15 with pm chosen is 22:15, on the day chosen
+        // under a culture that writes the day first too.
         [SocatFact]
         public void StartTimeOfTenFifteenPmLandsAsTwentyTwoFifteen()
         {
-            EditStartTime(0, time =>
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
             {
-                ((ComboBox)Field(time, "cmboHours")).SelectedValue = 10;
-                ((ComboBox)Field(time, "cmboMinutes")).SelectedValue = 15;
-                ((ComboBox)Field(time, "cmboAMPM")).SelectedValue = "pm";
-            });
+                EditStartTime(0, time =>
+                {
+                    ((DateTimePicker)Field(time, "dtpDate")).Value = new DateTime(2020, 3, 5);
+                    ((ComboBox)Field(time, "cmboHours")).SelectedValue = 10;
+                    ((ComboBox)Field(time, "cmboMinutes")).SelectedValue = 15;
+                    ((ComboBox)Field(time, "cmboAMPM")).SelectedValue = "pm";
+                });
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             DateTime start = bus.Metatron_Statistics[0].starttime;
-            Assert.Equal("22:15", start.ToString("HH:mm"));
+            Assert.Equal("2020-03-05 22:15", start.ToString("yyyy-MM-dd HH:mm"));
             Assert.Equal(start, Convert.ToDateTime(Sql("SELECT StartTime FROM [Statistics]" + Where(0))[0]));
         }
 

@@ -610,8 +610,8 @@ namespace RenroVik
         }
 
         /// <summary>
-        /// Downloads every cycle not yet marked downloaded, in index order. The counter is a byte,
-        /// so the loop can end only while MAXPOWERCYCLECOUNT is at most 255.
+        /// Downloads every existing cycle not yet marked downloaded, in index order. The counter is a
+        /// byte, so the loop can end only while MAXPOWERCYCLECOUNT is at most 255.
         /// </summary>
         private void bgwDownloadAll_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -629,9 +629,9 @@ namespace RenroVik
 
             while (this.PowerCycleCurrentlyDownloading < Program.MainForm.myBus.MAXPOWERCYCLECOUNT)
             {
-                if (Program.MainForm.myBus.Metatron_Statistics[this.PowerCycleCurrentlyDownloading].downloaded == false)
+                if (Program.MainForm.myBus.Metatron_Statistics[this.PowerCycleCurrentlyDownloading].downloaded == false && this.powercycledownload[this.PowerCycleCurrentlyDownloading].exists)
                 {
-                    // then download, otherwise we already have them
+                    // then download, otherwise we already have them or the slot is empty
                     bool tempbool = this.DownloadPowerCycle(this.PowerCycleCurrentlyDownloading);
 
                     downloadtoolstate1 = downloadtoolstate1 & tempbool;

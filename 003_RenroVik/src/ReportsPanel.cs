@@ -642,8 +642,10 @@ namespace RenroVik {
 
             // Reads the two digits after "#" in a label built by CleanOpen, e.g. "#07 | start time
             // = ..." gives 7. The "all" entry yields -1: its length of 3 passes the guard, but
-            // "ll" fails to parse and TryParse sets the result to 0, so this returns 0, not -1.
-            int.TryParse(s.Substring(1, 2), out toreturn);
+            // "ll" fails to parse.
+            if (!int.TryParse(s.Substring(1, 2), out toreturn)) {
+                return -1;
+            }
             return toreturn;
         }
     }

@@ -483,10 +483,10 @@ namespace PulserServer
 
             sql += " DECLARE @STARTDATE DATETIME ";
             sql += " DECLARE @ENDDATE DATETIME  ";
-            // The DateTime values are turned into text with the current culture's default format,
-            // so SQL Server must be able to parse that format.
-            sql += " SET @STARTDATE = '" + OrigDate + "' ";
-            sql += " SET @ENDDATE = '" + SelectedDate + "' ";
+            // The DateTime values are written year first, as ConnectionTime is below, whatever the
+            // current culture's date order.
+            sql += " SET @STARTDATE = '" + OrigDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
+            sql += " SET @ENDDATE = '" + SelectedDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
             sql += " DECLARE @SECONDS BIGINT  ";
             // The offset is the whole-second gap between the two dates. For example, OrigDate
             // 10:00:00 and SelectedDate 10:02:30 give 150, and 150 seconds are added to the field
@@ -572,6 +572,7 @@ namespace PulserServer
         /// <summary>
         /// Loads the first table of a saved XML file into the SQL table chosen by the file name. It
         /// returns false when SendData is off, when the file has no tables, or when the copy fails.
+        /// The file name is the table's, a space and the time, as BackupStatisticsToXML writes it.
         /// </summary>
         public bool WriteToDatabase(string filename)
         {
@@ -690,7 +691,7 @@ namespace PulserServer
                             sqlbulkcopy.ColumnMappings.Add("YThreshold", "YThreshold");
                             sqlbulkcopy.ColumnMappings.Add("ZThreshold", "ZThreshold");
                         }
-                        else if (filename.Contains("RealTimeLog"))
+                        else if (filename.Contains("RealTimeLog "))
                         {
                             tablename = "RealTimeLog";
 
@@ -703,7 +704,7 @@ namespace PulserServer
                             sqlbulkcopy.ColumnMappings.Add("Checksum", "Checksum");
                             sqlbulkcopy.ColumnMappings.Add("ChecksumCorrect", "ChecksumCorrect");
                         }
-                        else if (filename.Contains("RealTimeLogFlow"))
+                        else if (filename.Contains("RealTimeLogFlow "))
                         {
                             tablename = "RealTimeLogFlow";
 

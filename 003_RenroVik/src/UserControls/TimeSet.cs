@@ -253,9 +253,9 @@ namespace RenroVik.UserControls
             // control that fails, ends the handler with no message and the form left open.
             try
             {
-                // A custom format's "/" takes the current culture's date separator, and the joined
-                // string is parsed under current culture rules.
-                string ds = dtpDate.Value.ToString("MM/dd/yyyy");
+                // The joined string is written and parsed month first under the invariant culture,
+                // whatever the current culture's date order and separator.
+                string ds = dtpDate.Value.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 string hrs = cmboHours.Text;
                 string min = cmboMinutes.Text;
                 string sec = cmboSeconds.Text;
@@ -290,9 +290,9 @@ namespace RenroVik.UserControls
                 DateTime dt = new DateTime();
                 // TryParse runs first so that text which fails to parse shows an error beside the
                 // save button instead of throwing; the form then stays open.
-                if (DateTime.TryParse(ndv, out dt))
+                if (DateTime.TryParse(ndv, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt))
                 {
-                    finalDate = Convert.ToDateTime(ndv);
+                    finalDate = Convert.ToDateTime(ndv, System.Globalization.CultureInfo.InvariantCulture);
                     // Set before Close so the caller sees the state once the window has closed.
                     buttonstate = ButtonState.save;
                     ((Form)this.TopLevelControl).Close();
