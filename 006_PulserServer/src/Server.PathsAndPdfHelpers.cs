@@ -14,7 +14,8 @@ namespace PulserServer
         public bool SyncFilesToServer = true;
 
         public string dnsipaddress = "";
-        // The FTP account of every FTP call; RENROVIK_FTP_USER and RENROVIK_FTP_PASSWORD, when set, replace the built-in one.
+        // The FTP account of every FTP call; RENROVIK_FTP_USER and RENROVIK_FTP_PASSWORD, when
+        // set, replace the built-in one.
         public NetworkCredential ftpcredentials = new NetworkCredential(
             Environment.GetEnvironmentVariable("RENROVIK_FTP_USER") ?? "Administrator",
             Environment.GetEnvironmentVariable("RENROVIK_FTP_PASSWORD") ?? "FTP_PASSWORD");

@@ -483,10 +483,10 @@ namespace PulserServer
 
             sql += " DECLARE @STARTDATE DATETIME ";
             sql += " DECLARE @ENDDATE DATETIME  ";
-            // The DateTime values are written year first, as ConnectionTime is below, whatever the
+            // The DateTime values go through SqlDateText, as the pushes' dates do, whatever the
             // current culture's date order.
-            sql += " SET @STARTDATE = '" + OrigDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
-            sql += " SET @ENDDATE = '" + SelectedDate.ToString("yyyy-MM-dd HH:mm:ss") + "' ";
+            sql += " SET @STARTDATE = '" + SqlDateText(OrigDate) + "' ";
+            sql += " SET @ENDDATE = '" + SqlDateText(SelectedDate) + "' ";
             sql += " DECLARE @SECONDS BIGINT  ";
             // The offset is the whole-second gap between the two dates. For example, OrigDate
             // 10:00:00 and SelectedDate 10:02:30 give 150, and 150 seconds are added to the field
