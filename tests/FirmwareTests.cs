@@ -66,11 +66,12 @@ namespace RenroVik.Tests
             return mip;
         }
 
-        [SocatFact]
-        public void TestReleaseIsBurntIntoTheToolsProgramMemory()
+        // Pushes the image as a test release, burns it from the panel into a tool in bootloader
+        // mode, lets check see the panel after the burn and returns the tool's program memory.
+        System.Collections.Generic.List<int> BurnTestRelease(string hex, Action<MIP> check)
         {
             string notes = Guid.NewGuid().ToString("N");
-            Assert.True(server.PushFirmwareVersion(Hex, 2.18f, 242001f, 25, DateTime.Now, notes, true));
+            Assert.True(server.PushFirmwareVersion(hex, 2.18f, 242001f, 25, DateTime.Now, notes, true));
             try
             {
                 using (var tool = new ToolTests.StandIn(" --boot"))
@@ -82,7 +83,7 @@ namespace RenroVik.Tests
                         Assert.Equal(Bus.ConnectionState.BOOTLOADER, mip.myBus.MetatronConnectionState);
                         Click(mip.myFirmwarePanel, "Testrelease_Click");
                         Until(() => mip.myFirmwarePanel.Label_Done.Enabled, 120);
-                        Assert.True(mip.myFirmwarePanel.burnsuccessful, mip.myFirmwarePanel.burncode + " " + mip.myBus.MetatronConnectionState + " " + mip.myFirmwarePanel.Label_Done.Enabled);
+                        check(mip);
                     }
                     finally
                     {
@@ -90,19 +91,35 @@ namespace RenroVik.Tests
                         mip.myBus.Port.Close();
                         mip.Dispose();
                     }
-
-                    var words = ToolStandIn.Image.Load(tool.Data).Program;
-                    var word = Enumerable.Range(0, words.Count / 2).ToDictionary(k => words[2 * k], k => words[2 * k + 1]);
-                    Assert.Equal(0x041000, word[0]);   // the goto to the program start
-                    foreach (string line in Hex.Split('\n').Where(l => l.Length > 11 && l.Substring(7, 2) == "00"))
-                    {   // three bytes of every four, low byte first, one word per 2 word addresses
-                        int address = Convert.ToInt32(line.Substring(3, 4), 16) / 2;
-                        for (int i = 0; 8 * i + 9 < line.Length - 3; i++)
-                            Assert.Equal(Convert.ToInt32(line.Substring(9 + 8 * i + 4, 2) + line.Substring(9 + 8 * i + 2, 2) + line.Substring(9 + 8 * i, 2), 16), word[address + 2 * i]);
-                    }
+                    return ToolStandIn.Image.Load(tool.Data).Program;
                 }
             }
             finally { Exec("DELETE FROM [Firmware] WHERE [FlashNotes] = '" + notes + "'"); }
+        }
+
+        [SocatFact]
+        public void TestReleaseIsBurntIntoTheToolsProgramMemory()
+        {
+            var words = BurnTestRelease(Hex, mip => Assert.True(mip.myFirmwarePanel.burnsuccessful, mip.myFirmwarePanel.burncode + " " + mip.myBus.MetatronConnectionState + " " + mip.myFirmwarePanel.Label_Done.Enabled));
+            var word = Enumerable.Range(0, words.Count / 2).ToDictionary(k => words[2 * k], k => words[2 * k + 1]);
+            Assert.Equal(0x041000, word[0]);   // the goto to the program start
+            foreach (string line in Hex.Split('\n').Where(l => l.Length > 11 && l.Substring(7, 2) == "00"))
+            {   // three bytes of every four, low byte first, one word per 2 word addresses
+                int address = Convert.ToInt32(line.Substring(3, 4), 16) / 2;
+                for (int i = 0; 8 * i + 9 < line.Length - 3; i++)
+                    Assert.Equal(Convert.ToInt32(line.Substring(9 + 8 * i + 4, 2) + line.Substring(9 + 8 * i + 2, 2) + line.Substring(9 + 8 * i, 2), 16), word[address + 2 * i]);
+            }
+        }
+
+        // A record whose checksum doesn't match stops the burn before the tool is touched.
+        [SocatFact]
+        public void ADamagedImageBurnsNothing()
+        {
+            Assert.Empty(BurnTestRelease(Hex.Replace(":10202000396A08004077090047840A004E910B0086", ":10202000396A08004077090047840A004E910B0087"), mip =>
+            {
+                Assert.False(mip.myFirmwarePanel.burnsuccessful);
+                Assert.StartsWith("burn unsuccessful. hex record", ((Control)Field(mip, "myProgressPanel")).Text);
+            }));
         }
 
         [Fact]

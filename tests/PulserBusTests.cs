@@ -346,7 +346,10 @@ namespace RenroVik.Tests
             {
                 var bus = NewBus();
                 Assert.Equal(PBus.ConnectToPortStatus.DeviceIsInBootloaderMode, bus.ConnectToPort());
-                bus.ImportHexFileForBootloaderFromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/firmware.hex"));
+                string hex = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../data/firmware.hex");
+                // a record cut short is refused, not left out of the image
+                Assert.Throws<FormatException>(() => bus.ImportHexFileForBootloaderFromSQLResult(File.ReadAllText(hex).Replace("0B0086", "0B00")));
+                bus.ImportHexFileForBootloaderFromFile(hex);
                 Assert.True(bus.ConnectToBootloader() && bus.PushBootloaderData());
                 var first = bus.ParsedHex.First(h => h.tt == 0);
                 Assert.StartsWith(first.hex[2].ToString("X2") + first.hex[1].ToString("X2") + first.hex[0].ToString("X2"), bus.ReadBootloader(first.address));

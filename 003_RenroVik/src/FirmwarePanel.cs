@@ -277,14 +277,18 @@ namespace RenroVik
 		}
 
 		/// <summary>
-		/// Picks the message from burnsuccessful first, then from burncode, and always re-enables
-		/// the buttons and refreshes the listing.
+		/// Picks the message from burnsuccessful first, then from an error such as a damaged hex
+		/// record, then from burncode, and always re-enables the buttons and refreshes the listing.
 		/// </summary>
 		private void bgwPushFirmwareVersionToTool_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			if (this.burnsuccessful)
 			{
 				Program.MainForm.SetProgressBarText("firmware burned.");
+			}
+			else if (e.Error != null)
+			{
+				Program.MainForm.SetProgressBarText("burn unsuccessful. " + e.Error.Message);
 			}
 			else if (this.burncode == FirmwarePanel.BurnStatus.couldnotconnecttobootloader)
 			{

@@ -792,8 +792,8 @@ namespace RenreTix
         }
         /// <summary>
         /// Parses Intel-HEX style lines into ParsedHex, which is cleared first. Lines not starting
-        /// with ':' are skipped. Lines that fail to parse are dropped silently. Lines with a bad
-        /// checksum are also left out, with no error reported.
+        /// with ':' are skipped. A line that fails to parse or has a bad checksum throws a
+        /// FormatException.
         /// </summary>
         public void ParseHexFileForBooloader(String[] lines)
         {
@@ -848,10 +848,13 @@ namespace RenreTix
                         else
                         {
                             hfile.checksumpassed = false;
+                            throw new FormatException("checksum");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        // A damaged record stops the import, so no image with a gap is burned.
+                        throw new FormatException("hex record is malformed or fails its checksum: " + s, ex);
                     }
                 }
             }

@@ -261,9 +261,8 @@ namespace PulserBus
         }
         /// <summary>
         /// Parses Intel HEX records (":" count, 16-bit address, record type, data, checksum) into
-        /// ParsedHex. Lines without a leading ':' are skipped, and so are lines that throw while
-        /// parsing, such as short or non-hex text. Lines that fail the checksum are dropped.
-        /// linenumber counts only records that parsed.
+        /// ParsedHex. Lines without a leading ':' are skipped. A record that is short, not hex or
+        /// fails the checksum throws a FormatException. linenumber counts only records that parsed.
         /// </summary>
         public void ParseHexFileForBooloader(string[] lines)
         {
@@ -325,11 +324,13 @@ namespace PulserBus
                         else
                         {
                             parsedline.checksumpassed = false;
+                            throw new FormatException("checksum");
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        // A damaged record stops the import, so no image with a gap is flashed.
+                        throw new FormatException("hex record is malformed or fails its checksum: " + hexline, ex);
                     }
                 }
             }
