@@ -114,6 +114,25 @@ namespace RenroVik.Tests
             Assert.True(saved.rtloglist.Count > 0 && saved.rtloglist.All(r => r.powercycle == 1));
         }
 
+        // The grid click starts the save and the upload at once; the cycle read meanwhile is still
+        // saved and uploaded after the read.
+        [SocatFact]
+        public void GridDownloadSavesAndUploadsTheCycleAfterTheRead()
+        {
+            Download(2);
+            bus.Metatron_Statistics[2].uploaded = false;   // keeps the click's own upload busy
+            mip.myLogsPanel.CleanOpen();
+            new Thread(() =>
+            {
+                for (int i = 0; i < 1200; i++, Thread.Sleep(50))
+                    foreach (Form f in Modal()) { f.BeginInvoke(new Action(f.Close)); return; }   // "Download complete."
+            }) { IsBackground = true }.Start();
+            CommandCell("download", 1);
+            Assert.True(Until(() => !((BackgroundWorker)Field(mip.myLogsPanel, "bgwDownload")).IsBusy, 120), "read");
+            UntilSavedAndUploaded();
+            Assert.True(bus.Metatron_Statistics[1].downloaded && bus.Metatron_Statistics[1].uploaded);
+        }
+
         [SocatFact]
         public void DownloadAllFetchesEveryCycleIntoTheMonthlyTable()
         {

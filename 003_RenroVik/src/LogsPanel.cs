@@ -593,10 +593,16 @@ namespace RenroVik
             }
 
             // Save file and upload
+            // The runs started from the grid click went alongside the read; they are waited for,
+            // so the save and the upload of the new cycle still run after the read.
+            while (this.bgwSaveFile.IsBusy || this.bgwUploadToSQL.IsBusy)
+            {
+                Thread.Sleep(100);
+            }
+
             if (!this.bgwSaveFile.IsBusy)
             {
-                // Starts the local save and the server upload after the read, unless runs started
-                // from the grid click are still busy.
+                // Starts the local save and the server upload after the read.
                 this.bgwSaveFile.RunWorkerAsync();
             }
 
@@ -2373,8 +2379,8 @@ namespace RenroVik
                 this.powercycledownload[powerstart] = this.myp;
 
                 // The worker receives the byte cycle number. Save and upload are also started
-                // right away and run alongside the read, so the same calls at the end of the
-                // worker are skipped if these runs are still busy.
+                // right away and run alongside the read; the worker waits for them at its end
+                // and then runs both again.
                 this.downloadingtimer.Enabled = true;
                 this.bgwDownload.RunWorkerAsync(powerstart);
                 if (!this.bgwSaveFile.IsBusy)
