@@ -378,6 +378,33 @@ namespace RenroVik.Tests
             Assert.Equal(1, Count(server, "[Statistics] WHERE [SerialNumber] = " + serial + " AND [TemperatureMax] = 1.5 AND [PeakPositiveAxial] = 2.5"));
         }
 
+        // A row the server refuses (SQL Server takes no NaN, which an erased field reads as) sends
+        // the connection's statistics to the XML backup, which the next start replays.
+        [Fact]
+        public void StatisticsTheServerRefusesGoToTheXmlBackup()
+        {
+            var server = SqlServer();
+            server.myMetatronBusp = new RenreTix.Bus();
+            server.myMetatronBusp.Initialize();
+            var stats = server.myMetatronBusp.Metatron_Statistics;
+            for (byte pc = 0; pc < 2; pc++)
+            {
+                stats[pc].exists = true;
+                stats[pc].powercycle = pc;
+                stats[pc].starttime = stats[pc].ConnectionTime = connect.AddSeconds(random.Next(1, 1000000));
+                stats[pc].VibAxial = new ushort[7];
+                stats[pc].VibLateral = new ushort[7];
+            }
+            stats[1].temperaturemax = float.NaN;
+            string backup = server.tmpFolder + "Statistics " + stats[0].ConnectionTime.ToString("yyyy-MM-dd HHmmss") + ".xml";
+            try
+            {
+                server.PushMetatronStatistics(stats);
+                Assert.True(File.Exists(backup));
+            }
+            finally { File.Delete(backup); }
+        }
+
         [Fact]
         public void RebuildingTheSettingsXmlKeepsTheUsername()
         {

@@ -802,6 +802,7 @@ namespace PulserServer
 
                 string stat = response.StatusDescription;
                 FtpStatusCode statcode = response.StatusCode;
+                response.Close();
                 return true;
             }
             catch (WebException ex)

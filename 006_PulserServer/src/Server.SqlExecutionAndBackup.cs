@@ -115,18 +115,19 @@ namespace PulserServer
                             }
                             catch (SqlException sqlEx)
                             {
-                                // A failed insert stops the remaining rows, and rows already
-                                // inserted stay in the table.
-                                break;
+                                // A failed insert stops the remaining rows; rows already
+                                // inserted stay in the table, and the catch below writes the
+                                // XML backup.
+                                throw;
                             }
                         } //if exists
                     } //for each
                 }
                 catch
                 {
-                    // Any other failure, including a failure to open the command, writes the XML
-                    // backup named after the first entry's ConnectionTime. An empty array makes
-                    // this line throw.
+                    // Any failure, a failed insert or a failure to open the command, writes the
+                    // XML backup named after the first entry's ConnectionTime. An empty array
+                    // makes this line throw.
                     BackupStatisticsToXML(statarray[0].ConnectionTime);
                 }
             } //sql connection
@@ -382,8 +383,8 @@ namespace PulserServer
         }
 
         /// <summary>
-        /// The connection stays open after this method returns. Closing the reader does not close
-        /// it, because no CommandBehavior is passed. Any failure returns null instead of throwing.
+        /// The connection stays open after this method returns, and closing the reader closes it
+        /// (CommandBehavior.CloseConnection). Any failure returns null instead of throwing.
         /// </summary>
         public SqlDataReader ExecuteSqlReader(string sqlStr)
         {
@@ -394,7 +395,7 @@ namespace PulserServer
                 sqlCmd.CommandType = CommandType.Text;
                 sqlCmd.CommandText = sqlStr;
                 sqlCmd.Connection.Open();
-                return sqlCmd.ExecuteReader();
+                return sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
             } //try
             catch
             {
@@ -758,11 +759,6 @@ namespace PulserServer
                             sqlbulkcopy.ColumnMappings.Add("TimeToOpen", "TimeToOpen");
                             sqlbulkcopy.ColumnMappings.Add("TimeToClose", "TimeToClose");
                             sqlbulkcopy.ColumnMappings.Add("PulseWidth", "PulseWidth");
-                            sqlbulkcopy.ColumnMappings.Add("Checksum", "Checksum");
-                            sqlbulkcopy.ColumnMappings.Add("ChecksumCorrect", "ChecksumCorrect");
-                            sqlbulkcopy.ColumnMappings.Add("PowerCycle", "PowerCycle");
-                            sqlbulkcopy.ColumnMappings.Add("Time", "Time");
-                            sqlbulkcopy.ColumnMappings.Add("Code", "Code");
                             sqlbulkcopy.ColumnMappings.Add("Checksum", "Checksum");
                             sqlbulkcopy.ColumnMappings.Add("ChecksumCorrect", "ChecksumCorrect");
                         }

@@ -245,7 +245,11 @@ sealed class TypeInfo
         switch (Type)
         {
             case 0x32: case 0x68: return v[0] != 0;
-            case 0x3B: case 0x3E: case 0x6D: return len == 4 ? BitConverter.ToSingle(v, 0) : BitConverter.ToDouble(v, 0);
+            case 0x3B: case 0x3E: case 0x6D:
+                double f = len == 4 ? BitConverter.ToSingle(v, 0) : BitConverter.ToDouble(v, 0);
+                // SQL Server refuses NaN and infinity; the session's catch answers with its error.
+                if (double.IsNaN(f) || double.IsInfinity(f)) throw new InvalidDataException("the supplied value is not a valid instance of data type float");
+                return f;
             case 0x3D: case 0x3A: case 0x6F:
                 if (len == 4) return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(v, 0)).AddMinutes(BitConverter.ToUInt16(v, 2));
                 return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(v, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(v, 4) / 0.3));
